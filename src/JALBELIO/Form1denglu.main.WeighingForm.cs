@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Data;//引入这个命名空间 使用Dataset对象。
-using DevComponents.DotNetBar;
-using ActiveReports.Viewer.Win;
 using System.Data.OleDb;
 using System.IO.Ports;
-using ActiveReports;
 using System.Diagnostics.Eventing;
 using JRO;
 using Microsoft.Office.Interop.Excel;

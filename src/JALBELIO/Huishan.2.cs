@@ -9,12 +9,8 @@ using System.Data.OleDb;
 using System.IO.Ports;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using DevComponents.DotNetBar;
 using System.Timers;
 using System.Management;
-using ESI;
-using ActiveReports;
-using LibSerialPort;
 
 namespace JALBELIO
 {

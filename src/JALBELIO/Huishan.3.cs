@@ -2,11 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using DevComponents.AdvTree;
-using DevComponents.Editors;
-using DevComponents.Tree;
 using JALBELIO;
-using MMmerp.mlyy;
 using System.Media;
 
 namespace JALBELIO

@@ -4,16 +4,12 @@ using System.IO.Ports;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using JALBELIO.Properties;
 using System.Drawing.Printing;
 using System.Resources;
 using System.Drawing.Imaging;
 using System.Media;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using Belrero.Huang;
 
 namespace JALBELIO
 {

@@ -6,10 +6,6 @@ using System.Windows.Forms;
 #region 标签引用
 using DataDynamics.ActiveReports.Document;
 using Excel = Microsoft.Office.Interop.Excel;
-using DevComponents.DotNetBar;
-using JALBELIO.project.code;
-using p3378.dataaccess;
-using JALBELIO.project.code.DataAccess;
 using System.Data.SqlClient;
 using System.Security.Principal;
 

@@ -7,8 +7,6 @@ using System.Data.OleDb;
 
 using System.Net.NetworkInformation;
 
-using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar;
 
 namespace JALBELIO
 {

@@ -6,7 +6,6 @@ using Microsoft.Win32;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Design;
 using DataDynamics.ActiveReports.Document;
 namespace JALBELIO
 {

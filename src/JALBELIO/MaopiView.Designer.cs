@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using JALBELIO.GZ010.SeaData;
 using DataDynamics.ActiveReports.Viewer;
 
 namespace JALBELIO

@@ -3,9 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using JALBELIO.GZ010.SeaData;
 using System.Data.OleDb;
-using DevComponents.DotNetBar;
 using DataDynamics.ActiveReports.Viewer;
 
 namespace JALBELIO

@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Data.OleDb;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar;
 using System.Management;
 
 namespace JALBELIO

@@ -8,7 +8,7 @@ using System.Media;
 
 namespace JALBELIO
 {
-    public partial class WeighingForm : Belrero.Component.ImeForm
+    public partial class WeighingForm : ImeForm
     {
         private void textBox3_KeyUp(object sender, KeyEventArgs e)
         {

@@ -3,12 +3,7 @@ using System.Management;
 using System.Linq;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using ADODB;
 using System.Net.Sockets;
-using Belrero.World.Nest;
-using CRC.Zhengchu;
 
 namespace JALBELIO
 {

@@ -1,4 +1,3 @@
-using DevComponents.DotNetBar.Controls;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -6,7 +6,7 @@ using System.Data.OleDb;
 using System.Data;
 namespace JALBELIO
 {
-public partial class maopizhong : JALBELIO.ImeForm
+public partial class maopizhong : ImeForm
 {
 			/// <summary>
 			/// Load handler: adapts visible fields, labels, menus and layout to the settings on

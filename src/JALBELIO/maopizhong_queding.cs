@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Management;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Net.Sockets;
-using DevComponents.DotNetBar.Controls;
 using System.IO.Ports;
 using Microsoft.Win32.SafeHandles;
 using System.Linq;

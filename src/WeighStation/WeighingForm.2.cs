@@ -8,10 +8,9 @@ using System.Windows;
 using JRO;
 using Microsoft.Office.Interop.Excel;
 using DataDynamics.ActiveReports;
-using WeighStation.Zhuguan;
 using System.Data.Odbc;
 
-namespace WeighStation
+namespace JALBELIO
 {
     public partial class WeighingForm : ImeForm
     {

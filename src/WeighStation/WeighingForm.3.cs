@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
-namespace WeighStation
+namespace JALBELIO
 {
     public partial class WeighingForm : ImeForm
     {

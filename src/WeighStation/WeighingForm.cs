@@ -1,4 +1,4 @@
-namespace WeighStation
+namespace JALBELIO
 {
 	using System;
 	using System.Data;

@@ -3,11 +3,10 @@ using System.Drawing.Printing;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 
 
 using DataDynamics.ActiveReports;
-namespace WeighStation
+namespace JALBELIO
 {
     /// <summary>
     /// This holds static helpers for previewing and printing weighing tickets, using either a

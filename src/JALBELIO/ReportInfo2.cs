@@ -1,0 +1,6 @@
+namespace JALBELIO
+{
+    public class ReportInfo2
+    {
+    }
+}

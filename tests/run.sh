@@ -1,0 +1,16 @@
+#!/bin/bash
+# Builds the program and its tests, runs the tests under Mono and Xvfb, and prints "N passed, N failed".
+set -o pipefail
+cd "$(dirname "$0")/.."
+dotnet build JALBELIO.slnx -nologo -v q || exit 1
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+out=$(MONO_IOMAP=all xvfb-run -a mono "$runner" tests/JALBELIO.Tests/bin/Debug/net48/JALBELIO.Tests.dll -noshadow "$@" 2>&1)
+echo "$out"
+summary=$(echo "$out" | grep -E "Total: [0-9]+" | tail -1)
+total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
+errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
+skipped=$(echo "$summary" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+if [ -z "$summary" ]; then echo "0 passed, 1 failed"; exit 1; fi
+echo "$((total - errors - failed - skipped)) passed, $((failed + errors)) failed"
+[ "$((failed + errors))" -eq 0 ]
