@@ -9,6 +9,7 @@ namespace JALBELIO
         static void Main()
         {
             Application.EnableVisualStyles();
+            Application.Run(new Form1denglu("默认本机数据库"));
         }
     }
 }
