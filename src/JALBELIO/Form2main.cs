@@ -188,6 +188,21 @@ namespace JALBELIO
             liebiao("select distinct chehao from chengzhong where wancheng='2'", pizhs);
         }
 
+        #region 仪表读数
+        /// <summary>1号秤、2号秤最近一次读到的重量，"000000" 为没有读数</summary>
+        string shuju = "000000", shuju2 = "000000";
+
+        public string getshuju()
+        {
+            return shuju;
+        }
+
+        public string getshuju2()
+        {
+            return shuju2;
+        }
+        #endregion
+
         /// <summary>过磅次数</summary>
         public int getshuliang()
         {
