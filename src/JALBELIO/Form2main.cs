@@ -90,6 +90,7 @@ namespace JALBELIO
             this.shujukulujing = shujukulujing;
             SQL = lianjie(shujukulujing);
             jiazaishezhi();
+            kaishiduqu();
             jiazailiebiao();
             tianmaozh();
             tianpizh();
@@ -187,21 +188,6 @@ namespace JALBELIO
         {
             liebiao("select distinct chehao from chengzhong where wancheng='2'", pizhs);
         }
-
-        #region 仪表读数
-        /// <summary>1号秤、2号秤最近一次读到的重量，"000000" 为没有读数</summary>
-        string shuju = "000000", shuju2 = "000000";
-
-        public string getshuju()
-        {
-            return shuju;
-        }
-
-        public string getshuju2()
-        {
-            return shuju2;
-        }
-        #endregion
 
         /// <summary>过磅次数</summary>
         public int getshuliang()
@@ -319,8 +305,11 @@ namespace JALBELIO
                 MessageBox.Show("请用管理员登陆！");
                 return;
             }
-            new Tongxunshezhi().ShowDialog(this);
-            jiazaishezhi();
+            if (new Tongxunshezhi().ShowDialog(this) == DialogResult.OK)
+            {
+                jiazaishezhi();
+                kaishiduqu();
+            }
         }
 
         private void shengjiToolStripMenuItem_Click(object sender, EventArgs e)
@@ -335,8 +324,7 @@ namespace JALBELIO
 
         private void Form2main_FormClosed(object sender, FormClosedEventArgs e)
         {
-            bRunning = false;
-            bRunning2 = false;
+            tingzhiduqu();
         }
     }
 }

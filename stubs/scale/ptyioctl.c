@@ -1,0 +1,26 @@
+/* Stand-in support for the weighing indicator: Linux ptys have no modem lines, and Mono's
+ * SerialPort.Open sets DTR/RTS. Loaded with LD_PRELOAD, this makes those ioctls succeed on a pty. */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+    static int (*real_ioctl)(int, unsigned long, ...);
+    va_list ap;
+    va_start(ap, request);
+    void *arg = va_arg(ap, void *);
+    va_end(ap);
+    if (!real_ioctl)
+        real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+    int r = real_ioctl(fd, request, arg);
+    if (r == -1 && (errno == ENOTTY || errno == EINVAL) &&
+        (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)) {
+        if (request == TIOCMGET)
+            *(int *)arg = 0;
+        return 0;
+    }
+    return r;
+}
