@@ -1258,11 +1258,11 @@ namespace JALBELIO
 
                             if (Form1denglu.main.qiyonglingkou == "1")
                             {
-                                // Fees run when FeeEnabledFlag is anything but "0" or when unit
+                                // Fees run when kaiqishoufei is anything but "0" or when unit
                                 // pricing is on. The weight the fee is based on follows a fixed
                                 // order. zongzhongshoufei uses the weight just taken, gross or
                                 // tare. maozhongshoufei uses the gross. Otherwise the net is used.
-                                if (!Form1denglu.main.FeeEnabledFlag.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
+                                if (!Form1denglu.main.kaiqishoufei.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
                                 {
 
                                     if (Form1denglu.main.zongzhongshoufei.Equals("1"))
@@ -1325,7 +1325,7 @@ namespace JALBELIO
                             else
                             {
 
-                                if (!Form1denglu.main.FeeEnabledFlag.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
+                                if (!Form1denglu.main.kaiqishoufei.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
                                 {
 
                                     if (Form1denglu.main.zongzhongshoufei.Equals("1"))

@@ -256,12 +256,13 @@ namespace JALBELIO
         public void zhuatupian(string maopi, string liushuihao, string chehao, string zhongliang)
         {
             if (shipin != "1") return;
-            string mulu = tupiangen() + "\\linshi\\" + liushuihao.Substring(0, liushuihao.IndexOf(" "));
+            // 路径里的 \ 换成 /：Mono 的 MONO_IOMAP 不管建目录和存图
+            string mulu = (tupiangen() + "\\linshi\\" + liushuihao.Substring(0, liushuihao.IndexOf(" "))).Replace('\\', '/');
             Directory.CreateDirectory(mulu);
-            Directory.CreateDirectory(mulu.Replace("\\linshi\\", "\\zhuapai\\"));
+            Directory.CreateDirectory(mulu.Replace("/linshi/", "/zhuapai/"));
             for (int i = 1; i <= 4; i++)
                 using (Bitmap tu = Shexiangtou.Paizhao())
-                    tu.Save(mulu + "\\" + liushuihao + maopi + i + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                    tu.Save(mulu + "/" + liushuihao + maopi + i + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
         }
 
         public void qingchutupian()
@@ -276,12 +277,12 @@ namespace JALBELIO
         /// <summary>显示一张磅单存下的 mao/pi 图片</summary>
         public void chakantupian(string liushuihao, string maopi)
         {
-            string mulu = tupiangen() + "\\zhuapai\\" + liushuihao.Substring(0, liushuihao.IndexOf(" "));
+            string mulu = (tupiangen() + "\\zhuapai\\" + liushuihao.Substring(0, liushuihao.IndexOf(" "))).Replace('\\', '/');
             for (int i = 0; i < tupian.Length; i++)
             {
-                string wenjian = mulu + "\\" + liushuihao.Trim() + maopi + (i + 1) + ".bmp";
+                string wenjian = mulu + "/" + liushuihao.Trim() + maopi + (i + 1) + ".bmp";
                 if (File.Exists(wenjian))
-                    using (Image tu = Image.FromFile(wenjian.Replace('\\', '/')))
+                    using (Image tu = Image.FromFile(wenjian))
                         tupian[i].Image = new Bitmap(tu);
             }
         }

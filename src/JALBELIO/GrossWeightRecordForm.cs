@@ -190,6 +190,8 @@ namespace JALBELIO
 
         }
 
+        public void data() { ReloadData(); }
+
         public void ReloadData()
         {
             try

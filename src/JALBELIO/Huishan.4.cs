@@ -952,10 +952,10 @@ namespace JALBELIO
                                 //------------零扣杂子选项开通-------
                                 if (Form1denglu.main.qiyonglingkou == "1")
                                 {
-                                    // A fee is worked out only when feeMode is not "0" or unit
+                                    // A fee is worked out only when kaiqishoufei is not "0" or unit
                                     // price is enabled. The base is total, gross or net weight,
                                     // tried in that order.
-                                    if (!Form1denglu.main.feeMode.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
+                                    if (!Form1denglu.main.kaiqishoufei.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
                                     {
                                         if (Form1denglu.main.zongzhongshoufei.Equals("1"))//按总重收费
                                         {
@@ -990,7 +990,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    if (!Form1denglu.main.feeMode.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
+                                    if (!Form1denglu.main.kaiqishoufei.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
                                     {
                                         if (Form1denglu.main.zongzhongshoufei.Equals("1"))//按总重收费
                                         {

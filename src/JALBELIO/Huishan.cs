@@ -22,9 +22,8 @@ namespace JALBELIO
             this.name = name;
             this.maopi = maopi;
             this.maoc = maoc;
-            this.HighlightColor = pic;
+            this.pic = pic;
             this.bangdangeshis = bangdangeshi;
-            this.feeMode = feeMode;
             this.gongsiname = gongsiname;
             this.xianzhishijian = xianzhishijian;
             this.qichushijian = qichushijian;
@@ -52,10 +51,10 @@ namespace JALBELIO
         #endregion
 
         #region 全局变量为：
-        private string ReservedFlow = "0";
-        private string LimitInfo = "";
+        private string yucunliushui = "0";
+        private string xianzhixinxi = "";
         private string pzyichang = "0";
-        private string ExceptionInfo = " ";
+        private string ycxinxi = " ";
         /// <summary>
         /// Starts at form creation, so the first click is timed from when the form was built.
         /// </summary>

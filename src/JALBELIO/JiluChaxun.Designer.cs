@@ -377,6 +377,7 @@ namespace JALBELIO
             this.dgvInfo.Size = new System.Drawing.Size(922, 529);
             this.dgvInfo.TabIndex = 1;
             this.dgvInfo.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridView1_CellPainting);
+            this.dgvInfo.DoubleClick += new System.EventHandler(this.dgvInfo_DoubleClick);
             // 
             // contextMenuStrip4
             // 

@@ -970,7 +970,6 @@ namespace JALBELIO
                                             {
                                                 cnn2.Close();
                                             }
-                                            FillGrid(sql);
                                             if (Form1denglu.main.qiyongyucunkuan == "1" && Form1denglu.main.qiyongyucundun == "0")
                                             {
                                                 MessageBox.Show("本次过磅扣除收费返到客户余款中! " + dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString() + " 余款:" + yukuan.ToString() + "元", "作废成功!");
@@ -983,6 +982,7 @@ namespace JALBELIO
                                             {
                                                 MessageBox.Show("本次收费已经归还到了余款中! " + dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString() + " 余款:" + yukuan.ToString() + "元 剩余:" + yudun.ToString("f2").Replace(".00", "") + "吨", "作废成功!");
                                             }
+                                            FillGrid(sql);
                                         }
                                     }
                                     catch { }
@@ -1133,16 +1133,16 @@ namespace JALBELIO
                     OleDbDataAdapter da = new OleDbDataAdapter(sql2.Replace("id,", ""), cnn);
                     DataSet ds = new DataSet();
                     da.Fill(ds, "chengzhong");
-                    if (!Directory.Exists("D:\\称重标准版导出EXCEL\\查询结果"))
+                    if (!Directory.Exists("D:/称重标准版导出EXCEL/查询结果"))
                     {
-                        Directory.CreateDirectory("D:\\称重标准版导出EXCEL\\查询结果");
+                        Directory.CreateDirectory("D:/称重标准版导出EXCEL/查询结果");
                     }
                     string filename = "明细表" + System.DateTime.Now.ToString("yy.MM.dd.HH.mm.ss") + ".xls";
                     ExportExcel(ds.Tables[0], filename);
                     // 打开新生成的Excel文件
-                    if (File.Exists(string.Format("{0}\\{1}", "D:\\称重标准版导出EXCEL\\查询结果", filename)))
+                    if (File.Exists(string.Format("{0}/{1}", "D:/称重标准版导出EXCEL/查询结果", filename)))
                     {
-                        System.Diagnostics.Process.Start(string.Format("{0}\\{1}", "D:\\称重标准版导出EXCEL\\查询结果", filename));
+                        System.Diagnostics.Process.Start(string.Format("{0}/{1}", "D:/称重标准版导出EXCEL/查询结果", filename));
                     }
                     cnn.Close();
                 }
@@ -1239,7 +1239,7 @@ namespace JALBELIO
             ((Microsoft.Office.Interop.Excel.Range)excel.Columns["X", Type.Missing]).HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
             try
             {
-                excelbook.SaveAs(string.Format("{0}\\{1}", "D:\\称重标准版导出EXCEL\\查询结果", strExcelFileName)
+                excelbook.SaveAs(string.Format("{0}/{1}", "D:/称重标准版导出EXCEL/查询结果", strExcelFileName)
                 , Nothing, null, null, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange,
                 Microsoft.Office.Interop.Excel.XlSaveConflictResolution.xlOtherSessionChanges, null, null, null, null);
             }
@@ -1250,6 +1250,54 @@ namespace JALBELIO
                 excelbook.Close(false, Nothing, Nothing);
                 excel.Quit();
             }
+        }
+        #endregion
+        #region 导出TXT
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (dgvInfo.Rows.Count <= 0)
+                {
+                    MessageBox.Show("请先点[查询]出记录结果后，方可导出到TXT");
+                    return;
+                }
+                if (!Directory.Exists("D:/称重标准版导出EXCEL/查询结果"))
+                {
+                    Directory.CreateDirectory("D:/称重标准版导出EXCEL/查询结果");
+                }
+                string filename = string.Format("{0}/{1}", "D:/称重标准版导出EXCEL/查询结果", "明细表" + System.DateTime.Now.ToString("yy.MM.dd.HH.mm.ss") + ".txt");
+                StreamWriter sw = new StreamWriter(filename, false, Encoding.Default);
+                try
+                {
+                    // 第一行是列名，其后每条记录一行，各列之间用制表符分开
+                    List<string> hang = new List<string>();
+                    foreach (DataColumn c in dtInfo.Columns)
+                    {
+                        hang.Add(c.ColumnName);
+                    }
+                    sw.WriteLine(string.Join("\t", hang.ToArray()));
+                    foreach (DataRow r in dtInfo.Rows)
+                    {
+                        hang.Clear();
+                        foreach (DataColumn c in dtInfo.Columns)
+                        {
+                            hang.Add(r[c].ToString());
+                        }
+                        sw.WriteLine(string.Join("\t", hang.ToArray()));
+                    }
+                }
+                finally
+                {
+                    sw.Close();
+                }
+                // 打开新生成的TXT文件
+                if (File.Exists(filename))
+                {
+                    System.Diagnostics.Process.Start(filename);
+                }
+            }
+            catch { }
         }
         #endregion
         #region 分页
@@ -1805,6 +1853,10 @@ namespace JALBELIO
         private int wheee(string sss)
         {
             return sss.IndexOf("where");
+        }
+        private void dgvInfo_DoubleClick(object sender, EventArgs e)
+        {
+            dadayin();
         }
         #region 切换标签
         private void JiluChaxun_FormClosing(object sender, FormClosingEventArgs e)

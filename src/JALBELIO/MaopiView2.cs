@@ -260,7 +260,7 @@ namespace JALBELIO
             }
         }
 
-        private void tianchongemp(string liushuihaoii, string jiajian)
+        internal void tianchongemp(string liushuihaoii, string jiajian)
         {
             try
             {

@@ -282,7 +282,7 @@ namespace JALBELIO
         /// ReportInfo, then writes it to the table named by emplianwang. Every stage sits inside an
         /// empty catch, so the caller cannot tell whether the table was updated.
         /// </summary>
-        private void tianchongemp(string liushuihaoii,string jiajian)
+        internal void tianchongemp(string liushuihaoii,string jiajian)
         {
             try
             {

@@ -792,7 +792,7 @@ namespace JALBELIO
                     }
                     else
                     {
-                        yuzhipizhongbaocun();
+                        yuzhipizhongbaocun(totals, plate, maozhongTime, pizhongTime, recordTimeText, factor, unitKnown, chargeEnabled);
                     }
                 }
                 else if (textBox6.Text.Trim().Length > 0 && double.Parse(textBox6.Text.Trim()) > 0.0)

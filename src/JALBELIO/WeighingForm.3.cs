@@ -25,6 +25,15 @@ namespace JALBELIO
             sndPlaySound(fileName, 1);
         }
 
+        /// <summary>
+        /// winmm 的 sndPlaySound（1 = SND_ASYNC 异步播放），在此为托管的 SoundPlayer
+        /// </summary>
+        private static bool sndPlaySound(string lpszSoundName, int uFlags)
+        {
+            new SoundPlayer(lpszSoundName).Play();
+            return true;
+        }
+
         private void button4_KeyUp(object sender, KeyEventArgs e)
         {
             // button6 is kept in the opposite enabled state to button4.

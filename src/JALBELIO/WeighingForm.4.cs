@@ -736,5 +736,118 @@ namespace JALBELIO
             }
         }
 
+        /// <summary>
+        /// 记下保存时间：完成或改存已有磅单后，把当前时间写入 gongsi.baocunshijian。
+        /// </summary>
+        private void gengxinbaocunshijian()
+        {
+            OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand("UPDATE gongsi set baocunshijian=?", conn);
+                cmd.Parameters.AddWithValue("?", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            catch
+            {
+            }
+            finally
+            {
+                conn.Close();
+            }
+        }
+
+        /// <summary>
+        /// 车型检测：启用车型时，车型即规格（comboBox4），其金额取 guige 表的 jine 放入 chexingjine，并记为已检测。
+        /// </summary>
+        private void chexingjiance()
+        {
+            if (Form1denglu.main.qiyongchexing == "1")
+            {
+                chexingjine = 0;
+                if (comboBox4.Text.Trim().Length > 0 && comboBox4.Text.Trim() != "代*磅*收*费")
+                {
+                    OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
+                    try
+                    {
+                        OleDbCommand cmd = new OleDbCommand("select jine from guige where name=?", conn);
+                        cmd.Parameters.AddWithValue("?", comboBox4.Text.Trim());
+                        conn.Open();
+                        OleDbDataReader dr = cmd.ExecuteReader();
+                        while (dr.Read())
+                        {
+                            chexingjine = double.Parse(dr.GetValue(0).ToString());
+                        }
+                        dr.Close();
+                    }
+                    catch
+                    {
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
+                }
+                chexingjianse = true;
+            }
+        }
+
+        /// <summary>
+        /// 按规格定价（zhijiedanjia "3"）：取 guige 表该规格的单价放入 textBox4，再重算费用。
+        /// </summary>
+        private void guigedanjia()
+        {
+            OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand("select danjia from guige where name=?", conn);
+                cmd.Parameters.AddWithValue("?", comboBox4.Text.Trim());
+                conn.Open();
+                OleDbDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    textBox4.Text = dr.GetValue(0).ToString();
+                }
+                dr.Close();
+            }
+            catch
+            {
+            }
+            finally
+            {
+                conn.Close();
+            }
+            shoufeipanduan();
+        }
+
+        /// <summary>
+        /// 按品名定价（zhijiedanjia "2"）：取 pinming 表当前品名的单价放入 textBox4，再重算费用。
+        /// </summary>
+        private void pinmdanjiashoufei()
+        {
+            OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand("select pinmingdanjia from pinming where pinmingname=?", conn);
+                cmd.Parameters.AddWithValue("?", comboBox2.Text.Trim());
+                conn.Open();
+                OleDbDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    textBox4.Text = dr.GetValue(0).ToString();
+                }
+                dr.Close();
+            }
+            catch
+            {
+            }
+            finally
+            {
+                conn.Close();
+            }
+            shoufeipanduan();
+        }
+
     }
 }

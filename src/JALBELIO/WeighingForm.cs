@@ -21,7 +21,6 @@ namespace JALBELIO
 			this.maoc=maoc;
 			this.TareColor=pic;
 			this. bangdangeshis=bangdangeshi;
-			FeeEnabledFlag=FeeEnabledFlag;
 			this.gongsiname =gongsiname;
 			
 			this.xianzhishijian=xianzhishijian;
@@ -71,5 +70,18 @@ namespace JALBELIO
 		private string shijikouliang="0";
 		private string zidongbaocun="";
 		private string cheche="";
+		
+		// 构造时传入的称台设置
+		private Color maoc, TareColor;
+		private string gongsiname ="", bangdangeshis ="", chehaoshengfen ="", bangdanlujing ="", zhuomianlujing ="", beijingshezhi ="", morenbangdan ="";
+		private int xianzhishijian, qichushijian;
+		// 本车的称重状态
+		private int GrossIndex, TareIndex;
+		private bool PromptAllowed, tongyi, UnitPriceRecall, lishipi, chexingjianse, zhangdun;
+		private double quzhong, chaoxianzhong, chexingjine, hetongliang, YearlyTotal, dayincishu;
+		// 本窗口打开的毛重记录、皮重记录、当日净重窗口（yulan.dayin 打印后刷新它们）
+		public GrossWeightRecordForm maozhongji;
+		public pizhongjilu pizhongji;
+		public Jingzhong jingz;
 	}
 }

@@ -187,6 +187,8 @@ namespace JALBELIO
                 label1.Text = "";
             }
         }
+        public void data() { LoadRecords(); }
+
         /// <summary>
         /// Purges or completes stale empty weighings, then reloads the query held in tableName11.
         /// Load sets tableName11 before the first call.

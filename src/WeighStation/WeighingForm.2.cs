@@ -536,6 +536,148 @@ namespace JALBELIO
         }
 
         //
+        //专有函数--打开窗口时按设置显示//
+        //
+        private void WeighingForm_Load(object sender, EventArgs e)
+        {
+            // 各栏名称取自设置（保存时这些名称随磅单写入打印表）
+            label1.Text = gongsiname;
+            label3.Text = Form1denglu.main.maozhongsibangname;
+            label4.Text = Form1denglu.main.pizhongsibangname;
+            label5.Text = Form1denglu.main.chehaoname;
+            label6.Text = Form1denglu.main.pinmingname;
+            label8.Text = Form1denglu.main.danweiname;
+            label9.Text = Form1denglu.main.maozhongname;
+            label10.Text = Form1denglu.main.pizhongname;
+            label11.Text = Form1denglu.main.jingzhongname;
+            label26.Text = Form1denglu.main.bei1name;
+            label33.Text = Form1denglu.main.bangfeiname;
+            label37.Text = Form1denglu.main.shizhongname;
+            label41.Text = Form1denglu.main.bei2name;
+            label42.Text = Form1denglu.main.guigename;
+            label24.Text = Form1denglu.main.danjianame;
+            label36.Text = Form1denglu.main.kouliangname;
+            label20.Text = Form1denglu.main.lingkou2name;
+            label43.Text = Form1denglu.main.yuanfaname;
+            label28.Text = Form1denglu.main.sunhaoname;
+            label30.Text = Form1denglu.main.fangliangxishuname;
+            label32.Text = Form1denglu.main.fangliangname;
+            label34.Text = Form1denglu.main.maoshijianname;
+            label35.Text = Form1denglu.main.pishijianname;
+            label16.Text = label17.Text = label18.Text = label19.Text = Form1denglu.main.kgdun;
+            button3.Text = "当日" + Form1denglu.main.jingzhongname;
+            checkBox2.Visible = Form1denglu.main.duoci == "1";
+
+            // 皮重方式打开时，按钮与 button8 转换到皮重时相同：button1/button2 互换位置
+            if (maopi.Equals("pz"))
+            {
+                System.Drawing.Point s = button1.Location;
+                button1.Location = button2.Location;
+                button2.Location = s;
+                button1.Text = "待磅车辆";
+                button2.Text = Form1denglu.main.pizhongname + "记录";
+                button1.BackColor = System.Drawing.Color.Transparent;
+                button2.BackColor = System.Drawing.Color.PaleGreen;
+                toolTip6.SetToolTip(this.button1, "点此按钮，打开后可双击里面的待磅数据，直接过磅，免输车号");
+                label27.Text = "上次" + Form1denglu.main.pizhongname + ":";
+                if (Form1denglu.main.yunxuyucun == "1")
+                {
+                    checkBox1.Visible = true;
+                    if (Form1denglu.main.duoci == "0")
+                    {
+                        checkBox1.Location = new System.Drawing.Point(384, 24);
+                    }
+                }
+            }
+            else
+            {
+                button1.Text = Form1denglu.main.maozhongname + "记录";
+                button2.Text = "待磅车辆";
+                toolTip7.SetToolTip(this.button2, "点此按钮，打开后可双击里面的待磅数据，直接过磅，免输车号");
+                label27.Text = "上次" + Form1denglu.main.maozhongname + ":";
+            }
+            if (Form1denglu.main.zidongyunxing != "0")
+            {
+                try
+                {
+                    textBox3.AutoCompleteCustomSource = maopi.Equals("pz") ? Form1denglu.main.maozhs : Form1denglu.main.pizhs;
+                    textBox3.AutoCompleteSource = AutoCompleteSource.CustomSource;
+                    textBox3.AutoCompleteMode = AutoCompleteMode.Suggest;
+                }
+                catch { }
+            }
+
+            // 下拉列表取主窗口的列表（最后一项是拆分留下的空串，不加入），扣重品种取 lingkoujiegou
+            try
+            {
+                for (int i = 0; i < Form1denglu.main.pinmingzu.Length - 1; i++)
+                {
+                    comboBox2.Items.Add(Form1denglu.main.pinmingzu[i].Trim());
+                }
+                for (int i = 0; i < Form1denglu.main.danweizu.Length - 1; i++)
+                {
+                    comboBox3.Items.Add(Form1denglu.main.danweizu[i].Trim());
+                }
+                for (int i = 0; i < Form1denglu.main.guigezu.Length - 1; i++)
+                {
+                    comboBox4.Items.Add(Form1denglu.main.guigezu[i].Trim());
+                }
+                for (int i = 0; i < Form1denglu.main.bei1zu.Length - 1; i++)
+                {
+                    comboBox5.Items.Add(Form1denglu.main.bei1zu[i].Trim());
+                }
+                for (int i = 0; i < Form1denglu.main.bei2zu.Length - 1; i++)
+                {
+                    comboBox6.Items.Add(Form1denglu.main.bei2zu[i].Trim());
+                }
+            }
+            catch { }
+            OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand("select lingkouwu from lingkoujiegou", conn);
+                conn.Open();
+                OleDbDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    comboBox1.Items.Add(dr.GetValue(0).ToString().Trim());
+                }
+                dr.Close();
+            }
+            catch { }
+            finally
+            {
+                conn.Close();
+            }
+            ApplyDisplaySettings();
+
+            // 车号：启用省份字母时省份框放默认省份，车号框放默认字母；调用时带来的车号直接调出
+            if (Form1denglu.main.qiyongshengfenzimu == "1")
+            {
+                chehaoBox.Text = chehaoshengfen;
+            }
+            else
+            {
+                chehaoBox.Visible = false;
+            }
+            textBox3.Text = Form1denglu.main.zimu.Trim();
+            if (cheche.Length > 0)
+            {
+                if (Form1denglu.main.qiyongshengfenzimu == "1")
+                {
+                    chehaoBox.Text = cheche.Substring(0, 1);
+                    textBox3.Text = cheche.Substring(1);
+                }
+                else
+                {
+                    textBox3.Text = cheche;
+                }
+                shuruchehao();
+            }
+            textBox3.SelectionStart = textBox3.Text.Length;
+        }
+
+        //
         //专有函数--自动秤的状态问题//
         //
         void zidongzhuangtai()

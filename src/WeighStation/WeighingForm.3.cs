@@ -1190,8 +1190,8 @@ namespace JALBELIO
             try
             {
                 string liushuih = "";
-                GrossWeightRecord = new GrossWeightRecordForm(name, maopi, -qichushijian, label1.Text, bangdangeshis, "qiye");
-                GrossWeightRecord.ShowDialog(this, ref liushuih);
+                maozhongji = new GrossWeightRecordForm(name, maopi, -qichushijian, label1.Text, bangdangeshis, "qiye");
+                maozhongji.ShowDialog(this, ref liushuih);
                 if (liushuih.Length > 0)
                 {
                     OleDbConnection con = new OleDbConnection(Form1denglu.main.SQL);
@@ -1231,6 +1231,118 @@ namespace JALBELIO
             }
             catch
             {
+            }
+        }
+
+        /// <summary>
+        /// 皮重记录（毛重方式下为待磅车辆）：与 button1 相同，双击选中的流水号转回车号后调出该车
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string liushuih = "";
+                pizhongji = new pizhongjilu(name, maopi, -qichushijian, label1.Text, bangdangeshis, "qiye");
+                pizhongji.ShowDialog(this, ref liushuih);
+                if (liushuih.Length > 0)
+                {
+                    OleDbConnection con = new OleDbConnection(Form1denglu.main.SQL);
+                    try
+                    {
+                        OleDbCommand cmd = new OleDbCommand("select chehao from chengzhong where liushuihao= ?", con);
+                        cmd.Parameters.AddWithValue("?", liushuih);
+                        con.Open();
+                        string cch = Convert.ToString(cmd.ExecuteScalar()).Trim();
+                        if (Form1denglu.main.qiyongshengfenzimu == "1")
+                        {
+                            chehaoBox.Text = cch.Substring(0, 1);
+                            textBox3.Text = cch.Substring(1);
+                        }
+                        else
+                        {
+                            textBox3.Text = cch;
+                        }
+                    }
+                    catch { }
+                    finally
+                    {
+                        con.Close();
+                    }
+                }
+                shuruchehao();
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// 当日净重
+        /// </summary>
+        private void button3_Click(object sender, EventArgs e)
+        {
+            jingz = new Jingzhong(name, label1.Text, "qiye");
+            jingz.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// 保存
+        /// </summary>
+        private void button5_Click(object sender, EventArgs e)
+        {
+            baocunhanshu();
+        }
+
+        // 各下拉框旁的选择按钮：品名、单位、规格、备注1、备注2
+        private void button10_Click(object sender, EventArgs e)
+        {
+            tanchupinming();
+        }
+
+        private void button11_Click(object sender, EventArgs e)
+        {
+            tanchudanwei();
+        }
+
+        private void button12_Click(object sender, EventArgs e)
+        {
+            tanchuguige();
+        }
+
+        private void button13_Click(object sender, EventArgs e)
+        {
+            tanchubei1();
+        }
+
+        private void button14_Click(object sender, EventArgs e)
+        {
+            tanchubei2();
+        }
+
+        /// <summary>
+        /// 恢复扣率：关闭窗口时把扣重设置（启用扣重、扣重公式、第二扣重、扣率）按保存的设置重新读回主窗口
+        /// </summary>
+        private void huifukoulv()
+        {
+            OleDbConnection con = new OleDbConnection(Form1denglu.main.SQL);
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand("select qiyonglingkou,gongshikouzhong,qiyongkou2,qiyongkoulv from gongsi", con);
+                con.Open();
+                OleDbDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    Form1denglu.main.qiyonglingkou = dr.GetValue(0).ToString();
+                    Form1denglu.main.gongshikouzhong = dr.GetValue(1).ToString();
+                    Form1denglu.main.qiyongkou2 = dr.GetValue(2).ToString();
+                    Form1denglu.main.qiyongkoulv = dr.GetValue(3).ToString();
+                }
+                dr.Close();
+            }
+            catch { }
+            finally
+            {
+                con.Close();
             }
         }
 

@@ -3795,6 +3795,27 @@ namespace JALBELIO
         }
 
         /// <summary>
+        /// 更新合同：所选单位有合同量时，完成的磅单的实重记入本年累计，累计到合同量时提示
+        /// </summary>
+        private void gengxinhetong()
+        {
+            try
+            {
+                if (hetongliang > 0 && label23.Text.Trim().Length > 0 && label38.Text.Trim().Length > 0)
+                {
+                    YearlyTotal = YearlyTotal + double.Parse(label38.Text.Trim());
+                    if (YearlyTotal >= hetongliang)
+                    {
+                        MessageBox.Show(comboBox3.Text.Trim() + " 本年累计：" + YearlyTotal.ToString() + "，已达到合同量：" + hetongliang.ToString() + "！", "合同提示");
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
         /// Doubles single quotes so text can sit inside a quoted SQL literal. null is converted to
         /// an empty string. Numbers added to the statements without this helper are written in the
         /// current culture's format.

@@ -2985,8 +2985,8 @@ namespace JALBELIO
                                 bda18.bangdaninit();
                                 break;
                               
-                            // Unknown layout names print with the Bangdan933 layout. This path
-                            // calls Run but not bangdaninit.
+                            // Unknown layout names print with the Bangdan933 layout, the one
+                            // MaopiView previews for them.
                             default:
                                 Bangdan933 bangdan888;                            
                                 bangdan888 = new Bangdan933();
@@ -2996,7 +2996,7 @@ namespace JALBELIO
                                     bangdan888.DataSource = ds.Tables[0].DefaultView;                                 
                                 }
                                 bangdan888.Run();
-                               
+                                bangdan888.bangdaninit();
                                 break;
                         }
 

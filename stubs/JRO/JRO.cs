@@ -14,7 +14,7 @@ namespace JRO
     {
         public void CompactDatabase(string SourceConnection, string Destconnection)
         {
-            using (SqliteConnection source = new SqliteConnection("Data Source=" + OleDbConnection.DataSource(SourceConnection) + ";Version=3;FailIfMissing=True;"))
+            using (SqliteConnection source = new SqliteConnection("Data Source=" + OleDbConnection.DataSource(SourceConnection) + ";Version=3;FailIfMissing=True;Journal Mode=Wal;"))
             {
                 source.Open();
                 SqliteCommand vacuum = new SqliteCommand("VACUUM INTO ?", source);

@@ -2,7 +2,10 @@
 // program calls, handing on to SQLite through Mono.Data.Sqlite. It opens the file named by
 // "Data Source" (backslashes made slashes; the Jet password is ignored), turns Jet SQL into SQLite
 // (select top N -> limit N, #yyyy-MM-dd# -> 'yyyy-MM-dd'), binds ? parameters by position and
-// gives integer scalars as Int32, as Jet does.
+// gives integer scalars as Int32, as Jet does. Jet stores a date written as text in the culture's
+// format as a date: the text of a date that an INSERT or UPDATE writes is stored as
+// 'yyyy-MM-dd HH:mm:ss'. Databases are kept in WAL mode, so that, as with Jet, a reader does not
+// block a writer.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -20,7 +23,7 @@ namespace System.Data.OleDb
 
         public OleDbConnection(string connectionString)
         {
-            Sqlite = new SqliteConnection("Data Source=" + DataSource(connectionString) + ";Version=3;FailIfMissing=True;");
+            Sqlite = new SqliteConnection("Data Source=" + DataSource(connectionString) + ";Version=3;FailIfMissing=True;Journal Mode=Wal;");
         }
 
         /// <summary>The file named by "Data Source" of a Jet connection string.</summary>
@@ -82,10 +85,26 @@ namespace System.Data.OleDb
         static readonly Regex Top = new Regex(@"^(\s*select\s+(?:distinct\s+)?)top\s+(\d+)\s+", RegexOptions.IgnoreCase);
         static readonly Regex JetDate = new Regex(@"#(\d{4}-\d{1,2}-\d{1,2}(?: \d{1,2}:\d{2}(?::\d{2})?)?)#");
 
+        static readonly Regex Literal = new Regex(@"'((?:[^']|'')*)'");
+        static readonly Regex DateText = new Regex(@"^\d{1,4}[-/]\d{1,2}[-/]\d{1,4}( +\d{1,2}:\d{1,2}(:\d{1,2})?( ?[AaPp][Mm])?)?$");
+
+        /// <summary>A date written as text in the culture's format, as Jet stores it: yyyy-MM-dd HH:mm:ss.</summary>
+        internal static object JetDateText(object value)
+        {
+            string s = value as string;
+            DateTime d;
+            if (s == null || !DateText.IsMatch(s.Trim()) || !DateTime.TryParse(s.Trim(), out d))
+                return value;
+            return d.ToString(s.Contains(":") ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd");
+        }
+
         /// <summary>Jet SQL in SQLite's dialect.</summary>
         internal static string Translate(string sql)
         {
             sql = JetDate.Replace(sql, "'$1'");
+            string verb = sql.TrimStart().Split(' ')[0].ToLowerInvariant();
+            if (verb == "insert" || verb == "update")
+                sql = Literal.Replace(sql, lit => "'" + JetDateText(lit.Groups[1].Value) + "'");
             Match m = Top.Match(sql);
             if (m.Success)
                 sql = m.Groups[1].Value + sql.Substring(m.Length).TrimEnd().TrimEnd(';') + " limit " + m.Groups[2].Value;
@@ -96,7 +115,7 @@ namespace System.Data.OleDb
         {
             SqliteCommand c = new SqliteCommand(Translate(CommandText), Connection.Sqlite);
             foreach (OleDbParameter p in Parameters.List)
-                c.Parameters.Add(new SqliteParameter { Value = p.Value ?? DBNull.Value });
+                c.Parameters.Add(new SqliteParameter { Value = JetDateText(p.Value) ?? DBNull.Value });
             return c;
         }
 
@@ -191,7 +210,7 @@ namespace System.Data.OleDb
                         string declared = (r.GetDataTypeName(i) ?? "").ToUpperInvariant();
                         object first = values.Find(v => v[i] != DBNull.Value)?[i];
                         Type type = declared.Contains("INT") || (declared == "" && first is long) ? typeof(int)
-                            : declared.Contains("REAL") || (declared == "" && first is double) ? typeof(double) : typeof(string);
+                            : (declared.Contains("REAL") || declared.Contains("DOUB")) || (declared == "" && first is double) ? typeof(double) : typeof(string);
                         table.Columns.Add(r.GetName(i), type);
                     }
                     foreach (object[] v in values)

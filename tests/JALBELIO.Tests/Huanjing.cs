@@ -35,7 +35,7 @@ namespace JALBELIO.Tests
 
         public static void Sql(string lujing, Action<SqliteConnection> zuo)
         {
-            using (SqliteConnection c = new SqliteConnection("Data Source=" + lujing.Replace('\\', '/')))
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + lujing.Replace('\\', '/') + ";Journal Mode=Wal"))
             {
                 c.Open();
                 zuo(c);
@@ -54,8 +54,13 @@ namespace JALBELIO.Tests
         /// <summary>Rows of a query on the logged-in database.</summary>
         public static List<object[]> Cha(string sql, params object[] canshu)
         {
+            return ChaKu(Form1denglu.main.shujukulujing, sql, canshu);
+        }
+
+        public static List<object[]> ChaKu(string lujing, string sql, params object[] canshu)
+        {
             List<object[]> jieguo = new List<object[]>();
-            Sql(Form1denglu.main.shujukulujing, c =>
+            Sql(lujing, c =>
             {
                 using (SqliteCommand cmd = new SqliteCommand(sql, c))
                 {
@@ -75,6 +80,25 @@ namespace JALBELIO.Tests
         public static T Kongjian<T>(this Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Suoyou(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in Suoyou(x)) yield return y;
+            }
+        }
+
+        /// <summary>Answers Mono's open-file dialog with the file wenjian.</summary>
+        public static void Xuanwenjian(Form duihua, string wenjian)
+        {
+            duihua.BeginInvoke(new MethodInvoker(() =>
+            {
+                Suoyou(duihua).Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = wenjian.Replace('\\', '/');
+                Suoyou(duihua).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            }));
         }
 
         /// <summary>
