@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace JALBELIO
 {
     public partial class Form2main
@@ -14,5 +18,74 @@ namespace JALBELIO
         /// <summary>删除记录窗口</summary>
         public Shanchuji shanchuji;
         #endregion
+
+        /// <summary>毛重、皮重的底色（表 Color）</summary>
+        public int maozhongR, maozhongG, maozhongB, pizhongR, pizhongG, pizhongB;
+        /// <summary>二次称重的限制分钟数（gongsi.suodingshijian）、未完成记录保留的天数（gongsi.deltime）</summary>
+        public string suodingshijian, deltime, zhuomianlujing;
+
+        static int shu(string zhi)
+        {
+            int n;
+            return int.TryParse(zhi, out n) ? n : 0;
+        }
+
+        /// <summary>称重窗口的 15 个参数，毛重方式打开</summary>
+        object[] chengzhongcanshu()
+        {
+            return new object[] { name, "mz", Color.FromArgb(maozhongR, maozhongG, maozhongB), Color.FromArgb(pizhongR, pizhongG, pizhongB), gongsiname, bangdangeshi, chehaoshengfen ?? "", shu(suodingshijian), shu(deltime), "0", bangdanlujing ?? "", zhuomianlujing ?? "", beijingshezhi ?? "", morenbangdan, "" };
+        }
+
+        static bool xianshi(Form chuangkou)
+        {
+            if (chuangkou == null || chuangkou.IsDisposed) return false;
+            chuangkou.Activate();
+            return true;
+        }
+
+        private void qiyebanButton_Click(object sender, EventArgs e)
+        {
+            if (xianshi(qiyeban)) return;
+            qiyeban = (WeighingForm)Activator.CreateInstance(typeof(WeighingForm), chengzhongcanshu());
+            qiyeban.Show();
+        }
+
+        private void huishanButton_Click(object sender, EventArgs e)
+        {
+            ((Huishan)Activator.CreateInstance(typeof(Huishan), chengzhongcanshu())).Show();
+        }
+
+        private void maopizButton_Click(object sender, EventArgs e)
+        {
+            if (xianshi(maopiz)) return;
+            maopiz = (maopizhong)Activator.CreateInstance(typeof(maopizhong), chengzhongcanshu());
+            maopiz.Show();
+        }
+
+        private void shougongButton_Click(object sender, EventArgs e)
+        {
+            if (xianshi(Shougonglu)) return;
+            Shougonglu = new Shougongludan(shu(deltime));
+            Shougonglu.Show();
+        }
+
+        private void chaxunButton_Click(object sender, EventArgs e)
+        {
+            if (xianshi(jiluChaxun)) return;
+            jiluChaxun = new JiluChaxun(name, chehaoshengfen, zimu);
+            jiluChaxun.Show();
+        }
+
+        private void shanchuButton_Click(object sender, EventArgs e)
+        {
+            if (name != "管理员")
+            {
+                MessageBox.Show("请用管理员登陆！");
+                return;
+            }
+            if (xianshi(shanchuji)) return;
+            shanchuji = new Shanchuji();
+            shanchuji.Show();
+        }
     }
 }

@@ -26,6 +26,12 @@ namespace JALBELIO
             this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
             this.toolStripLabel10 = new System.Windows.Forms.ToolStripLabel();
             this.anniu = new System.Windows.Forms.FlowLayoutPanel();
+            this.qiyebanButton = new System.Windows.Forms.Button();
+            this.huishanButton = new System.Windows.Forms.Button();
+            this.maopizButton = new System.Windows.Forms.Button();
+            this.shougongButton = new System.Windows.Forms.Button();
+            this.chaxunButton = new System.Windows.Forms.Button();
+            this.shanchuButton = new System.Windows.Forms.Button();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.tupianPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.tupian = new System.Windows.Forms.PictureBox[4];
@@ -94,9 +100,52 @@ namespace JALBELIO
             // 
             // anniu
             // 
+            this.anniu.Controls.AddRange(new System.Windows.Forms.Control[] { this.qiyebanButton, this.huishanButton, this.maopizButton, this.shougongButton, this.chaxunButton, this.shanchuButton });
             this.anniu.Dock = System.Windows.Forms.DockStyle.Top;
             this.anniu.Height = 48;
             this.anniu.Name = "anniu";
+            // 
+            // qiyebanButton
+            // 
+            this.qiyebanButton.Name = "qiyebanButton";
+            this.qiyebanButton.Size = new System.Drawing.Size(110, 38);
+            this.qiyebanButton.Text = "企业版称重";
+            this.qiyebanButton.Click += new System.EventHandler(this.qiyebanButton_Click);
+            // 
+            // huishanButton
+            // 
+            this.huishanButton.Name = "huishanButton";
+            this.huishanButton.Size = new System.Drawing.Size(110, 38);
+            this.huishanButton.Text = "称重(备注3-5)";
+            this.huishanButton.Click += new System.EventHandler(this.huishanButton_Click);
+            // 
+            // maopizButton
+            // 
+            this.maopizButton.Name = "maopizButton";
+            this.maopizButton.Size = new System.Drawing.Size(110, 38);
+            this.maopizButton.Text = "标准版称重";
+            this.maopizButton.Click += new System.EventHandler(this.maopizButton_Click);
+            // 
+            // shougongButton
+            // 
+            this.shougongButton.Name = "shougongButton";
+            this.shougongButton.Size = new System.Drawing.Size(110, 38);
+            this.shougongButton.Text = "手工录单";
+            this.shougongButton.Click += new System.EventHandler(this.shougongButton_Click);
+            // 
+            // chaxunButton
+            // 
+            this.chaxunButton.Name = "chaxunButton";
+            this.chaxunButton.Size = new System.Drawing.Size(110, 38);
+            this.chaxunButton.Text = "记录查询";
+            this.chaxunButton.Click += new System.EventHandler(this.chaxunButton_Click);
+            // 
+            // shanchuButton
+            // 
+            this.shanchuButton.Name = "shanchuButton";
+            this.shanchuButton.Size = new System.Drawing.Size(110, 38);
+            this.shanchuButton.Text = "删除记录";
+            this.shanchuButton.Click += new System.EventHandler(this.shanchuButton_Click);
             // 
             // tupianPanel
             // 
@@ -155,6 +204,12 @@ namespace JALBELIO
         public System.Windows.Forms.ToolStripLabel toolStripLabel1;
         public System.Windows.Forms.ToolStripLabel toolStripLabel10;
         private System.Windows.Forms.FlowLayoutPanel anniu;
+        private System.Windows.Forms.Button qiyebanButton;
+        private System.Windows.Forms.Button huishanButton;
+        private System.Windows.Forms.Button maopizButton;
+        private System.Windows.Forms.Button shougongButton;
+        private System.Windows.Forms.Button chaxunButton;
+        private System.Windows.Forms.Button shanchuButton;
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.FlowLayoutPanel tupianPanel;
         private System.Windows.Forms.PictureBox[] tupian;

@@ -31,10 +31,10 @@ namespace JALBELIO
             this.label5 = new System.Windows.Forms.Label();
             this.textBox3 = new System.Windows.Forms.TextBox();
             this.chehaoBox = new System.Windows.Forms.ComboBox();
-            this.button9 = new System.Windows.Forms.Button();
             this.label6 = new System.Windows.Forms.Label();
             this.comboBox2 = new System.Windows.Forms.ComboBox();
             this.button10 = new System.Windows.Forms.Button();
+            this.button9 = new System.Windows.Forms.Button();
             this.label8 = new System.Windows.Forms.Label();
             this.comboBox3 = new System.Windows.Forms.ComboBox();
             this.button11 = new System.Windows.Forms.Button();
@@ -153,17 +153,6 @@ namespace JALBELIO
             this.chehaoBox.FormattingEnabled = true;
             this.chehaoBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBox2_MouseClick);
             // 
-            // button9
-            // 
-            this.button9.Location = new System.Drawing.Point(318, 84);
-            this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(60, 29);
-            this.button9.TabIndex = 2;
-            this.button9.Text = "检索";
-            this.button9.Enabled = false;
-            this.button9.UseVisualStyleBackColor = true;
-            this.button9.Click += new System.EventHandler(this.button9_Click);
-            // 
             // label6
             // 
             this.label6.Location = new System.Drawing.Point(6, 124);
@@ -177,7 +166,7 @@ namespace JALBELIO
             this.comboBox2.Location = new System.Drawing.Point(82, 124);
             this.comboBox2.Name = "comboBox2";
             this.comboBox2.Size = new System.Drawing.Size(232, 22);
-            this.comboBox2.TabIndex = 3;
+            this.comboBox2.TabIndex = 2;
             this.comboBox2.Enabled = false;
             this.comboBox2.FormattingEnabled = true;
             // 
@@ -186,11 +175,22 @@ namespace JALBELIO
             this.button10.Location = new System.Drawing.Point(318, 123);
             this.button10.Name = "button10";
             this.button10.Size = new System.Drawing.Size(30, 26);
-            this.button10.TabIndex = 4;
+            this.button10.TabIndex = 3;
             this.button10.Text = "…";
             this.button10.Enabled = false;
             this.button10.UseVisualStyleBackColor = true;
             this.button10.Click += new System.EventHandler(this.button10_Click);
+            // 
+            // button9
+            // 
+            this.button9.Location = new System.Drawing.Point(352, 123);
+            this.button9.Name = "button9";
+            this.button9.Size = new System.Drawing.Size(48, 26);
+            this.button9.TabIndex = 4;
+            this.button9.Text = "检索";
+            this.button9.Enabled = false;
+            this.button9.UseVisualStyleBackColor = true;
+            this.button9.Click += new System.EventHandler(this.button9_Click);
             // 
             // label8
             // 
@@ -356,6 +356,7 @@ namespace JALBELIO
             this.label40.Size = new System.Drawing.Size(50, 24);
             this.label40.Text = "0";
             this.label40.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label40.Visible = false;
             // 
             // label36
             // 
@@ -940,17 +941,16 @@ namespace JALBELIO
             // 
             // WeighingForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(900, 496);
             this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.label5);
             this.Controls.Add(this.textBox3);
             this.Controls.Add(this.chehaoBox);
-            this.Controls.Add(this.button9);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.comboBox2);
             this.Controls.Add(this.button10);
+            this.Controls.Add(this.button9);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.comboBox3);
             this.Controls.Add(this.button11);
@@ -1053,10 +1053,10 @@ namespace JALBELIO
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox textBox3;
         private System.Windows.Forms.ComboBox chehaoBox;
-        private System.Windows.Forms.Button button9;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.ComboBox comboBox2;
         private System.Windows.Forms.Button button10;
+        private System.Windows.Forms.Button button9;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.ComboBox comboBox3;
         private System.Windows.Forms.Button button11;

@@ -659,6 +659,8 @@ namespace JALBELIO
             else
             {
                 chehaoBox.Visible = false;
+                textBox3.Width = textBox3.Right - chehaoBox.Left;
+                textBox3.Left = chehaoBox.Left;
             }
             textBox3.Text = Form1denglu.main.zimu.Trim();
             if (cheche.Length > 0)
