@@ -33,6 +33,83 @@ namespace JALBELIO.Tests
             return Form1denglu.main;
         }
 
+        static readonly List<string> yibiaoduankou = new List<string>();
+
+        /// <summary>
+        /// Starts the weighing-indicator stand-in sending zhongliang on a new pty, logs the
+        /// administrator in with scale 1's port (Color.coms) pointed at it, and waits for the reading.
+        /// </summary>
+        public static Form2main DengluYibiao(string zhongliang, Action<SqliteConnection> xiugai = null)
+        {
+            string duankou = Path.Combine(Path.GetTempPath(), "jalbelio-com-" + Guid.NewGuid().ToString("N"));
+            if (yibiaoduankou.Count == 0)
+                AppDomain.CurrentDomain.ProcessExit += delegate { foreach (string d in yibiaoduankou) Yibiao("stop", d); };
+            yibiaoduankou.Add(duankou);
+            Yibiao("start", duankou, zhongliang);
+            Form2main main = Denglu(c =>
+            {
+                c.Zhixing("update Color set coms=?, coms2=''", duankou);
+                if (xiugai != null) xiugai(c);
+            });
+            Dengdai(main.getshuju, zhongliang);
+            return main;
+        }
+
+        /// <summary>The port of scale 1 of the logged-in main window.</summary>
+        public static void Zhongliang(string zhongliang)
+        {
+            Yibiao("set", Form1denglu.main.coms, zhongliang);
+            Dengdai(Form1denglu.main.getshuju, zhongliang);
+        }
+
+        public static string Dengdai(Func<string> du, string yao)
+        {
+            for (int i = 0; i < 60 && du() != yao; i++) System.Threading.Thread.Sleep(100);
+            return du();
+        }
+
+        static string Jiaoben()
+        {
+            string mulu = Path.GetDirectoryName(typeof(Huanjing).Assembly.Location);
+            while (!File.Exists(Path.Combine(mulu, "stubs", "scale", "yibiao.sh")))
+                mulu = Path.GetDirectoryName(mulu);
+            return Path.Combine(mulu, "stubs", "scale", "yibiao.sh");
+        }
+
+        /// <summary>Runs the indicator stand-in's script: start PORT WEIGHT, set PORT WEIGHT, stop PORT.</summary>
+        public static void Yibiao(params string[] canshu)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("bash", "\"" + Jiaoben() + "\" " + string.Join(" ", canshu)) { UseShellExecute = false }).WaitForExit();
+        }
+
+        /// <summary>Clicks a button of the main window and returns the window it opened.</summary>
+        public static Form Dakai(this Form2main main, string anniu)
+        {
+            HashSet<Form> qian = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            main.Kongjian<Button>(anniu).PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().Last(f => !qian.Contains(f));
+        }
+
+        /// <summary>The PDF files the cups-pdf printer has written so far.</summary>
+        public static string[] Pdf()
+        {
+            string mulu = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            return Directory.Exists(mulu) ? Directory.GetFiles(mulu, "*.pdf") : new string[0];
+        }
+
+        /// <summary>Waits until the printer has written a PDF that was not among qian.</summary>
+        public static string[] XinPdf(string[] qian)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                string[] xin = Pdf().Except(qian).ToArray();
+                if (xin.Length > 0) return xin;
+                System.Threading.Thread.Sleep(100);
+            }
+            return new string[0];
+        }
+
         public static void Sql(string lujing, Action<SqliteConnection> zuo)
         {
             using (SqliteConnection c = new SqliteConnection("Data Source=" + lujing.Replace('\\', '/') + ";Journal Mode=Wal"))
