@@ -266,12 +266,14 @@ namespace JALBELIO
                     rpt.DataSource = ds.Tables[0].DefaultView;
                     rpt.Run(true);
                     viewer1.Document = rpt.Document;
-                    // tianchong sets viewer1 again with this window's own layout and replaces the
-                    // document shown just above. For a fixed layout name outside yangshi1 to
-                    // yangshi9, the paichebangdanfile document stays.
-                    tianchong();
                 }
                 catch { }
+                // tianchong sets viewer1 again with this window's own layout and replaces the
+                // document shown just above. For a fixed layout name outside yangshi1 to
+                // yangshi9, the paichebangdanfile document stays. 没有自定义派车单文件时上面的
+                // LoadLayout 出错，这里照样填充；先清掉上面读入的行，免得同一张单出现两次。
+                ds.Clear();
+                tianchong();
             }
             catch { }
         }
@@ -657,9 +659,10 @@ namespace JALBELIO
                     rpt.DataSource = ds.Tables[0].DefaultView;
                     rpt.Run(true);
                     viewer1.Document = rpt.Document;
-                    tianchong();
                 }
                 catch { }
+                ds.Clear();
+                tianchong();
             }
             catch { }
         }
