@@ -149,12 +149,9 @@ namespace JALBELIO
 			}
 			else
 			{
-				// When the drop-down is off the box is emptied and disabled, so the user cannot
-				// pick or type a value in it.
 				comboBox4.DropDownStyle = ComboBoxStyle.DropDown;
 				comboBox4.Items.Remove("        ");				
 				comboBox4.Text="";
-				comboBox4.Enabled=false;
 			}
 
 			if(Form1denglu.main.danweixiala=="1")
@@ -169,7 +166,6 @@ namespace JALBELIO
 				comboBox5.DropDownStyle = ComboBoxStyle.DropDown;
 				comboBox5.Items.Remove("        ");	
 				comboBox5.Text="";
-				comboBox5.Enabled=false;
 			}
 			if(Form1denglu.main.guigexiala=="1")
 			{
@@ -183,7 +179,6 @@ namespace JALBELIO
 				comboBox6.DropDownStyle = ComboBoxStyle.DropDown;
 				comboBox6.Items.Remove("        ");	
 				comboBox6.Text="";
-				comboBox6.Enabled=false;
 			}
 			if(Form1denglu.main.bei1xiala=="1")
 			{
@@ -197,7 +192,6 @@ namespace JALBELIO
 				comboBox7.DropDownStyle = ComboBoxStyle.DropDown;
 				comboBox7.Items.Remove("        ");	
 				comboBox7.Text="";
-				comboBox7.Enabled=false;
 			}
 			if(Form1denglu.main.bei2xiala=="1")
 			{
@@ -211,7 +205,6 @@ namespace JALBELIO
 				comboBox8.DropDownStyle = ComboBoxStyle.DropDown;
 				comboBox8.Items.Remove("        ");	
 				comboBox8.Text="";
-				comboBox8.Enabled=false;
 			}
 			if(Form1denglu.main.bei3xiala=="1")
 			{
@@ -225,7 +218,6 @@ namespace JALBELIO
 				comboBox9.DropDownStyle = ComboBoxStyle.DropDown;
 				comboBox9.Items.Remove("        ");	
 				comboBox9.Text="";
-				comboBox9.Enabled=false;
 			}
 			if(Form1denglu.main.bei4xiala=="1")
 			{
@@ -239,7 +231,6 @@ namespace JALBELIO
 				comboBox10.DropDownStyle = ComboBoxStyle.DropDown;
 				comboBox10.Items.Remove("        ");	
 				comboBox10.Text="";
-				comboBox10.Enabled=false;
 			}
 			if(Form1denglu.main.bei5xiala=="1")
 			{
@@ -253,7 +244,6 @@ namespace JALBELIO
 				comboBox11.DropDownStyle = ComboBoxStyle.DropDown;
 				comboBox11.Items.Remove("        ");	
 				comboBox11.Text="";
-				comboBox11.Enabled=false;
 			}
 
 			// Without the province prefix box, the plate text box is widened and moved left to
