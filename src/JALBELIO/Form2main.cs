@@ -214,15 +214,17 @@ namespace JALBELIO
             dataGridView1.DataSource = ds.Tables[0];
         }
 
-        /// <summary>记下磅单的打印次数</summary>
+        /// <summary>记下磅单的打印次数：打印前的次数 dayincishu 加一</summary>
         public void dayinci(string liushuihao, string dayincishu)
         {
+            double cishu;
+            double.TryParse(dayincishu, out cishu);
             OleDbConnection conn = new OleDbConnection(SQL);
             try
             {
                 conn.Open();
                 OleDbCommand cmd = new OleDbCommand("update chengzhong set erpdouble=? where liushuihao=?", conn);
-                cmd.Parameters.AddWithValue("?", dayincishu);
+                cmd.Parameters.AddWithValue("?", cishu + 1);
                 cmd.Parameters.AddWithValue("?", liushuihao);
                 cmd.ExecuteNonQuery();
             }
