@@ -151,6 +151,15 @@ namespace JALBELIO.Tests
             Assert.Equal(2.0, Huanjing.Cha("select erpdouble from chengzhong where chehao='冀A00002'")[0][0]);
         }
 
+        /// <summary>等一张新打出的、含有 neirong 的 PDF（别的打印也会落下 PDF）</summary>
+        static bool YouPdf(string[] qian, string neirong)
+        {
+            for (int i = 0; i < 50; i++, System.Threading.Thread.Sleep(200))
+                if (Huanjing.Pdf().Except(qian).Any(p => System.IO.File.ReadAllText(p, System.Text.Encoding.GetEncoding(28591)).Contains(neirong)))
+                    return true;
+            return false;
+        }
+
         [Fact]
         public void CustomLayoutPreviewsAndPrintsTheTicketOnItsPaper()
         {
@@ -168,8 +177,7 @@ namespace JALBELIO.Tests
                 });
             System.IO.File.Delete(wenjian);
             Assert.StartsWith("frmShowAR\n自定义磅单\n冀A00001", kan);
-            // 三等分：9.67 × 3.67 英寸的纸
-            Assert.Contains("MediaBox [0 0 696 264]", System.IO.File.ReadAllText(Huanjing.XinPdf(qian).Single(), System.Text.Encoding.GetEncoding(28591)));
+            Assert.True(YouPdf(qian, "MediaBox [0 0 696 264]"), "三等分：9.67 × 3.67 英寸的纸");
         }
 
         [Fact]
