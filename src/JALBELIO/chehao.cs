@@ -92,6 +92,7 @@ namespace JALBELIO
             label1.Text = "已选省份: " + xuanzhong;
             foreach (Control c in flowLayoutPanel1.Controls)
             {
+                ((Button)c).UseVisualStyleBackColor = c.Text != xuanzhong;
                 c.BackColor = c.Text == xuanzhong ? Color.LightGreen : SystemColors.Control;
             }
         }
