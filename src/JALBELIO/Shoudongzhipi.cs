@@ -65,7 +65,7 @@ namespace JALBELIO
             else
             {
                 shanchu = "delete from chengzhong where chehao=? and wancheng='0' and liushuihao like '%预存%'";
-                charu = "INSERT INTO chengzhong(liushuihao,chehao,zhenghao,maozhong,maozhongsibang,maozhongshijian,riqi,daxie,wancheng,fahuoyuan,diqu,quhao,gongsi) values(?,?,?,?,?,?,?,'零','0',?,?,?,?)";
+                charu = "INSERT INTO chengzhong(liushuihao,chehao,zhenghao,maozhong,maozhongsibang,maozhongshijian,riqi,daxie,wancheng,lingkou,fahuoyuan,diqu,quhao,gongsi) values(?,?,?,?,?,?,?,'零','0','0',?,?,?,?)";
             }
             OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
             try
