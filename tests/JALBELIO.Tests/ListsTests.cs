@@ -1,0 +1,299 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JALBELIO.Tests
+{
+    public class ListsTests
+    {
+        static void Shuangji(DataGridView dgv)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { EventArgs.Empty });
+        }
+
+        static readonly string Jintian = DateTime.Now.ToString("yyyy-MM-dd");
+
+        /// <summary>A stored ticket.</summary>
+        static void Piao(Mono.Data.Sqlite.SqliteConnection c, string liushui, string chehao, double mao, double pi, string wancheng, string riqi, string danwei = "", double feiyong = 0, string yucunliushui = "")
+        {
+            c.Zhixing("insert into chengzhong(liushuihao,chehao,danwei,maozhong,pizhong,jingzhong,shizhong,feiyong,wancheng,maozhongshijian,pizhongshijian,riqi,yucunliushui,pinming) values(?,?,?,?,?,?,?,?,?,?,?,?,?,'石子')",
+                liushui, chehao, danwei, mao, pi, mao - pi, mao - pi, feiyong, wancheng, riqi, riqi, riqi, yucunliushui);
+        }
+
+        static ToolStripItem Xiang(Form f, string name)
+        {
+            return f.Controls.Find("toolStrip1", true).Cast<ToolStrip>().Single().Items[name];
+        }
+
+        /// <summary>Opens the query window; its condition dialog is filled by tiaojian and confirmed.</summary>
+        static Form Chaxun(Form2main main, Action<Form> tiaojian)
+        {
+            Form chaxun = null;
+            Huanjing.Huida(() => chaxun = main.Dakai("chaxunButton"), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                tiaojian(f);
+                f.Kongjian<Button>("button1").PerformClick();
+            })));
+            return chaxun;
+        }
+
+        [Fact]
+        public void GrossRecordIsListedAndPickedBackIntoTheWeighingWindow()
+        {
+            string jintian = DateTime.Now.ToString("yyyy-MM-dd");
+            Form2main main = Huanjing.Denglu(c => c.Zhixing("insert into chengzhong(liushuihao,chehao,maozhong,maozhongshijian,riqi,wancheng,bianhao) values(?,?,30000,?,?,'0','1')", jintian + " 0000001", "冀A12345", jintian + " 08:00:00", jintian + " 08:00:00"));
+            main.Show();
+            Form chengzhong = main.Dakai("qiyebanButton");
+            chengzhong.Kongjian<Button>("button8").PerformClick();
+            int hang = -1;
+            var xx = Huanjing.Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                DataGridView dgv = f.Kongjian<DataGridView>("dgvInfo");
+                hang = dgv.Rows.Count;
+                Shuangji(dgv);
+            })));
+            Console.WriteLine(string.Join("|", xx));
+            Assert.Equal(1, hang);
+            Assert.Equal("冀A12345", chengzhong.Kongjian<TextBox>("textBox3").Text);
+            chengzhong.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void TodaysNetTicketsAreListed()
+        {
+            string zuotian = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00");
+                Piao(c, Jintian + " 0000002", "冀A00002", 25000, 9000, "1", Jintian + " 09:00:00");
+                Piao(c, Jintian + " 0000003", "冀A00003", 25000, 9000, "4", Jintian + " 09:30:00");
+                Piao(c, Jintian + " 0000004", "冀A00004", 25000, 0, "0", Jintian + " 10:00:00");
+                Piao(c, zuotian + " 0000001", "冀A00005", 25000, 9000, "1", zuotian + " 09:00:00");
+            });
+            main.Show();
+            Form chengzhong = main.Dakai("qiyebanButton");
+            string[] chehao = null;
+            Huanjing.Huida(() => chengzhong.Kongjian<Button>("button3").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                chehao = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value.ToString()).OrderBy(x => x).ToArray();
+                f.Close();
+            })));
+            Assert.Equal(new[] { "冀A00001", "冀A00002" }, chehao);
+            chengzhong.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void QueryByDateRangeAndPlateShowsTotals()
+        {
+            string zuotian = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00", "甲公司", 20);
+                Piao(c, Jintian + " 0000002", "冀A00001", 25000, 9000, "1", Jintian + " 09:00:00", "甲公司", 16);
+                Piao(c, Jintian + " 0000003", "冀B00002", 25000, 9000, "1", Jintian + " 09:30:00");
+                Piao(c, Jintian + " 0000004", "冀A00001", 25000, 9000, "4", Jintian + " 10:00:00");
+                Piao(c, zuotian + " 0000001", "冀A00001", 25000, 9000, "1", zuotian + " 09:00:00");
+            });
+            main.Show();
+            Form chaxun = Chaxun(main, f =>
+            {
+                f.Kongjian<DateTimePicker>("dateTimePicker1").Value = DateTime.Today;
+                f.Kongjian<DateTimePicker>("dateTimePicker2").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                f.Kongjian<TextBox>("textBox1").Text = "A00001";
+            });
+            DataGridView dgv = chaxun.Kongjian<DataGridView>("dgvInfo");
+            Assert.Equal(new[] { Jintian + " 0000002", Jintian + " 0000001" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray());
+            Assert.Equal(new[] { "36000kg", "55000kg", "19000kg", "36元", "2 次" }, new[] { "label10", "label13", "label9", "label3", "label7" }.Select(n => chaxun.Kongjian<Label>(n).Text).ToArray());
+            chaxun.Close();
+            main.Close();
+        }
+    
+        /// <summary>Clicks a button of the weighing window that opens a list and returns the list's serials.</summary>
+        static string[] Liebiao(Form chengzhong, string anniu)
+        {
+            string[] liushui = null;
+            Huanjing.Huida(() => chengzhong.Kongjian<Button>(anniu).PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                liushui = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray();
+                f.Close();
+            })));
+            return liushui;
+        }
+
+        [Fact]
+        public void StaleOpenWeighingsArePurgedOrCompletedWhenChargedOnGross()
+        {
+            string jiu = DateTime.Now.AddDays(-40).ToString("yyyy-MM-dd") + " 08:00:00", xin = DateTime.Now.AddDays(-10).ToString("yyyy-MM-dd") + " 08:00:00";
+            Action<Mono.Data.Sqlite.SqliteConnection> piao = c =>
+            {
+                Piao(c, "2000-01-01 0000001", "冀A00001", 30000, 0, "0", jiu);
+                Piao(c, "2000-01-01 0000002", "冀A00002", 30000, 0, "0", xin);
+                Piao(c, "2000-01-01 0000003", "冀A00003", 0, 9000, "2", jiu);
+                Piao(c, "2000-01-01 0000004", "冀A00004", 0, 9000, "3", jiu);
+            };
+            Form2main main = Huanjing.Denglu(piao);
+            main.Show();
+            Form chengzhong = main.Dakai("qiyebanButton");
+            Assert.Equal(new[] { "2000-01-01 0000002" }, Liebiao(chengzhong, "button1"));
+            Assert.Equal(new[] { "2000-01-01 0000004" }, Liebiao(chengzhong, "button2"));
+            Assert.Equal(new object[] { "2000-01-01 0000002", "2000-01-01 0000004" }, Huanjing.Cha("select liushuihao from chengzhong order by liushuihao").Select(r => r[0]));
+            chengzhong.Close();
+            main.Close();
+
+            main = Huanjing.Denglu(c => { piao(c); c.Zhixing("update gongsi set kaiqishoufei='1', zongzhongshoufei='1'"); });
+            main.Show();
+            chengzhong = main.Dakai("qiyebanButton");
+            Liebiao(chengzhong, "button1");
+            Liebiao(chengzhong, "button2");
+            Assert.Equal(new object[] { "1", "0", "1", "3" }, Huanjing.Cha("select wancheng from chengzhong order by liushuihao").Select(r => r[0]));
+            chengzhong.Close();
+            main.Close();
+        }
+    
+        /// <summary>Today's tickets in the query window.</summary>
+        static Form ChaxunJintian(Form2main main)
+        {
+            return Chaxun(main, f => { });
+        }
+
+        [Fact]
+        public void VoidingAPrepaidTicketRefundsTheCustomer()
+        {
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                c.Zhixing("update gongsi set qiyongyucunkuan='1'");
+                c.Zhixing("insert into danwei(danweiname,yukuan,liushui) values('甲公司',500,'C001')");
+                c.Zhixing("insert into yucunkuan(danwei,yukuan,biaozhi,yucunliushui) values('甲公司',500,'正在执行','C001')");
+                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00", "甲公司", 30, "C001");
+            });
+            main.Show();
+            Form chaxun = ChaxunJintian(main);
+            var xiaoxi = Huanjing.Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
+            Assert.Equal("本次过磅扣除收费返到客户余款中! 甲公司 余款:530元", xiaoxi.Last());
+            Assert.Equal("4", Huanjing.Cha("select wancheng from chengzhong")[0][0]);
+            Assert.Equal(new object[] { 530.0, 530.0 }, new[] { Huanjing.Cha("select yukuan from danwei where danweiname='甲公司'")[0][0], Huanjing.Cha("select yukuan from yucunkuan")[0][0] });
+            Assert.Equal(0, chaxun.Kongjian<DataGridView>("dgvInfo").Rows.Count);
+            chaxun.Close();
+            main.Close();
+        }
+    
+        [Fact]
+        public void QueryResultIsExportedToAnExcelWorkbook()
+        {
+            // The program saves to D:\称重标准版导出EXCEL\查询结果; under Mono "D:" is a folder in the working directory.
+            string mulu = Environment.CurrentDirectory, gen = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jalbelio-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(gen);
+            Form2main main = Huanjing.Denglu(c => Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00", "甲公司"));
+            main.Show();
+            Form chaxun = ChaxunJintian(main);
+            try
+            {
+                Environment.CurrentDirectory = gen;
+                Xiang(chaxun, "toolStripButton5").PerformClick();
+            }
+            finally { Environment.CurrentDirectory = mulu; }
+            string wenjian = System.IO.Directory.GetFiles(System.IO.Path.Combine(gen, "D:", "称重标准版导出EXCEL", "查询结果"), "明细表*.xls").Single();
+            using (var fs = System.IO.File.OpenRead(wenjian))
+            {
+                var biao = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                string[] tou = biao.GetRow(0).Cells.Select(x => x.StringCellValue).ToArray(), hang = biao.GetRow(1).Cells.Select(x => x.StringCellValue).ToArray();
+                Assert.Equal(new[] { "流水号", "日期", "车号", "品名", "单位", "毛重", "皮重", "净重" }, tou.Take(8));
+                Assert.Equal(new[] { Jintian + " 0000001", "冀A00001", "石子", "甲公司", "30000", "10000", "20000" }, hang.Take(8).Where((x, i) => i != 1));
+                Assert.Equal(2, biao.PhysicalNumberOfRows);
+            }
+            chaxun.Close();
+            main.Close();
+        }
+    
+        [Fact]
+        public void EditingATicketRecomputesItsNetWeight()
+        {
+            Form2main main = Huanjing.Denglu(c => Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00", "甲公司"));
+            main.Show();
+            Form chaxun = ChaxunJintian(main);
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton7").PerformClick(), DialogResult.Yes, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                f.Kongjian<TextBox>("textBox1").Text = "冀B99999";
+                f.Kongjian<ComboBox>("comboBox2").Text = "乙公司";
+                f.Kongjian<TextBox>("textBox2").Text = "32000";
+                f.Kongjian<Button>("button1").PerformClick();
+            })));
+            Assert.Equal(new object[] { "冀B99999", "乙公司", 32000.0, 10000.0, 22000.0, 22000.0 }, Huanjing.Cha("select chehao,danwei,maozhong,pizhong,jingzhong,shizhong from chengzhong")[0]);
+            chaxun.Close();
+            main.Close();
+        }
+
+        /// <summary>Logs a user in on a fresh database, as the login form does.</summary>
+        static Form2main DengluYonghu(string yonghu, Action<Mono.Data.Sqlite.SqliteConnection> xiugai)
+        {
+            string lujing = Huanjing.XinShujuku();
+            Huanjing.Sql(lujing, c =>
+            {
+                c.Zhixing("insert into pass(name,pass,shanchu,xiugai,beifen,dayinquan,shoufei) values(?,'1','0','0','0','1','0')", yonghu);
+                xiugai(c);
+            });
+            Form1denglu.main = new Form2main(yonghu, lujing);
+            Form1denglu.main.Show();
+            return Form1denglu.main;
+        }
+
+        /// <summary>Clicks 补充打印 in the gross list of the weighing window; returns the messages and the new PDFs.</summary>
+        static Tuple<List<string>, string[]> Buchongdayin(Form2main main)
+        {
+            Form chengzhong = main.Dakai("qiyebanButton");
+            string[] qian = Huanjing.Pdf(), xin = null;
+            List<string> xiaoxi = Huanjing.Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                f.Kongjian<Button>("button3").PerformClick();
+                xin = Huanjing.XinPdf(qian);
+                f.Close();
+            })));
+            chengzhong.Close();
+            main.Close();
+            return Tuple.Create(xiaoxi, xin);
+        }
+
+        static Action<Mono.Data.Sqlite.SqliteConnection> Dayinguo(int cishu)
+        {
+            return c =>
+            {
+                c.Zhixing("update gongsi set xianshicishu='1', bei11='2'");
+                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 0, "0", Jintian + " 08:00:00", "甲公司");
+                c.Zhixing("update chengzhong set erpdouble=?", cishu);
+            };
+        }
+
+        [Fact]
+        public void GrossTicketIsReprintedWithinThePrintLimit()
+        {
+            var jieguo = Buchongdayin(DengluYonghu("司磅员", Dayinguo(1)));
+            Assert.Empty(jieguo.Item1);
+            Assert.Single(jieguo.Item2);
+        }
+
+        [Fact]
+        public void ReprintAtTheLimitIsRefusedExceptForTheAdministrator()
+        {
+            var jieguo = Buchongdayin(DengluYonghu("司磅员", Dayinguo(2)));
+            Assert.Equal(new[] { "该磅单已打印 [ 2 ] 次！ 继续打印将超过打印次数限制！" }, jieguo.Item1);
+            Assert.Equal(2.0, Huanjing.Cha("select erpdouble from chengzhong")[0][0]);
+            Form2main main = Huanjing.Denglu(Dayinguo(2));
+            main.Show();
+            jieguo = Buchongdayin(main);
+            Assert.Equal(new[] { "该磅单已打印 [ 2 ] 次！ 继续打印将超过打印次数限制！" }, jieguo.Item1);
+            Assert.Single(jieguo.Item2);
+        }
+
+        [Fact(Skip = "Form2main.dayinci stores the count the callers pass, the count before this print, so it never grows")]
+        public void EachPrintIsCounted()
+        {
+            Buchongdayin(DengluYonghu("司磅员", Dayinguo(1)));
+            Assert.Equal(2.0, Huanjing.Cha("select erpdouble from chengzhong")[0][0]);
+        }
+    }
+}
