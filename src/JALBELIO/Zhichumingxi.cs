@@ -8,6 +8,7 @@ namespace JALBELIO
     /// <summary>
     /// 预存款支出明细：一个单位用预存款（或预存吨数）结算的过磅记录。
     /// fanwei 为 "全部记录" 时列出该单位的全部支出，否则只列出该存款流水（yucunliushui）的支出。
+    /// 不用预存款的磅单存的存款流水是 "0"。
     /// </summary>
     public partial class Zhichumingxi : ImeForm
     {
@@ -32,7 +33,7 @@ namespace JALBELIO
             }
             this.Text = danwei + "  预存款支出明细（" + fanwei + "）";
             string zhong = Form1denglu.main.kgdun == "吨" ? "shizhong/1000 as shizhong" : "shizhong";
-            string sql = "select liushuihao,riqi,chehao,pinming," + zhong + ",feiyong,yucunliushui from chengzhong where danwei=? and yucunliushui<>'' and wancheng='1'";
+            string sql = "select liushuihao,riqi,chehao,pinming," + zhong + ",feiyong,yucunliushui from chengzhong where danwei=? and yucunliushui<>'' and yucunliushui<>'0' and wancheng='1'";
             if (fanwei != "全部记录")
             {
                 sql += " and yucunliushui=?";

@@ -295,5 +295,110 @@ namespace JALBELIO.Tests
             Buchongdayin(DengluYonghu("司磅员", Dayinguo(1)));
             Assert.Equal(2.0, Huanjing.Cha("select erpdouble from chengzhong")[0][0]);
         }
+    
+        [Fact]
+        public void CapturePicturesOfATicketAreShown()
+        {
+            string liushui = Jintian + " 0000001";
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                c.Zhixing("update gongsi set shipin='1'");
+                Piao(c, liushui, "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00");
+            });
+            main.Show();
+            // Where the weighing window keeps a ticket's pictures: zhuapai\<date>\<serial>mao1..4.bmp beside data\db1.mdb.
+            string mulu = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(main.shujukulujing.Replace('\\', '/'))), "zhuapai", Jintian);
+            System.IO.Directory.CreateDirectory(mulu);
+            for (int i = 1; i <= 4; i++)
+                using (var tu = new System.Drawing.Bitmap(8, 8)) tu.Save(System.IO.Path.Combine(mulu, liushui + "mao" + i + ".bmp"));
+            Form chaxun = ChaxunJintian(main);
+            bool[] you = null;
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton6").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                you = Enumerable.Range(1, 8).Select(i => f.Kongjian<PictureBox>("pictureBox" + i).Image != null).ToArray();
+                f.Close();
+            })));
+            Assert.Equal(new[] { true, true, true, true, false, false, false, false }, you);
+            chaxun.Close();
+            main.Close();
+        }
+    
+        [Fact]
+        public void BatchTicketOfAPlateIsPreviewedAndPrinted()
+        {
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00");
+                Piao(c, Jintian + " 0000002", "冀A00001", 31000, 10000, "1", Jintian + " 09:00:00");
+                Piao(c, Jintian + " 0000003", "冀B00002", 25000, 9000, "1", Jintian + " 09:30:00");
+            });
+            main.Show();
+            Form chaxun = Chaxun(main, f => f.Kongjian<TextBox>("textBox1").Text = "冀A00001");
+            string[] qian = Huanjing.Pdf(), xin = null;
+            string wenzi = null;
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton11").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                wenzi = string.Join("\n", f.Kongjian<DataDynamics.ActiveReports.Viewer.Viewer>("viewer1").Document.Pages.SelectMany(y => y.Lines));
+                f.Kongjian<Button>("button2").PerformClick();
+                xin = Huanjing.XinPdf(qian);
+            })));
+            Assert.Contains("liushuihao: " + Jintian + " 0000001", wenzi);
+            Assert.Contains("maozhong: 31000", wenzi);
+            Assert.DoesNotContain("冀B00002", wenzi);
+            Assert.Single(xin);
+            chaxun.Close();
+            main.Close();
+        }
+    
+        [Fact]
+        public void PrepaidSpendingOfACustomerIsListed()
+        {
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                c.Zhixing("update gongsi set qiyongyucunkuan='1'");
+                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00", "甲公司", 30, "C001");
+                Piao(c, Jintian + " 0000002", "冀A00002", 25000, 10000, "1", Jintian + " 09:00:00", "甲公司", 20, "C002");
+                Piao(c, Jintian + " 0000003", "冀A00003", 25000, 10000, "1", Jintian + " 09:30:00", "甲公司", 20, "0");
+                Piao(c, Jintian + " 0000004", "冀A00004", 25000, 10000, "4", Jintian + " 09:40:00", "甲公司", 20, "C002");
+                Piao(c, Jintian + " 0000005", "冀A00005", 25000, 10000, "1", Jintian + " 09:50:00", "乙公司", 20, "C003");
+            });
+            main.Show();
+            Form chaxun = Chaxun(main, f => f.Kongjian<ComboBox>("comboBox2").Text = "甲公司");
+            string[] liushui = null;
+            string heji = null;
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton10").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                liushui = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
+                heji = f.Kongjian<Label>("label1").Text;
+                f.Close();
+            })));
+            Assert.Equal(new[] { Jintian + " 0000002", Jintian + " 0000001" }, liushui);
+            Assert.Equal("共 2 车   实重合计: 35000kg   金额合计: 50元", heji);
+            chaxun.Close();
+            main.Close();
+        }
+    
+        [Fact]
+        public void VoidedTicketsAreListedAndDeletedForGood()
+        {
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "4", Jintian + " 08:00:00");
+                Piao(c, Jintian + " 0000002", "冀A00002", 30000, 10000, "4", Jintian + " 09:00:00");
+                Piao(c, Jintian + " 0000003", "冀A00003", 30000, 10000, "1", Jintian + " 10:00:00");
+            });
+            main.Show();
+            Form shanchu = main.Dakai("shanchuButton");
+            DataGridView dgv = shanchu.Kongjian<DataGridView>("dgvInfo");
+            Assert.Equal(new[] { Jintian + " 0000002", Jintian + " 0000001" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+            dgv.ClearSelection();
+            dgv.Rows[1].Selected = true;
+            var xiaoxi = Huanjing.Huida(() => shanchu.Kongjian<Button>("button1").PerformClick(), DialogResult.Yes);
+            Assert.Equal(new[] { "您确定要永久删除选中的 1 条作废记录吗？删除后不能恢复!" }, xiaoxi);
+            Assert.Equal(new object[] { Jintian + " 0000002", Jintian + " 0000003" }, Huanjing.Cha("select liushuihao from chengzhong order by liushuihao").Select(r => r[0]));
+            Assert.Equal(1, dgv.Rows.Count);
+            shanchu.Close();
+            main.Close();
+        }
     }
 }
