@@ -868,6 +868,7 @@ namespace JALBELIO
                     pageCurrent--;
                     if (pageCurrent <= 0)
                     {
+                        pageCurrent = 1;
                         MessageBox.Show("已经是第一页，请点击“下一页”查看！");
                         return;
                     }
@@ -881,6 +882,7 @@ namespace JALBELIO
                     pageCurrent++;
                     if (pageCurrent > pageCount)
                     {
+                        pageCurrent = pageCount;
                         MessageBox.Show("已经是最后一页，请点击“上一页”查看！");
                         return;
                     }

@@ -72,7 +72,7 @@ namespace JALBELIO
                 dr2.Close();
                 cnn.Close();
 
-                label7.Text = nCurrent.ToString()+" 次";
+                label7.Text = nMax.ToString()+" 次";
 
                 string time = s.Substring(kongge1(s));
                 string time1 = time.Substring(0, kongge2(time));
@@ -108,7 +108,9 @@ namespace JALBELIO
                 da.Fill(ds, "chengzhong");
                 // 数据绑定
                 dtInfo = ds.Tables[0];
-                dgvInfo.DataSource = dtInfo;
+                // 经 bdsInfo 绑定（与分页相同）：Mono 的表格换数据源时重建各列，列标题和隐藏列的设置会丢
+                bdsInfo.DataSource = dtInfo;
+                dgvInfo.DataSource = bdsInfo;
                 if (Form1denglu.main.liushuiguize == "ziding")
                 {
                     dgvInfo.Columns[0].HeaderText = "  流水号";
@@ -1419,7 +1421,7 @@ namespace JALBELIO
                         label4.Visible = true;
                     }
                 }
-                label7.Text = nCurrent.ToString() + " 次";
+                label7.Text = nMax.ToString() + " 次";
 
                 string time = s.Substring(kongge1(s));
                 string time1 = time.Substring(0, kongge2(time));
@@ -1650,7 +1652,7 @@ namespace JALBELIO
                  "maozhong  as " + Form1denglu.main.maozhongname + ",pizhong as " + Form1denglu.main.pizhongname + ",jingzhong as " + Form1denglu.main.jingzhongname + "," +
                  "maozhongsibang as " + Form1denglu.main.maozhongsibangname + ",pizhongsibang  as   " + Form1denglu.main.pizhongsibangname + ",maozhongshijian as " + Form1denglu.main.maoshijianname + ",pizhongshijian as " + Form1denglu.main.pishijianname + "," +
                  "daxie as  大写,zhefangxishu as " + Form1denglu.main.fangliangxishuname + ",fangliang as " + Form1denglu.main.fangliangname + ",feiyong as " + Form1denglu.main.bangfeiname + ",wancheng as 完成状态, " +
-                 "zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong as " + Form1denglu.main.shizhongname + ",danjia as " + Form1denglu.main.danjianame + ",feiyong2 as 皮重金额,zhuangtai as 状态,chunayuan,fahuoyuan,siji,zhenghao,jinedaxie,erpdate,erpdouble " +
+                 "zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong as " + Form1denglu.main.shizhongname + ",danjia as " + Form1denglu.main.danjianame + ",feiyong2 as 皮重金额,zhuangtai as 状态,chunayuan,fahuoyuan,siji,zhenghao,jinedaxie,erpdate,erpdouble,yucunliushui " +
                  " from chengzhong";
             }
             else if (Form1denglu.main.kgdun == "吨")
@@ -1662,7 +1664,7 @@ namespace JALBELIO
                  "maozhong/1000  as " + Form1denglu.main.maozhongname + ",pizhong/1000 as " + Form1denglu.main.pizhongname + ",jingzhong/1000 as " + Form1denglu.main.jingzhongname + "," +
                  "maozhongsibang as  " + Form1denglu.main.maozhongsibangname + ",pizhongsibang  as  " + Form1denglu.main.pizhongsibangname + ",maozhongshijian as " + Form1denglu.main.maoshijianname + ",pizhongshijian as " + Form1denglu.main.pishijianname + "," +
                  "daxie as  大写,zhefangxishu as " + Form1denglu.main.fangliangxishuname + ",fangliang as " + Form1denglu.main.fangliangname + ",feiyong as " + Form1denglu.main.bangfeiname + ",wancheng as 完成状态, " +
-                 "zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + ",danjia as " + Form1denglu.main.danjianame + ",feiyong2 as 皮重金额,zhuangtai as 状态,chunayuan,fahuoyuan,siji,zhenghao,jinedaxie,erpdate,erpdouble " +
+                 "zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + ",danjia as " + Form1denglu.main.danjianame + ",feiyong2 as 皮重金额,zhuangtai as 状态,chunayuan,fahuoyuan,siji,zhenghao,jinedaxie,erpdate,erpdouble,yucunliushui " +
                  " from chengzhong";
                 }
                 else if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
@@ -1672,7 +1674,7 @@ namespace JALBELIO
                  "maozhong/1000  as " + Form1denglu.main.maozhongname + ",pizhong/1000 as " + Form1denglu.main.pizhongname + ",jingzhong/1000 as " + Form1denglu.main.jingzhongname + "," +
                  "maozhongsibang as  " + Form1denglu.main.maozhongsibangname + ",pizhongsibang  as  " + Form1denglu.main.pizhongsibangname + ",maozhongshijian as " + Form1denglu.main.maoshijianname + ",pizhongshijian as " + Form1denglu.main.pishijianname + "," +
                  "daxie as  大写,zhefangxishu as " + Form1denglu.main.fangliangxishuname + ",fangliang as " + Form1denglu.main.fangliangname + ",feiyong as " + Form1denglu.main.bangfeiname + ",wancheng as 完成状态, " +
-                 "zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + ",danjia as " + Form1denglu.main.danjianame + ",feiyong2 as 皮重金额,zhuangtai as 状态,chunayuan,fahuoyuan,siji,zhenghao,jinedaxie,erpdate,erpdouble " +
+                 "zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + ",danjia as " + Form1denglu.main.danjianame + ",feiyong2 as 皮重金额,zhuangtai as 状态,chunayuan,fahuoyuan,siji,zhenghao,jinedaxie,erpdate,erpdouble,yucunliushui " +
                  " from chengzhong";
                 }
                 else
@@ -1682,7 +1684,7 @@ namespace JALBELIO
                   "maozhong/1000  as " + Form1denglu.main.maozhongname + ",pizhong/1000 as " + Form1denglu.main.pizhongname + ",jingzhong/1000 as " + Form1denglu.main.jingzhongname + "," +
                   "maozhongsibang as  " + Form1denglu.main.maozhongsibangname + ",pizhongsibang  as  " + Form1denglu.main.pizhongsibangname + ",maozhongshijian as " + Form1denglu.main.maoshijianname + ",pizhongshijian as " + Form1denglu.main.pishijianname + "," +
                   "daxie as  大写,zhefangxishu as " + Form1denglu.main.fangliangxishuname + ",fangliang as " + Form1denglu.main.fangliangname + ",feiyong as " + Form1denglu.main.bangfeiname + ",wancheng as 完成状态, " +
-                  "zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou/1000 as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + ",danjia as " + Form1denglu.main.danjianame + ",feiyong2 as 皮重金额,zhuangtai as 状态,chunayuan,fahuoyuan,siji,zhenghao,jinedaxie,erpdate,erpdouble " +
+                  "zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou/1000 as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + ",danjia as " + Form1denglu.main.danjianame + ",feiyong2 as 皮重金额,zhuangtai as 状态,chunayuan,fahuoyuan,siji,zhenghao,jinedaxie,erpdate,erpdouble,yucunliushui " +
                   " from chengzhong";
                 }
             }
@@ -1723,7 +1725,7 @@ namespace JALBELIO
                     label3.Text += "元";
                     label5.Text += "元";
                     label15.Text += "元";
-                    label7.Text = nCurrent.ToString() + " 次";
+                    label7.Text = nMax.ToString() + " 次";
 
                     toolStripLabel5.Text = System.DateTime.Now.ToString("yy-MM-dd") + " 0:00:00";
                     toolStripLabel8.Text = System.DateTime.Now.ToString("yy-MM-dd") + " 23:59:59";

@@ -294,8 +294,11 @@ namespace JALBELIO
                 conn.Close();
 
                 // Bound to the full table first so the grid has its columns for the header setup
-                // below. InitDataSet at the end rebinds to the first page.
-                dgvInfo.DataSource = ds.Tables[0].DefaultView;
+                // below. InitDataSet at the end rebinds to the first page. The binding goes through
+                // bdsInfo as the page binding does: Mono rebuilds the columns, and loses the header
+                // setup, when the grid's own DataSource changes.
+                bdsInfo.DataSource = ds.Tables[0].DefaultView;
+                dgvInfo.DataSource = bdsInfo;
                 
                 // Custom-serial mode shows column 0 and hides column 1. Column 1 remains the key
                 // for every update either way.

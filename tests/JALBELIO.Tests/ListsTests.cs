@@ -14,13 +14,39 @@ namespace JALBELIO.Tests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Huanjing.Huida; the dialogs handed to duihua are disposed afterwards. A closed modal dialog
+        /// is not disposed, and at the end of the run Mono finalizes such a window and the message
+        /// boxes it owns in any order: the owned box then lays out its half-finalized owner and throws.
+        /// </summary>
+        static List<string> Huida(Action zuo, DialogResult daan = DialogResult.OK, Action<Form> duihua = null)
+        {
+            List<Form> duihuakuang = new List<Form>();
+            try
+            {
+                return Huanjing.Huida(zuo, daan, f => { duihuakuang.Add(f); if (duihua != null) duihua(f); });
+            }
+            finally
+            {
+                foreach (Form f in duihuakuang) f.Dispose();
+            }
+        }
+
         static readonly string Jintian = DateTime.Now.ToString("yyyy-MM-dd");
 
         /// <summary>A stored ticket.</summary>
         static void Piao(Mono.Data.Sqlite.SqliteConnection c, string liushui, string chehao, double mao, double pi, string wancheng, string riqi, string danwei = "", double feiyong = 0, string yucunliushui = "")
         {
             c.Zhixing("insert into chengzhong(liushuihao,chehao,danwei,maozhong,pizhong,jingzhong,shizhong,feiyong,wancheng,maozhongshijian,pizhongshijian,riqi,yucunliushui,pinming) values(?,?,?,?,?,?,?,?,?,?,?,?,?,'石子')",
-                liushui, chehao, danwei, mao, pi, mao - pi, mao - pi, feiyong, wancheng, riqi, riqi, riqi, yucunliushui);
+                liushui, chehao, danwei, mao, pi, mao > 0 && pi > 0 ? mao - pi : 0, mao > 0 && pi > 0 ? mao - pi : 0, feiyong, wancheng, riqi, riqi, riqi, yucunliushui);
+        }
+
+        /// <summary>The visible column headers of a list: the first eight of the query and today's net list.</summary>
+        static readonly string[] Lietou = { "  流水号", "日期", "车号", "品名", "单位", "毛重:kg", "皮重:kg", "净重:kg" };
+
+        static string[] Toubiao(Form f)
+        {
+            return f.Kongjian<DataGridView>("dgvInfo").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();
         }
 
         static ToolStripItem Xiang(Form f, string name)
@@ -32,7 +58,7 @@ namespace JALBELIO.Tests
         static Form Chaxun(Form2main main, Action<Form> tiaojian)
         {
             Form chaxun = null;
-            Huanjing.Huida(() => chaxun = main.Dakai("chaxunButton"), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huida(() => chaxun = main.Dakai("chaxunButton"), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 tiaojian(f);
                 f.Kongjian<Button>("button1").PerformClick();
@@ -49,7 +75,7 @@ namespace JALBELIO.Tests
             Form chengzhong = main.Dakai("qiyebanButton");
             chengzhong.Kongjian<Button>("button8").PerformClick();
             int hang = -1;
-            var xx = Huanjing.Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            var xx = Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 DataGridView dgv = f.Kongjian<DataGridView>("dgvInfo");
                 hang = dgv.Rows.Count;
@@ -76,13 +102,15 @@ namespace JALBELIO.Tests
             });
             main.Show();
             Form chengzhong = main.Dakai("qiyebanButton");
-            string[] chehao = null;
-            Huanjing.Huida(() => chengzhong.Kongjian<Button>("button3").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            string[] chehao = null, toubiao = null;
+            Huida(() => chengzhong.Kongjian<Button>("button3").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 chehao = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value.ToString()).OrderBy(x => x).ToArray();
+                toubiao = Toubiao(f);
                 f.Close();
             })));
             Assert.Equal(new[] { "冀A00001", "冀A00002" }, chehao);
+            Assert.Equal(Lietou, toubiao.Take(8));
             chengzhong.Close();
             main.Close();
         }
@@ -108,6 +136,7 @@ namespace JALBELIO.Tests
             });
             DataGridView dgv = chaxun.Kongjian<DataGridView>("dgvInfo");
             Assert.Equal(new[] { Jintian + " 0000002", Jintian + " 0000001" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray());
+            Assert.Equal(Lietou.Concat(new[] { "状态" }), Toubiao(chaxun).Take(9));
             Assert.Equal(new[] { "36000kg", "55000kg", "19000kg", "36元", "2 次" }, new[] { "label10", "label13", "label9", "label3", "label7" }.Select(n => chaxun.Kongjian<Label>(n).Text).ToArray());
             chaxun.Close();
             main.Close();
@@ -117,7 +146,7 @@ namespace JALBELIO.Tests
         static string[] Liebiao(Form chengzhong, string anniu)
         {
             string[] liushui = null;
-            Huanjing.Huida(() => chengzhong.Kongjian<Button>(anniu).PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huida(() => chengzhong.Kongjian<Button>(anniu).PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 liushui = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray();
                 f.Close();
@@ -173,7 +202,7 @@ namespace JALBELIO.Tests
             });
             main.Show();
             Form chaxun = ChaxunJintian(main);
-            var xiaoxi = Huanjing.Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
+            var xiaoxi = Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
             Assert.Equal("本次过磅扣除收费返到客户余款中! 甲公司 余款:530元", xiaoxi.Last());
             Assert.Equal("4", Huanjing.Cha("select wancheng from chengzhong")[0][0]);
             Assert.Equal(new object[] { 530.0, 530.0 }, new[] { Huanjing.Cha("select yukuan from danwei where danweiname='甲公司'")[0][0], Huanjing.Cha("select yukuan from yucunkuan")[0][0] });
@@ -216,7 +245,7 @@ namespace JALBELIO.Tests
             Form2main main = Huanjing.Denglu(c => Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00", "甲公司"));
             main.Show();
             Form chaxun = ChaxunJintian(main);
-            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton7").PerformClick(), DialogResult.Yes, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huida(() => Xiang(chaxun, "toolStripButton7").PerformClick(), DialogResult.Yes, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 f.Kongjian<TextBox>("textBox1").Text = "冀B99999";
                 f.Kongjian<ComboBox>("comboBox2").Text = "乙公司";
@@ -247,7 +276,7 @@ namespace JALBELIO.Tests
         {
             Form chengzhong = main.Dakai("qiyebanButton");
             string[] qian = Huanjing.Pdf(), xin = null;
-            List<string> xiaoxi = Huanjing.Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            List<string> xiaoxi = Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 f.Kongjian<Button>("button3").PerformClick();
                 xin = Huanjing.XinPdf(qian);
@@ -313,7 +342,7 @@ namespace JALBELIO.Tests
                 using (var tu = new System.Drawing.Bitmap(8, 8)) tu.Save(System.IO.Path.Combine(mulu, liushui + "mao" + i + ".bmp"));
             Form chaxun = ChaxunJintian(main);
             bool[] you = null;
-            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton6").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huida(() => Xiang(chaxun, "toolStripButton6").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 you = Enumerable.Range(1, 8).Select(i => f.Kongjian<PictureBox>("pictureBox" + i).Image != null).ToArray();
                 f.Close();
@@ -336,7 +365,7 @@ namespace JALBELIO.Tests
             Form chaxun = Chaxun(main, f => f.Kongjian<TextBox>("textBox1").Text = "冀A00001");
             string[] qian = Huanjing.Pdf(), xin = null;
             string wenzi = null;
-            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton11").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huida(() => Xiang(chaxun, "toolStripButton11").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 wenzi = string.Join("\n", f.Kongjian<DataDynamics.ActiveReports.Viewer.Viewer>("viewer1").Document.Pages.SelectMany(y => y.Lines));
                 f.Kongjian<Button>("button2").PerformClick();
@@ -366,7 +395,7 @@ namespace JALBELIO.Tests
             Form chaxun = Chaxun(main, f => f.Kongjian<ComboBox>("comboBox2").Text = "甲公司");
             string[] liushui = null;
             string heji = null;
-            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton10").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huida(() => Xiang(chaxun, "toolStripButton10").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 liushui = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
                 heji = f.Kongjian<Label>("label1").Text;
@@ -393,11 +422,86 @@ namespace JALBELIO.Tests
             Assert.Equal(new[] { Jintian + " 0000002", Jintian + " 0000001" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
             dgv.ClearSelection();
             dgv.Rows[1].Selected = true;
-            var xiaoxi = Huanjing.Huida(() => shanchu.Kongjian<Button>("button1").PerformClick(), DialogResult.Yes);
+            var xiaoxi = Huida(() => shanchu.Kongjian<Button>("button1").PerformClick(), DialogResult.Yes);
             Assert.Equal(new[] { "您确定要永久删除选中的 1 条作废记录吗？删除后不能恢复!" }, xiaoxi);
             Assert.Equal(new object[] { Jintian + " 0000002", Jintian + " 0000003" }, Huanjing.Cha("select liushuihao from chengzhong order by liushuihao").Select(r => r[0]));
             Assert.Equal(1, dgv.Rows.Count);
             shanchu.Close();
+            main.Close();
+        }
+    
+        static void Fanye(Form f, string ye)
+        {
+            ToolStrip bdn = f.Kongjian<BindingNavigator>("bdnInfo");
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bdn, new object[] { new ToolStripItemClickedEventArgs(bdn.Items.Cast<ToolStripItem>().Single(x => x.Text == ye)) });
+        }
+
+        [Fact]
+        public void ListsOfMoreThanOnePageCountAndPageEveryRow()
+        {
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                for (int i = 1; i <= 25; i++)
+                    Piao(c, Jintian + " " + i.ToString("0000000"), "冀A" + i.ToString("00000"), 30000, 0, "0", Jintian + " 08:" + i.ToString("00") + ":00");
+            });
+            main.Show();
+            Form chaxun = ChaxunJintian(main);
+            Assert.Equal("25 次", chaxun.Kongjian<Label>("label7").Text);
+            chaxun.Close();
+            Form chengzhong = main.Dakai("qiyebanButton");
+            List<int> hang = new List<int>();
+            var xiaoxi = Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                foreach (string ye in new[] { "下一页", "下一页", "上一页" })
+                {
+                    Fanye(f, ye);
+                    hang.Add(f.Kongjian<DataGridView>("dgvInfo").Rows.Count);
+                }
+                f.Close();
+            })));
+            Assert.Equal(new[] { "已经是最后一页，请点击“上一页”查看！" }, xiaoxi);
+            Assert.Equal(new[] { 5, 5, 20 }, hang);
+            chengzhong.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void VoidRefundsFollowTheCustomersCurrentDepositInEveryList()
+        {
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                c.Zhixing("update gongsi set qiyongyucunkuan='1', qiyongyucundun='1'");
+                c.Zhixing("insert into danwei(danweiname,yukuan,yudun,liushui) values('甲公司',500,100,'C002')");
+                c.Zhixing("insert into yucunkuan(danwei,yukuan,yudun,biaozhi,yucunliushui) values('甲公司',500,100,'正在执行','C002')");
+                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 17500, "1", Jintian + " 08:00:00", "甲公司", 30, "C001");
+                Piao(c, Jintian + " 0000002", "冀A00002", 30000, 17500, "1", Jintian + " 08:10:00", "甲公司", 30, "C002");
+                Piao(c, Jintian + " 0000003", "冀A00003", 30000, 17500, "1", Jintian + " 08:20:00", "甲公司", 30, "C002");
+            });
+            main.Show();
+            Func<object[]> yue = () => new[] { Huanjing.Cha("select yukuan,yudun from danwei")[0], Huanjing.Cha("select yukuan,yudun from yucunkuan")[0] }.SelectMany(x => x).ToArray();
+            // An earlier, settled deposit is not refunded and the ticket stays.
+            Form chaxun = Chaxun(main, f => f.Kongjian<TextBox>("textBox1").Text = "A00001");
+            var xiaoxi = Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
+            Assert.StartsWith("本单据所属 存储批次：C001 已结帐", xiaoxi.Single());
+            // Today's records of the query window: money and tons go back.
+            DataGridView dgv = chaxun.Kongjian<DataGridView>("dgvInfo");
+            dgv.ContextMenuStrip.Items["当日记录ToolStripMenuItem"].PerformClick();
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[3].Value.ToString() == "冀A00002").Cells[1];
+            Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
+            Assert.Equal(new object[] { 530.0, 112.5, 530.0, 112.5 }, yue());
+            chaxun.Close();
+            // Today's net list of the weighing window.
+            Form chengzhong = main.Dakai("qiyebanButton");
+            Huida(() => chengzhong.Kongjian<Button>("button3").PerformClick(), DialogResult.Yes, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                DataGridView j = f.Kongjian<DataGridView>("dgvInfo");
+                j.CurrentCell = j.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[3].Value.ToString() == "冀A00003").Cells[1];
+                f.Kongjian<Button>("button1").PerformClick();
+                f.Close();
+            })));
+            Assert.Equal(new object[] { 560.0, 125.0, 560.0, 125.0 }, yue());
+            Assert.Equal(new object[] { "1", "4", "4" }, Huanjing.Cha("select wancheng from chengzhong order by liushuihao").Select(r => r[0]));
+            chengzhong.Close();
             main.Close();
         }
     }
