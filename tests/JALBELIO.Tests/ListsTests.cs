@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,11 +10,6 @@ namespace JALBELIO.Tests
 {
     public class ListsTests
     {
-        static void Shuangji(DataGridView dgv)
-        {
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { EventArgs.Empty });
-        }
-
         /// <summary>
         /// Huanjing.Huida; the dialogs handed to duihua are disposed afterwards. A closed modal dialog
         /// is not disposed, and at the end of the run Mono finalizes such a window and the message
@@ -66,22 +62,84 @@ namespace JALBELIO.Tests
             return chaxun;
         }
 
+        /// <summary>Clicks a button of the weighing window that opens a list and returns the list's serials.</summary>
+        static string[] Liebiao(Form chengzhong, string anniu)
+        {
+            string[] liushui = null;
+            Huida(() => chengzhong.Kongjian<Button>(anniu).PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                liushui = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray();
+                f.Close();
+            })));
+            return liushui;
+        }
+
+        /// <summary>Today's tickets in the query window.</summary>
+        static Form ChaxunJintian(Form2main main)
+        {
+            return Chaxun(main, f => { });
+        }
+
+        /// <summary>Logs a user in on a fresh database, as the login form does.</summary>
+        static Form2main DengluYonghu(string yonghu, Action<Mono.Data.Sqlite.SqliteConnection> xiugai)
+        {
+            string lujing = Huanjing.XinShujuku();
+            Huanjing.Sql(lujing, c =>
+            {
+                c.Zhixing("insert into pass(name,pass,shanchu,xiugai,beifen,dayinquan,shoufei) values(?,'1','0','0','0','1','0')", yonghu);
+                xiugai(c);
+            });
+            Form1denglu.main = new Form2main(yonghu, lujing);
+            Form1denglu.main.Show();
+            return Form1denglu.main;
+        }
+
+        /// <summary>Clicks 补充打印 in the gross list of the weighing window; returns the messages and the new PDFs.</summary>
+        static Tuple<List<string>, string[]> Buchongdayin(Form2main main)
+        {
+            Form chengzhong = main.Dakai("qiyebanButton");
+            string[] qian = Huanjing.Pdf(), xin = null;
+            List<string> xiaoxi = Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                f.Kongjian<Button>("button3").PerformClick();
+                xin = Huanjing.XinPdf(qian);
+                f.Close();
+            })));
+            chengzhong.Close();
+            main.Close();
+            return Tuple.Create(xiaoxi, xin);
+        }
+
+        static Action<Mono.Data.Sqlite.SqliteConnection> Dayinguo(int cishu)
+        {
+            return c =>
+            {
+                c.Zhixing("update gongsi set xianshicishu='1', bei11='2'");
+                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 0, "0", Jintian + " 08:00:00", "甲公司");
+                c.Zhixing("update chengzhong set erpdouble=?", cishu);
+            };
+        }
+
+        static void Fanye(Form f, string ye)
+        {
+            ToolStrip bdn = f.Kongjian<BindingNavigator>("bdnInfo");
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bdn, new object[] { new ToolStripItemClickedEventArgs(bdn.Items.Cast<ToolStripItem>().Single(x => x.Text == ye)) });
+        }
+
         [Fact]
         public void GrossRecordIsListedAndPickedBackIntoTheWeighingWindow()
         {
-            string jintian = DateTime.Now.ToString("yyyy-MM-dd");
-            Form2main main = Huanjing.Denglu(c => c.Zhixing("insert into chengzhong(liushuihao,chehao,maozhong,maozhongshijian,riqi,wancheng,bianhao) values(?,?,30000,?,?,'0','1')", jintian + " 0000001", "冀A12345", jintian + " 08:00:00", jintian + " 08:00:00"));
+            Form2main main = Huanjing.Denglu(c => Piao(c, Jintian + " 0000001", "冀A12345", 30000, 0, "0", Jintian + " 08:00:00"));
             main.Show();
             Form chengzhong = main.Dakai("qiyebanButton");
             chengzhong.Kongjian<Button>("button8").PerformClick();
             int hang = -1;
-            var xx = Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 DataGridView dgv = f.Kongjian<DataGridView>("dgvInfo");
                 hang = dgv.Rows.Count;
-                Shuangji(dgv);
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { EventArgs.Empty });
             })));
-            Console.WriteLine(string.Join("|", xx));
             Assert.Equal(1, hang);
             Assert.Equal("冀A12345", chengzhong.Kongjian<TextBox>("textBox3").Text);
             chengzhong.Close();
@@ -141,18 +199,6 @@ namespace JALBELIO.Tests
             chaxun.Close();
             main.Close();
         }
-    
-        /// <summary>Clicks a button of the weighing window that opens a list and returns the list's serials.</summary>
-        static string[] Liebiao(Form chengzhong, string anniu)
-        {
-            string[] liushui = null;
-            Huida(() => chengzhong.Kongjian<Button>(anniu).PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
-            {
-                liushui = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray();
-                f.Close();
-            })));
-            return liushui;
-        }
 
         [Fact]
         public void StaleOpenWeighingsArePurgedOrCompletedWhenChargedOnGross()
@@ -183,12 +229,6 @@ namespace JALBELIO.Tests
             chengzhong.Close();
             main.Close();
         }
-    
-        /// <summary>Today's tickets in the query window.</summary>
-        static Form ChaxunJintian(Form2main main)
-        {
-            return Chaxun(main, f => { });
-        }
 
         [Fact]
         public void VoidingAPrepaidTicketRefundsTheCustomer()
@@ -210,13 +250,13 @@ namespace JALBELIO.Tests
             chaxun.Close();
             main.Close();
         }
-    
+
         [Fact]
         public void QueryResultIsExportedToAnExcelWorkbook()
         {
             // The program saves to D:\称重标准版导出EXCEL\查询结果; under Mono "D:" is a folder in the working directory.
-            string mulu = Environment.CurrentDirectory, gen = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jalbelio-" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(gen);
+            string mulu = Environment.CurrentDirectory, gen = Path.Combine(Path.GetTempPath(), "jalbelio-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(gen);
             Form2main main = Huanjing.Denglu(c => Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00", "甲公司"));
             main.Show();
             Form chaxun = ChaxunJintian(main);
@@ -226,8 +266,8 @@ namespace JALBELIO.Tests
                 Xiang(chaxun, "toolStripButton5").PerformClick();
             }
             finally { Environment.CurrentDirectory = mulu; }
-            string wenjian = System.IO.Directory.GetFiles(System.IO.Path.Combine(gen, "D:", "称重标准版导出EXCEL", "查询结果"), "明细表*.xls").Single();
-            using (var fs = System.IO.File.OpenRead(wenjian))
+            string wenjian = Directory.GetFiles(Path.Combine(gen, "D:", "称重标准版导出EXCEL", "查询结果"), "明细表*.xls").Single();
+            using (var fs = File.OpenRead(wenjian))
             {
                 var biao = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
                 string[] tou = biao.GetRow(0).Cells.Select(x => x.StringCellValue).ToArray(), hang = biao.GetRow(1).Cells.Select(x => x.StringCellValue).ToArray();
@@ -238,7 +278,7 @@ namespace JALBELIO.Tests
             chaxun.Close();
             main.Close();
         }
-    
+
         [Fact]
         public void EditingATicketRecomputesItsNetWeight()
         {
@@ -255,46 +295,6 @@ namespace JALBELIO.Tests
             Assert.Equal(new object[] { "冀B99999", "乙公司", 32000.0, 10000.0, 22000.0, 22000.0 }, Huanjing.Cha("select chehao,danwei,maozhong,pizhong,jingzhong,shizhong from chengzhong")[0]);
             chaxun.Close();
             main.Close();
-        }
-
-        /// <summary>Logs a user in on a fresh database, as the login form does.</summary>
-        static Form2main DengluYonghu(string yonghu, Action<Mono.Data.Sqlite.SqliteConnection> xiugai)
-        {
-            string lujing = Huanjing.XinShujuku();
-            Huanjing.Sql(lujing, c =>
-            {
-                c.Zhixing("insert into pass(name,pass,shanchu,xiugai,beifen,dayinquan,shoufei) values(?,'1','0','0','0','1','0')", yonghu);
-                xiugai(c);
-            });
-            Form1denglu.main = new Form2main(yonghu, lujing);
-            Form1denglu.main.Show();
-            return Form1denglu.main;
-        }
-
-        /// <summary>Clicks 补充打印 in the gross list of the weighing window; returns the messages and the new PDFs.</summary>
-        static Tuple<List<string>, string[]> Buchongdayin(Form2main main)
-        {
-            Form chengzhong = main.Dakai("qiyebanButton");
-            string[] qian = Huanjing.Pdf(), xin = null;
-            List<string> xiaoxi = Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
-            {
-                f.Kongjian<Button>("button3").PerformClick();
-                xin = Huanjing.XinPdf(qian);
-                f.Close();
-            })));
-            chengzhong.Close();
-            main.Close();
-            return Tuple.Create(xiaoxi, xin);
-        }
-
-        static Action<Mono.Data.Sqlite.SqliteConnection> Dayinguo(int cishu)
-        {
-            return c =>
-            {
-                c.Zhixing("update gongsi set xianshicishu='1', bei11='2'");
-                Piao(c, Jintian + " 0000001", "冀A00001", 30000, 0, "0", Jintian + " 08:00:00", "甲公司");
-                c.Zhixing("update chengzhong set erpdouble=?", cishu);
-            };
         }
 
         [Fact]
@@ -324,7 +324,7 @@ namespace JALBELIO.Tests
             Buchongdayin(DengluYonghu("司磅员", Dayinguo(1)));
             Assert.Equal(2.0, Huanjing.Cha("select erpdouble from chengzhong")[0][0]);
         }
-    
+
         [Fact]
         public void CapturePicturesOfATicketAreShown()
         {
@@ -336,10 +336,10 @@ namespace JALBELIO.Tests
             });
             main.Show();
             // Where the weighing window keeps a ticket's pictures: zhuapai\<date>\<serial>mao1..4.bmp beside data\db1.mdb.
-            string mulu = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(main.shujukulujing.Replace('\\', '/'))), "zhuapai", Jintian);
-            System.IO.Directory.CreateDirectory(mulu);
+            string mulu = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(main.shujukulujing.Replace('\\', '/'))), "zhuapai", Jintian);
+            Directory.CreateDirectory(mulu);
             for (int i = 1; i <= 4; i++)
-                using (var tu = new System.Drawing.Bitmap(8, 8)) tu.Save(System.IO.Path.Combine(mulu, liushui + "mao" + i + ".bmp"));
+                using (var tu = new System.Drawing.Bitmap(8, 8)) tu.Save(Path.Combine(mulu, liushui + "mao" + i + ".bmp"));
             Form chaxun = ChaxunJintian(main);
             bool[] you = null;
             Huida(() => Xiang(chaxun, "toolStripButton6").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
@@ -351,7 +351,7 @@ namespace JALBELIO.Tests
             chaxun.Close();
             main.Close();
         }
-    
+
         [Fact]
         public void BatchTicketOfAPlateIsPreviewedAndPrinted()
         {
@@ -378,7 +378,7 @@ namespace JALBELIO.Tests
             chaxun.Close();
             main.Close();
         }
-    
+
         [Fact]
         public void PrepaidSpendingOfACustomerIsListed()
         {
@@ -406,7 +406,7 @@ namespace JALBELIO.Tests
             chaxun.Close();
             main.Close();
         }
-    
+
         [Fact]
         public void VoidedTicketsAreListedAndDeletedForGood()
         {
@@ -428,12 +428,6 @@ namespace JALBELIO.Tests
             Assert.Equal(1, dgv.Rows.Count);
             shanchu.Close();
             main.Close();
-        }
-    
-        static void Fanye(Form f, string ye)
-        {
-            ToolStrip bdn = f.Kongjian<BindingNavigator>("bdnInfo");
-            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bdn, new object[] { new ToolStripItemClickedEventArgs(bdn.Items.Cast<ToolStripItem>().Single(x => x.Text == ye)) });
         }
 
         [Fact]
