@@ -303,6 +303,7 @@ namespace JALBELIO.Tests
             var jieguo = Buchongdayin(DengluYonghu("司磅员", Dayinguo(1)));
             Assert.Empty(jieguo.Item1);
             Assert.Single(jieguo.Item2);
+            Assert.Equal(2.0, Huanjing.Cha("select erpdouble from chengzhong")[0][0]);
         }
 
         [Fact]
@@ -316,13 +317,6 @@ namespace JALBELIO.Tests
             jieguo = Buchongdayin(main);
             Assert.Equal(new[] { "该磅单已打印 [ 2 ] 次！ 继续打印将超过打印次数限制！" }, jieguo.Item1);
             Assert.Single(jieguo.Item2);
-        }
-
-        [Fact(Skip = "Form2main.dayinci stores the count the callers pass, the count before this print, so it never grows")]
-        public void EachPrintIsCounted()
-        {
-            Buchongdayin(DengluYonghu("司磅员", Dayinguo(1)));
-            Assert.Equal(2.0, Huanjing.Cha("select erpdouble from chengzhong")[0][0]);
         }
 
         [Fact]
