@@ -3784,6 +3784,10 @@ namespace JALBELIO
                 }
                 this.comboBox1.Enabled = false;
                 this.gengxinhetong();
+                // 主界面的当日磅单和未完成的车号列表（自动运行时按它查找）随之刷新，同手工录单保存后
+                Form1denglu.main.data();
+                Form1denglu.main.tianmaozh();
+                Form1denglu.main.tianpizh();
             }
             // The selection boxes are disabled regardless of the outcome, including when
             // validation stopped the save.

@@ -43,7 +43,13 @@ namespace JALBELIO.Tests
         {
             string duankou = Path.Combine(Path.GetTempPath(), "jalbelio-com-" + Guid.NewGuid().ToString("N"));
             if (yibiaoduankou.Count == 0)
-                AppDomain.CurrentDomain.ProcessExit += delegate { foreach (string d in yibiaoduankou) Yibiao("stop", d); };
+            {
+                // xunit runs the tests in an AppDomain of their own: Mono raises ProcessExit only in
+                // the first domain, so the stand-ins are also stopped when the test domain unloads.
+                EventHandler tingzhi = delegate { foreach (string d in yibiaoduankou) Yibiao("stop", d); };
+                AppDomain.CurrentDomain.ProcessExit += tingzhi;
+                AppDomain.CurrentDomain.DomainUnload += tingzhi;
+            }
             yibiaoduankou.Add(duankou);
             Yibiao("start", duankou, zhongliang);
             Form2main main = Denglu(c =>
