@@ -55,10 +55,10 @@ namespace JALBELIO.Tests
             }
         }
 
-        /// <summary>Clicks a button of the window; message boxes are answered with daan, other dialogs go to duihua.</summary>
-        static List<string> Dian(Form f, string anniu, DialogResult daan = DialogResult.OK, Action<Form> duihua = null)
+        /// <summary>Clicks a button of the window; message boxes are answered with daan, other dialogs go to chuli.</summary>
+        static List<string> Dian(Form f, string anniu, DialogResult daan = DialogResult.OK, Action<Form> chuli = null)
         {
-            return Huanjing.Huida(() => f.Kongjian<Button>(anniu).PerformClick(), daan, duihua);
+            return Huanjing.Huida(() => f.Kongjian<Button>(anniu).PerformClick(), daan, chuli);
         }
 
         /// <summary>Types the plate, takes the reading (button4) and saves (button5).</summary>
