@@ -14,7 +14,7 @@ build)
 start)
     "$0" stop "$2"
     echo "$3" > "$2.weight"
-    socat pty,link="$2",raw,echo=0 pty,link="$2.yibiao",raw,echo=0 &
+    socat pty,link="$2",raw,echo=0 pty,link="$2.yibiao",raw,echo=0 </dev/null >/dev/null 2>&1 &
     echo $! > "$2.pid"
     for i in $(seq 50); do [ -e "$2.yibiao" ] && break; sleep 0.1; done
     (
@@ -24,7 +24,7 @@ start)
             printf '\x02%s%07s\x03' "$sign" "$w" | tr ' ' 0
             sleep 0.1
         done
-    ) > "$2.yibiao" &
+    ) </dev/null > "$2.yibiao" 2>/dev/null &
     echo $! >> "$2.pid"
     ;;
 set)

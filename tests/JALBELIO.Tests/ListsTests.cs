@@ -10,24 +10,6 @@ namespace JALBELIO.Tests
 {
     public class ListsTests
     {
-        /// <summary>
-        /// Huanjing.Huida; the dialogs handed to duihua are disposed afterwards. A closed modal dialog
-        /// is not disposed, and at the end of the run Mono finalizes such a window and the message
-        /// boxes it owns in any order: the owned box then lays out its half-finalized owner and throws.
-        /// </summary>
-        static List<string> Huida(Action zuo, DialogResult daan = DialogResult.OK, Action<Form> duihua = null)
-        {
-            List<Form> duihuakuang = new List<Form>();
-            try
-            {
-                return Huanjing.Huida(zuo, daan, f => { duihuakuang.Add(f); if (duihua != null) duihua(f); });
-            }
-            finally
-            {
-                foreach (Form f in duihuakuang) f.Dispose();
-            }
-        }
-
         static readonly string Jintian = DateTime.Now.ToString("yyyy-MM-dd");
 
         /// <summary>A stored ticket.</summary>
@@ -54,7 +36,7 @@ namespace JALBELIO.Tests
         static Form Chaxun(Form2main main, Action<Form> tiaojian)
         {
             Form chaxun = null;
-            Huida(() => chaxun = main.Dakai("chaxunButton"), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huanjing.Huida(() => chaxun = main.Dakai("chaxunButton"), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 tiaojian(f);
                 f.Kongjian<Button>("button1").PerformClick();
@@ -66,7 +48,7 @@ namespace JALBELIO.Tests
         static string[] Liebiao(Form chengzhong, string anniu)
         {
             string[] liushui = null;
-            Huida(() => chengzhong.Kongjian<Button>(anniu).PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huanjing.Huida(() => chengzhong.Kongjian<Button>(anniu).PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 liushui = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray();
                 f.Close();
@@ -99,7 +81,7 @@ namespace JALBELIO.Tests
         {
             Form chengzhong = main.Dakai("qiyebanButton");
             string[] qian = Huanjing.Pdf(), xin = null;
-            List<string> xiaoxi = Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            List<string> xiaoxi = Huanjing.Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 f.Kongjian<Button>("button3").PerformClick();
                 xin = Huanjing.XinPdf(qian);
@@ -134,7 +116,7 @@ namespace JALBELIO.Tests
             Form chengzhong = main.Dakai("qiyebanButton");
             chengzhong.Kongjian<Button>("button8").PerformClick();
             int hang = -1;
-            Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huanjing.Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 DataGridView dgv = f.Kongjian<DataGridView>("dgvInfo");
                 hang = dgv.Rows.Count;
@@ -161,7 +143,7 @@ namespace JALBELIO.Tests
             main.Show();
             Form chengzhong = main.Dakai("qiyebanButton");
             string[] chehao = null, toubiao = null;
-            Huida(() => chengzhong.Kongjian<Button>("button3").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huanjing.Huida(() => chengzhong.Kongjian<Button>("button3").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 chehao = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value.ToString()).OrderBy(x => x).ToArray();
                 toubiao = Toubiao(f);
@@ -242,7 +224,7 @@ namespace JALBELIO.Tests
             });
             main.Show();
             Form chaxun = ChaxunJintian(main);
-            var xiaoxi = Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
+            var xiaoxi = Huanjing.Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
             Assert.Equal("本次过磅扣除收费返到客户余款中! 甲公司 余款:530元", xiaoxi.Last());
             Assert.Equal("4", Huanjing.Cha("select wancheng from chengzhong")[0][0]);
             Assert.Equal(new object[] { 530.0, 530.0 }, new[] { Huanjing.Cha("select yukuan from danwei where danweiname='甲公司'")[0][0], Huanjing.Cha("select yukuan from yucunkuan")[0][0] });
@@ -285,7 +267,7 @@ namespace JALBELIO.Tests
             Form2main main = Huanjing.Denglu(c => Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00", "甲公司"));
             main.Show();
             Form chaxun = ChaxunJintian(main);
-            Huida(() => Xiang(chaxun, "toolStripButton7").PerformClick(), DialogResult.Yes, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton7").PerformClick(), DialogResult.Yes, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 f.Kongjian<TextBox>("textBox1").Text = "冀B99999";
                 f.Kongjian<ComboBox>("comboBox2").Text = "乙公司";
@@ -336,7 +318,7 @@ namespace JALBELIO.Tests
                 using (var tu = new System.Drawing.Bitmap(8, 8)) tu.Save(Path.Combine(mulu, liushui + "mao" + i + ".bmp"));
             Form chaxun = ChaxunJintian(main);
             bool[] you = null;
-            Huida(() => Xiang(chaxun, "toolStripButton6").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton6").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 you = Enumerable.Range(1, 8).Select(i => f.Kongjian<PictureBox>("pictureBox" + i).Image != null).ToArray();
                 f.Close();
@@ -359,7 +341,7 @@ namespace JALBELIO.Tests
             Form chaxun = Chaxun(main, f => f.Kongjian<TextBox>("textBox1").Text = "冀A00001");
             string[] qian = Huanjing.Pdf(), xin = null;
             string wenzi = null;
-            Huida(() => Xiang(chaxun, "toolStripButton11").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton11").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 wenzi = string.Join("\n", f.Kongjian<DataDynamics.ActiveReports.Viewer.Viewer>("viewer1").Document.Pages.SelectMany(y => y.Lines));
                 f.Kongjian<Button>("button2").PerformClick();
@@ -389,7 +371,7 @@ namespace JALBELIO.Tests
             Form chaxun = Chaxun(main, f => f.Kongjian<ComboBox>("comboBox2").Text = "甲公司");
             string[] liushui = null;
             string heji = null;
-            Huida(() => Xiang(chaxun, "toolStripButton10").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton10").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 liushui = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
                 heji = f.Kongjian<Label>("label1").Text;
@@ -416,7 +398,7 @@ namespace JALBELIO.Tests
             Assert.Equal(new[] { Jintian + " 0000002", Jintian + " 0000001" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
             dgv.ClearSelection();
             dgv.Rows[1].Selected = true;
-            var xiaoxi = Huida(() => shanchu.Kongjian<Button>("button1").PerformClick(), DialogResult.Yes);
+            var xiaoxi = Huanjing.Huida(() => shanchu.Kongjian<Button>("button1").PerformClick(), DialogResult.Yes);
             Assert.Equal(new[] { "您确定要永久删除选中的 1 条作废记录吗？删除后不能恢复!" }, xiaoxi);
             Assert.Equal(new object[] { Jintian + " 0000002", Jintian + " 0000003" }, Huanjing.Cha("select liushuihao from chengzhong order by liushuihao").Select(r => r[0]));
             Assert.Equal(1, dgv.Rows.Count);
@@ -438,7 +420,7 @@ namespace JALBELIO.Tests
             chaxun.Close();
             Form chengzhong = main.Dakai("qiyebanButton");
             List<int> hang = new List<int>();
-            var xiaoxi = Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            var xiaoxi = Huanjing.Huida(() => chengzhong.Kongjian<Button>("button1").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 foreach (string ye in new[] { "下一页", "下一页", "上一页" })
                 {
@@ -469,18 +451,18 @@ namespace JALBELIO.Tests
             Func<object[]> yue = () => new[] { Huanjing.Cha("select yukuan,yudun from danwei")[0], Huanjing.Cha("select yukuan,yudun from yucunkuan")[0] }.SelectMany(x => x).ToArray();
             // An earlier, settled deposit is not refunded and the ticket stays.
             Form chaxun = Chaxun(main, f => f.Kongjian<TextBox>("textBox1").Text = "A00001");
-            var xiaoxi = Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
+            var xiaoxi = Huanjing.Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
             Assert.StartsWith("本单据所属 存储批次：C001 已结帐", xiaoxi.Single());
             // Today's records of the query window: money and tons go back.
             DataGridView dgv = chaxun.Kongjian<DataGridView>("dgvInfo");
             dgv.ContextMenuStrip.Items["当日记录ToolStripMenuItem"].PerformClick();
             dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[3].Value.ToString() == "冀A00002").Cells[1];
-            Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
             Assert.Equal(new object[] { 530.0, 112.5, 530.0, 112.5 }, yue());
             chaxun.Close();
             // Today's net list of the weighing window.
             Form chengzhong = main.Dakai("qiyebanButton");
-            Huida(() => chengzhong.Kongjian<Button>("button3").PerformClick(), DialogResult.Yes, f => f.BeginInvoke(new MethodInvoker(() =>
+            Huanjing.Huida(() => chengzhong.Kongjian<Button>("button3").PerformClick(), DialogResult.Yes, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 DataGridView j = f.Kongjian<DataGridView>("dgvInfo");
                 j.CurrentCell = j.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[3].Value.ToString() == "冀A00003").Cells[1];
