@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -43,7 +43,12 @@ namespace JALBELIO.Tests
         {
             string duankou = Path.Combine(Path.GetTempPath(), "jalbelio-com-" + Guid.NewGuid().ToString("N"));
             if (yibiaoduankou.Count == 0)
-                AppDomain.CurrentDomain.ProcessExit += delegate { foreach (string d in yibiaoduankou) Yibiao("stop", d); };
+            {
+                // The test runner unloads the tests' domain without raising ProcessExit in it.
+                EventHandler tingzhi = delegate { foreach (string d in yibiaoduankou) Yibiao("stop", d); yibiaoduankou.Clear(); };
+                AppDomain.CurrentDomain.ProcessExit += tingzhi;
+                AppDomain.CurrentDomain.DomainUnload += tingzhi;
+            }
             yibiaoduankou.Add(duankou);
             Yibiao("start", duankou, zhongliang);
             Form2main main = Denglu(c =>
