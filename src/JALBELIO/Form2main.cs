@@ -279,6 +279,8 @@ namespace JALBELIO
         /// <summary>显示一张磅单存下的 mao/pi 图片</summary>
         public void chakantupian(string liushuihao, string maopi)
         {
+            // 没有流水号（未找到记录）就没有图片
+            if (liushuihao.IndexOf(" ") < 0) return;
             string mulu = (tupiangen() + "\\zhuapai\\" + liushuihao.Substring(0, liushuihao.IndexOf(" "))).Replace('\\', '/');
             for (int i = 0; i < tupian.Length; i++)
             {
