@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -44,9 +44,8 @@ namespace JALBELIO.Tests
             string duankou = Path.Combine(Path.GetTempPath(), "jalbelio-com-" + Guid.NewGuid().ToString("N"));
             if (yibiaoduankou.Count == 0)
             {
-                // xunit runs the tests in an AppDomain of their own: Mono raises ProcessExit only in
-                // the first domain, so the stand-ins are also stopped when the test domain unloads.
-                EventHandler tingzhi = delegate { foreach (string d in yibiaoduankou) Yibiao("stop", d); };
+                // The test runner unloads the tests' domain without raising ProcessExit in it.
+                EventHandler tingzhi = delegate { foreach (string d in yibiaoduankou) Yibiao("stop", d); yibiaoduankou.Clear(); };
                 AppDomain.CurrentDomain.ProcessExit += tingzhi;
                 AppDomain.CurrentDomain.DomainUnload += tingzhi;
             }
@@ -186,11 +185,14 @@ namespace JALBELIO.Tests
 
         /// <summary>
         /// Runs zuo; every message box that opens meanwhile is answered with daan and its text
-        /// recorded; any other dialog is given to duihua, which closes it.
+        /// recorded; any other dialog is given to duihua, which closes it. The dialogs are disposed
+        /// afterwards: Mono does not dispose a closed modal dialog, and finalizing one together with
+        /// the message boxes it owns at the end of the run throws.
         /// </summary>
         public static List<string> Huida(Action zuo, DialogResult daan = DialogResult.OK, Action<Form> duihua = null)
         {
             List<string> xiaoxi = new List<string>();
+            List<Form> duihuakuang = new List<Form>();
             HashSet<Form> qian = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
@@ -206,13 +208,18 @@ namespace JALBELIO.Tests
                     else if (duihua != null)
                     {
                         qian.Add(f);
+                        duihuakuang.Add(f);
                         duihua(f);
                     }
                 }
             };
             timer.Start();
             try { zuo(); }
-            finally { timer.Stop(); }
+            finally
+            {
+                timer.Dispose();
+                foreach (Form f in duihuakuang) f.Dispose();
+            }
             return xiaoxi;
         }
     }

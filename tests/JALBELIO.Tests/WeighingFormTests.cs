@@ -20,24 +20,15 @@ namespace JALBELIO.Tests
             return main.Dakai("qiyebanButton");
         }
 
-        /// <summary>Dialogs the tests answered: disposed when the test ends (Mono's finalizer of an undisposed owned form fails).</summary>
-        static readonly List<Form> duihua = new List<Form>();
-
         /// <summary>Answers a dialog by clicking its button anniu.</summary>
         static Action<Form> Anniu(string anniu)
         {
-            return d =>
-            {
-                duihua.Add(d);
-                d.BeginInvoke(new MethodInvoker(() => d.Kongjian<Button>(anniu).PerformClick()));
-            };
+            return d => d.BeginInvoke(new MethodInvoker(() => d.Kongjian<Button>(anniu).PerformClick()));
         }
 
         static void Guanbi(Form f)
         {
             if (!f.IsDisposed) f.Close();
-            duihua.ForEach(d => d.Dispose());
-            duihua.Clear();
             Form1denglu.main.Close();
             Huanjing.Yibiao("stop", Form1denglu.main.coms);
         }
@@ -306,16 +297,12 @@ namespace JALBELIO.Tests
             Form f = Dakai("12340");
             // F5：手动预置皮重 4560
             MethodInfo keydown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-            Huanjing.Huida(() => keydown.Invoke(f, new object[] { new KeyEventArgs(Keys.F5) }), DialogResult.OK, d =>
+            Huanjing.Huida(() => keydown.Invoke(f, new object[] { new KeyEventArgs(Keys.F5) }), DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
             {
-                duihua.Add(d);
-                d.BeginInvoke(new MethodInvoker(() =>
-                {
-                    d.Kongjian<TextBox>("textBox1").Text = Chehao;
-                    d.Kongjian<TextBox>("textBox2").Text = "4560";
-                    d.Kongjian<Button>("button1").PerformClick();
-                }));
-            });
+                d.Kongjian<TextBox>("textBox1").Text = Chehao;
+                d.Kongjian<TextBox>("textBox2").Text = "4560";
+                d.Kongjian<Button>("button1").PerformClick();
+            })));
             string yucun = (string)Huanjing.Cha("select liushuihao from chengzhong where wancheng='3'").Single()[0];
 
             Shuru(f, Chehao);
