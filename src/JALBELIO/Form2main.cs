@@ -64,7 +64,7 @@ namespace JALBELIO
         public string[] pinmingzu, danweizu, guigezu, bei1zu, bei2zu, bei3zu, bei4zu, bei5zu;
         public AutoCompleteStringCollection pinmings = new AutoCompleteStringCollection(), danweis = new AutoCompleteStringCollection(), guiges = new AutoCompleteStringCollection();
         public AutoCompleteStringCollection bei1s = new AutoCompleteStringCollection(), bei2s = new AutoCompleteStringCollection(), bei3s = new AutoCompleteStringCollection(), bei4s = new AutoCompleteStringCollection(), bei5s = new AutoCompleteStringCollection();
-        /// <summary>有毛重未完成（wancheng='0'）的车号、有皮重未完成（'2'）的车号</summary>
+        /// <summary>有毛重未完成（wancheng='0'）、有皮重未完成（'2'）的车号（不带省份的 zhenghao，与车号框 textBox3 比较）</summary>
         public AutoCompleteStringCollection maozhs = new AutoCompleteStringCollection(), pizhs = new AutoCompleteStringCollection();
         #endregion
 
@@ -181,12 +181,12 @@ namespace JALBELIO
 
         public void tianmaozh()
         {
-            liebiao("select distinct chehao from chengzhong where wancheng='0'", maozhs);
+            liebiao("select distinct zhenghao from chengzhong where wancheng='0'", maozhs);
         }
 
         public void tianpizh()
         {
-            liebiao("select distinct chehao from chengzhong where wancheng='2'", pizhs);
+            liebiao("select distinct zhenghao from chengzhong where wancheng='2'", pizhs);
         }
 
         /// <summary>过磅次数</summary>
