@@ -14,11 +14,11 @@ namespace JALBELIO
     {
         protected string moshi = "";
         protected string[] fanhui;
-        protected string biao = "";         //表名，也是改了这张表时 gaibian 的值
-        protected string lie = "";          //列出的列
+        private string biao = "";           //表名，也是改了这张表时 gaibian 的值
+        private string lie = "";            //列出的列
         protected string charulie = "";     //增加时写入的列
-        protected string mingchenglie = ""; //名称列
-        protected string mingchengname = "";//名称的叫法（设置里的名字）
+        private string mingchenglie = "";   //名称列
+        private string mingchengname = "";  //名称的叫法（设置里的名字）
 
         protected Xuanzeliebiao(string moshi, string biao, string lie, string mingchengname)
         {

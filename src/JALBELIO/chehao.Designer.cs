@@ -26,6 +26,7 @@ namespace JALBELIO
             // 
             // flowLayoutPanel1
             // 
+            this.flowLayoutPanel1.Font = new System.Drawing.Font("宋体", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.flowLayoutPanel1.Location = new System.Drawing.Point(12, 12);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new System.Drawing.Size(540, 190);
@@ -33,6 +34,7 @@ namespace JALBELIO
             // 
             // flowLayoutPanel2
             // 
+            this.flowLayoutPanel2.Font = new System.Drawing.Font("宋体", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.flowLayoutPanel2.Location = new System.Drawing.Point(12, 210);
             this.flowLayoutPanel2.Name = "flowLayoutPanel2";
             this.flowLayoutPanel2.Size = new System.Drawing.Size(540, 145);

@@ -79,7 +79,6 @@ namespace JALBELIO
             Button b = new Button();
             b.Text = wenzi;
             b.Size = new Size(48, 40);
-            b.Font = new Font("宋体", 14F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
             b.UseVisualStyleBackColor = true;
             return b;
         }

@@ -35,7 +35,6 @@ namespace JALBELIO
                 Button b = new Button();
                 b.Text = c.ToString();
                 b.Size = new Size(48, 44);
-                b.Font = new Font("宋体", 14F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
                 b.UseVisualStyleBackColor = true;
                 b.Click += new EventHandler(jian_Click);
                 flowLayoutPanel1.Controls.Add(b);

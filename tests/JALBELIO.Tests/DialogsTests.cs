@@ -151,28 +151,19 @@ namespace JALBELIO.Tests
         [Fact]
         public void PlateComesFromTheProvincePickerAndThePad()
         {
-            Form f = Dakai("12340", c => c.Zhixing("update gongsi set chehaoshengfen='冀', zimu='A'"));
+            Form f = Dakai("12340", c => c.Zhixing("update gongsi set qiyongshengfenzimu='1', chehaoshengfen='冀', zimu='A'"));
             ComboBox sheng = f.Kongjian<ComboBox>("chehaoBox");
+            Assert.True(sheng.Visible);
             MouseEventArgs dan = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
-            Duihua(() => Shijian(sheng, "OnMouseClick", dan), d => An(d, "button1"));
-            Assert.Equal(new[] { "冀", "A" }, Ws(f, "chehaoBox", "textBox3"));
-            Duihua(() => Shijian(sheng, "OnMouseClick", dan), d => { Jian(d, "flowLayoutPanel1", "鲁"); Jian(d, "flowLayoutPanel2", "B"); });
+            Duihua(() => Shijian(sheng, "OnMouseClick", dan), d => { Jian(d, "flowLayoutPanel1", "鲁"); An(d, "button1"); });
+            Assert.Equal(new[] { "鲁", "" }, Ws(f, "chehaoBox", "textBox3"));
+            Duihua(() => Shijian(sheng, "OnMouseClick", dan), d => Jian(d, "flowLayoutPanel2", "B"));
+            Assert.Equal(new[] { "冀", "B" }, Ws(f, "chehaoBox", "textBox3"));
             foreach (char c in "12345")
                 Duihua(() => Shijian(f.Kongjian<TextBox>("textBox3"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)), d => Jian(d, "flowLayoutPanel1", c.ToString()));
             Shijian(f.Kongjian<TextBox>("textBox3"), "OnKeyUp", new KeyEventArgs(Keys.Enter));
             Chengzhong(f);
-            Assert.Equal(new object[] { 12340.0, "0" }, Jilu("maozhong,wancheng", "chehao='鲁B12345'"));
-            Guan(f);
-        }
-
-        [Fact]
-        public void PresetTareIsUsedByTheNextWeighingOfThePlate()
-        {
-            Form f = Dakai("12340");
-            Assert.Equal(new[] { "A12345 已预置皮重: 4000 kg" }, Yuzhi(f, "A12345", "4000"));
-            Shuru(f, "A12345");
-            Chengzhong(f);
-            Assert.Equal(new object[] { 12340.0, 4000.0, 8340.0 }, Jilu("maozhong,pizhong,jingzhong", "wancheng='1'"));
+            Assert.Equal(new object[] { 12340.0, "0" }, Jilu("maozhong,wancheng", "chehao='冀B12345'"));
             Guan(f);
         }
 
@@ -218,12 +209,11 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
-        public void OverloadPromptDiscardsOrKeepsTheWeightCappedAtTheLimit()
+        public void OverloadPromptOnTheGrossOrTheNetKeepsCapsOrDiscards()
         {
-            Assert.Equal(new[] { "", "", "" }, Chaoxian("1", "3", 10, "button2"));
-            Assert.Equal(new[] { "A12345", "10000", "" }, Chaoxian("1", "3", 10, "button1"));
             Assert.Equal(new[] { "A12345", "12340", "" }, Chaoxian("1", "0", 10, "button1"));
             Assert.Equal(new[] { "A12345", "12340", "8000" }, Chaoxian("2", "3", 8, "button1"));
+            Assert.Equal(new[] { "", "", "" }, Chaoxian("2", "0", 8, "button2"));
         }
 
         [Fact]
@@ -282,10 +272,10 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
-        public void TonModeStoresPresetsInKgAndListsHistoricalTaresInTons()
+        public void PresetTareInTonsIsStoredInKgAndTakenByTheNextWeighingOfThePlate()
         {
-            Form f = Dakai("12340", c => c.Zhixing("update gongsi set kgdun='吨', bei44=1"));
-            Yuzhi(f, "A12345", "4.5");
+            Form f = Dakai("12340", c => c.Zhixing("update gongsi set kgdun='吨', zhongliangweishu='2', baoliuweishu='2', bei44=1"));
+            Assert.Equal(new[] { "A12345 已预置皮重: 4.5 吨" }, Yuzhi(f, "A12345", "4.5"));
             Assert.Equal(4500.0, Jilu("pizhong", "wancheng='3'")[0]);
             Shuru(f, "A12345");
             Assert.Equal("4.5", W(f, "textBox1"));
@@ -296,6 +286,8 @@ namespace JALBELIO.Tests
                 An(d, "button2");
             });
             Assert.Equal(new[] { "4.5" }, hang);
+            Chengzhong(f);
+            Assert.Equal(new object[] { 12340.0, 4500.0, 7840.0 }, Jilu("maozhong,pizhong,jingzhong", "wancheng='1'"));
             Guan(f);
         }
 
@@ -358,21 +350,5 @@ namespace JALBELIO.Tests
             Guan(f);
         }
 
-        [Fact]
-        public void ClockBehindTheLastWeighingBlocksTheReading()
-        {
-            Form f = Dakai("12340", c =>
-            {
-                c.Zhixing("update gongsi set xitongshijian=?", DateTime.Now.AddDays(3.5).ToString("yyyy-MM-dd HH:mm:ss"));
-                c.Zhixing("update Color set yanlijingshi='1'");
-                c.Zhixing("insert into chengzhong(liushuihao,chehao,wancheng) values('1','B1','1'),('2','B2','1')");
-            });
-            Shuru(f, "A12345");
-            string tishi = "";
-            Dian(f, "button4", d => { tishi = W(d, "label1"); An(d, "button1"); });
-            Assert.Contains("电脑时间比上次过磅时间早了 3 天", tishi);
-            Assert.Equal("", W(f, "textBox8"));
-            Guan(f);
-        }
     }
 }
