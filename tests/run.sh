@@ -5,7 +5,7 @@ cd "$(dirname "$0")/.."
 dotnet build JALBELIO.slnx -nologo -v q || exit 1
 bash stubs/scale/yibiao.sh build || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-out=$(MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/scale/libptyioctl.so xvfb-run -a mono "$runner" tests/JALBELIO.Tests/bin/Debug/net48/JALBELIO.Tests.dll -noshadow "$@" 2>&1)
+out=$(MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/scale/libptyioctl.so timeout 1800 xvfb-run -a mono "$runner" tests/JALBELIO.Tests/bin/Debug/net48/JALBELIO.Tests.dll -noshadow "$@" 2>&1)
 echo "$out"
 summary=$(echo "$out" | grep -E "Total: [0-9]+" | tail -1)
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
