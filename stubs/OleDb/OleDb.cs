@@ -68,7 +68,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbCommand : IDisposable
+    public sealed class OleDbCommand
     {
         public string CommandText;
         public OleDbConnection Connection;
@@ -134,11 +134,9 @@ namespace System.Data.OleDb
             object o = Run(c => c.ExecuteScalar());
             return o is long ? (object)Convert.ToInt32(o) : o;
         }
-
-        public void Dispose() { }
     }
 
-    public sealed class OleDbDataReader : IDisposable
+    public sealed class OleDbDataReader
     {
         readonly SqliteDataReader reader;
 
@@ -169,7 +167,6 @@ namespace System.Data.OleDb
 
         public void Close() { reader.Close(); }
 
-        public void Dispose() { reader.Dispose(); }
     }
 
     public sealed class OleDbDataAdapter
