@@ -259,7 +259,10 @@ namespace DataDynamics.ActiveReports.Document
             int ye = 0, hang = 0;
             PrintPageEventHandler dayinye = delegate (object sender, PrintPageEventArgs e)
             {
-                e.Graphics.PageUnit = GraphicsUnit.Display;
+                // Mono 的打印画布以点（1/72 英寸）为单位，不理会 PageUnit，且各页用同一画布：
+                // 每页重设为排版用的 1/100 英寸
+                e.Graphics.ResetTransform();
+                e.Graphics.ScaleTransform(72f / 100f, 72f / 100f);
                 if (ye < Pages.Count)
                 {
                     hang = huaye(e.Graphics, Pages[ye], hang, e.PageBounds.Left + Bianju, e.PageBounds.Top + Bianju, e.PageBounds.Bottom - Bianju);

@@ -128,7 +128,7 @@ namespace JALBELIO.Tests
             Dangrijingzhong(Denglu(null), "冀A00001", f => Dian(f, "toolStripMenuItem12"),
                 f => f.Kongjian<Button>("button2").PerformClick(),
                 f => liebiao = Xuan(f, "冀A00001").CurrentRow.Cells[26].Value.ToString());
-            Assert.NotEmpty(Huanjing.XinPdf(qian));
+            Assert.True(YouPdf(qian, "pizhong: 10000", "pinming: 煤"));
             Assert.Equal(1.0, Huanjing.Cha("select erpdouble from chengzhong where chehao='冀A00001'")[0][0]);
             Assert.Equal("1", liebiao);
         }
@@ -151,13 +151,21 @@ namespace JALBELIO.Tests
             Assert.Equal(2.0, Huanjing.Cha("select erpdouble from chengzhong where chehao='冀A00002'")[0][0]);
         }
 
-        /// <summary>等一张新打出的、含有 neirong 的 PDF（别的打印也会落下 PDF）</summary>
-        static bool YouPdf(string[] qian, string neirong)
+        /// <summary>等一张新打出的、文件里或 pdftotext 读出的文字里含有全部 neirong 的 PDF（别的打印也会落下 PDF）</summary>
+        static bool YouPdf(string[] qian, params string[] neirong)
         {
             for (int i = 0; i < 50; i++, System.Threading.Thread.Sleep(200))
-                if (Huanjing.Pdf().Except(qian).Any(p => System.IO.File.ReadAllText(p, System.Text.Encoding.GetEncoding(28591)).Contains(neirong)))
+                if (Huanjing.Pdf().Except(qian).Any(p => neirong.All((System.IO.File.ReadAllText(p, System.Text.Encoding.GetEncoding(28591)) + Wenzi(p)).Contains)))
                     return true;
             return false;
+        }
+
+        static string Wenzi(string pdf)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
+            string wenzi = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return wenzi;
         }
 
         [Fact]
@@ -177,7 +185,7 @@ namespace JALBELIO.Tests
                 });
             System.IO.File.Delete(wenjian);
             Assert.StartsWith("frmShowAR\n自定义磅单\n冀A00001", kan);
-            Assert.True(YouPdf(qian, "MediaBox [0 0 696 264]"), "三等分：9.67 × 3.67 英寸的纸");
+            Assert.True(YouPdf(qian, "MediaBox [0 0 696 264]", "chehao: 冀A00001", "pizhong: 10000"), "三等分：9.67 × 3.67 英寸的纸，磅单各行都在");
         }
 
         [Fact]
@@ -218,7 +226,7 @@ namespace JALBELIO.Tests
             string[] qian = Huanjing.Pdf();
             string kan = null;
             Xiaopiao(Denglu(null), "冀A00003", f => kan = Dayin(f));
-            Assert.NotEmpty(Huanjing.XinPdf(qian));
+            Assert.True(YouPdf(qian, "pizhong: 12000", "pinming: 煤"));
             Assert.StartsWith("MaopiView2", kan);
             Assert.Contains("chehao: 冀A00003", kan);
         }
@@ -229,7 +237,7 @@ namespace JALBELIO.Tests
             string[] qian = Huanjing.Pdf();
             string kan = null;
             Xiaopiao(Denglu(c => c.Zhixing("update Color set qiyongpaiche='1'")), "冀A00003", f => kan = Dayin(f));
-            Assert.NotEmpty(Huanjing.XinPdf(qian));
+            Assert.True(YouPdf(qian, "pizhong: 12000", "pinming: 煤"));
             Assert.StartsWith("Paicheyulan", kan);
             Assert.Contains("chehao: 冀A00003", kan);
         }
