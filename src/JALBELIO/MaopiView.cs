@@ -2905,8 +2905,8 @@ namespace JALBELIO
                     }
                     // From the "bangdan" source, the current template prints with empty serial and
                     // count. Every other source prints the default template morenbangdan with the
-                    // serial and count given to the constructor. Both branches close the form
-                    // after the call.
+                    // serial and count of the ticket shown. Both branches close the form after the
+                    // call.
                     if (laiyuan == "bangdan")
                     {
                         yulan.dayin(r_file, "", "");
@@ -3048,6 +3048,7 @@ namespace JALBELIO
                     while (odr2.Read())
                     {
                         info.liushuihao = odr2.GetString(1);
+                        liushuihao = info.liushuihao;
                         // Unless liushuiyangshi is "1", the value is cut at the first space and
                         // keeps that space: "liushui 0000122" becomes " 0000122". A value without
                         // a space makes kongge return -1 and Substring(-1) throw. The loop then
@@ -3144,6 +3145,7 @@ namespace JALBELIO
                         // GetDouble does not convert. This value drives the limit check below and
                         // is written to the temp table.
                         info.dayincishu = (odr2.GetDouble(36) + 1).ToString();
+                        dayincishus = odr2.GetDouble(36).ToString();
 
 
 

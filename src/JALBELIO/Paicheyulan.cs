@@ -44,8 +44,6 @@ namespace JALBELIO
 
         private void button2_Click(object sender, EventArgs e)
         {
-            // liushuihao is set only in the constructor, so after stepping this still passes the
-            // number the window was opened with.
             yulan3.dayin(liushuihao); 
         }
         #endregion
@@ -253,6 +251,7 @@ namespace JALBELIO
                 int curAge = int.Parse(Form1denglu.main.dangqianliushui.Substring(this.kongge(Form1denglu.main.dangqianliushui)+1)) + 1;
                 string liushuihaoii = curAge.ToString().PadLeft(7, '0');
                 this.tianchongemp(liushuihaoii, "jia");
+                liushuihao = liushuihaoii;
                 // Fill appends to an existing table, so the previous ticket's rows are cleared
                 // first to keep them from stacking up in the report.
                 ds.Clear();
@@ -648,6 +647,7 @@ namespace JALBELIO
                 int curAge = int.Parse(Form1denglu.main.dangqianliushui.Substring(this.kongge(Form1denglu.main.dangqianliushui)+1)) - 1;
                 string liushuihaoii = curAge.ToString().PadLeft(7, '0');
                 this.tianchongemp(liushuihaoii, "jia");
+                liushuihao = liushuihaoii;
                ds.Clear();
                 try
                 {

@@ -134,6 +134,19 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void PrintFromThePreviewAfterSteppingPrintsAndCountsTheTicketShown()
+        {
+            string[] qian = Huanjing.Pdf();
+            Dangrijingzhong(Denglu(null), "冀A00002", f => Dian(f, "toolStripMenuItem12"), f =>
+            {
+                f.Kongjian<Button>("button4").PerformClick();
+                f.Kongjian<Button>("button2").PerformClick();
+            });
+            Assert.True(YouPdf(qian, "chehao: 冀A00003"));
+            Assert.Equal(new[] { 2.0, 1.0 }, Huanjing.Cha("select erpdouble from chengzhong where chehao in ('冀A00002','冀A00003') order by chehao").Select(r => (double)r[0]));
+        }
+
+        [Fact]
         public void PrintLimitRefusesAReprintToOthersThanTheAdministrator()
         {
             string biaoti = null;
@@ -256,6 +269,18 @@ namespace JALBELIO.Tests
             });
             Assert.Contains("chehao: 冀A00003", kan[0]);
             Assert.Contains("chehao: 冀A00001", kan[1]);
+        }
+
+        [Fact]
+        public void DispatchPreviewAfterSteppingPrintsTheTicketShown()
+        {
+            string[] qian = Huanjing.Pdf();
+            Xiaopiao(Denglu(c => c.Zhixing("update Color set qiyongpaiche='1'")), "冀A00002", f =>
+            {
+                f.Kongjian<Button>("button4").PerformClick();
+                f.Kongjian<Button>("button2").PerformClick();
+            });
+            Assert.True(YouPdf(qian, "chehao: 冀A00003"));
         }
     }
 }
