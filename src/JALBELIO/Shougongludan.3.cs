@@ -147,11 +147,91 @@ namespace JALBELIO
             }
         }
 
+        //单位：填入选定的单位，并带回它的预存流水（与称重窗口相同）
+        private void button11_Click(object sender, EventArgs e)
+        {
+            string[] danwei1 = new string[11];
+            UnitDialog c = new UnitDialog("mmmmmmmm");
+            c.ShowDialog(this, ref danwei1);
+            if (danwei1[0].Trim().Length > 0)
+            {
+                xuanze(comboBox5, Form1denglu.main.danweixiala, danwei1[0]);
+            }
+            yucunliushui = danwei1[1];
+        }
+
+        //毛重、皮重变化时：净重 = 毛重 - 皮重（与称重窗口相同，吨按 zhongliangweishu 位），缺一项或不为正时为空
+        private void textBox6_TextChanged(object sender, EventArgs e)
+        {
+            double mao, pi;
+            double.TryParse(textBox6.Text.Trim(), out mao);
+            double.TryParse(textBox7.Text.Trim(), out pi);
+            textBox8.Text = pi > 0 && mao > pi ? (mao - pi).ToString(Form1denglu.main.kgdun == "kg" ? "" : "F" + Form1denglu.main.zhongliangweishu) : "";
+            shizhong(sender, e);
+        }
+
         //净重的大写
         private void textBox8_TextChanged(object sender, EventArgs e)
         {
             double jing;
             label25.Text = double.TryParse(textBox8.Text.Trim(), out jing) && jing > 0 ? Daxie.daxie(jing) : "";
+            shizhong(sender, e);
+        }
+
+        /// <summary>
+        /// 净重、扣量、另扣品种、扣2、单价变化时：按称重窗口 shizhong 的规则算扣量（shijikouliang、zhongliang）和实重（textBox9）；
+        /// 费用框只读（启用单价、未开收费）时按称重窗口 shoufei 的单价规则算费用（textBox13）：直接单价时为单价，否则为重量（按收费单位）乘单价
+        /// </summary>
+        private void shizhong(object sender, EventArgs e)
+        {
+            double jing, kou, kou2, zhong, danjia;
+            double.TryParse(textBox8.Text.Trim(), out jing);
+            double.TryParse(textBox5.Text.Trim(), out kou);
+            double.TryParse(textBox2.Text.Trim(), out kou2);
+            string gongshi = Form1denglu.main.gongshikouzhong.Trim();
+            zhongliang = "0";
+            if (Form1denglu.main.qiyonglingkou.Trim() != "1")
+            {
+                kou = 0;
+            }
+            else if (gongshi == "相乘" && kou != 0 && comboBox3.Text.Trim().Length > 0)
+            {
+                // 另扣品种的单件重量为 0 时扣量就是输入的数
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("select zhongliang from lingkoujiegou where lingkouwu=?", conn);
+                    cmd.Parameters.AddWithValue("?", comboBox3.Text.Trim());
+                    conn.Open();
+                    zhongliang = cmd.ExecuteScalar().ToString().Trim();
+                    kou = double.Parse(zhongliang) == 0 ? kou : kou * double.Parse(zhongliang);
+                }
+                catch
+                {
+                }
+                finally
+                {
+                    conn.Close();
+                }
+            }
+            else if (gongshi != "相乘" && gongshi != "相加")
+            {
+                kou = jing * kou / 100;
+            }
+            if (Form1denglu.main.qiyongkou2 == "1")
+            {
+                kou += jing * kou2 / 100;
+            }
+            string weishu = "F" + (Form1denglu.main.kgdun == "kg" ? Form1denglu.main.baoliuweishu : Form1denglu.main.zhongliangweishu);
+            shijikouliang = kou.ToString(weishu);
+            textBox9.Text = jing > 0 ? (jing - kou).ToString(weishu) : "0";
+            if (textBox13.ReadOnly && Form1denglu.main.qiyongdanjia == "1")
+            {
+                double.TryParse(textBox10.Text.Trim(), out danjia);
+                double.TryParse(Form1denglu.main.zongzhongshoufei == "1" || Form1denglu.main.maozhongshoufei == "1" ? textBox6.Text.Trim() : textBox9.Text.Trim(), out zhong);
+                zhong = Form1denglu.main.kgdun == "kg" && Form1denglu.main.kgdunshoufei != "kg" ? zhong / 1000 : zhong;
+                textBox13.Text = (Form1denglu.main.zhijiedanjia == "1" ? danjia : zhong * danjia).ToString(Form1denglu.main.jinexiaoshuwei == "1" || Form1denglu.main.jinexiaoshuwei == "2" ? "f" + Form1denglu.main.jinexiaoshuwei : "f0");
+            }
         }
 
         /// <summary>
@@ -406,7 +486,7 @@ namespace JALBELIO
 
         /// <summary>
         /// 更新合同：称重窗口把本单实重累计到从单位窗口取得的合同量上（hetongliang、本年累计）并在达到时提示；
-        /// 手工录单不打开单位窗口，取不到合同量，所以没有要累计和提示的合同
+        /// 手工录单从单位窗口只取单位和预存流水，不取合同量，所以没有要累计和提示的合同
         /// </summary>
         private void gengxinhetong()
         {

@@ -27,13 +27,13 @@ namespace JALBELIO.Tests
             return f.Kongjian<DataGridView>("dgvInfo").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();
         }
 
-        static ToolStripItem Xiang(Form f, string name)
+        internal static ToolStripItem Xiang(Form f, string name)
         {
             return f.Controls.Find("toolStrip1", true).Cast<ToolStrip>().Single().Items[name];
         }
 
         /// <summary>Opens the query window; its condition dialog is filled by tiaojian and confirmed.</summary>
-        static Form Chaxun(Form2main main, Action<Form> tiaojian)
+        internal static Form Chaxun(Form2main main, Action<Form> tiaojian)
         {
             Form chaxun = null;
             Huanjing.Huida(() => chaxun = main.Dakai("chaxunButton"), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>

@@ -57,6 +57,44 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void NetAndActualWeightFollowTheTypedWeights()
+        {
+            Form f = Dakai(c => c.Zhixing("update gongsi set qiyonglingkou='1', gongshikouzhong='%'"));
+            Tian(f, "textBox3", "冀A12345", "textBox6", "20000", "textBox7", "8000", "textBox5", "5");
+            Assert.Equal(new[] { "保存成功！" }, Baocun(f));
+            Assert.Equal(new object[] { 20000.0, 8000.0, 12000.0, 600.0, 11400.0, "1" }, Jilu("maozhong,pizhong,jingzhong,shijikouliang,shizhong,wancheng", "冀A12345"));
+            Guan(f);
+        }
+
+        [Fact]
+        public void TicketPaidFromADepositIsListedInItsSpending()
+        {
+            Form f = Dakai(c =>
+            {
+                c.Zhixing("update gongsi set qiyongyucunkuan='1', qiyongdanjia='1', kgdunshoufei='吨', jingzhongshoufei='1'");
+                c.Zhixing("insert into danwei(danweiname,yukuan,liushui) values('甲公司',500,'C001')");
+                c.Zhixing("insert into yucunkuan(danwei,yukuan,biaozhi,yucunliushui) values('甲公司',500,'正在执行','C001')");
+            });
+            Huanjing.Huida(() => f.Kongjian<Button>("button11").PerformClick(), DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
+            {
+                d.Kongjian<TextBox>("textBox1").Text = "甲公司";
+                d.Kongjian<Button>("button1").PerformClick();
+            })));
+            Tian(f, "textBox3", "冀A12345", "textBox6", "20000", "textBox7", "8000", "textBox10", "20");
+            Huanjing.Huida(() => f.Kongjian<Button>("button5").PerformClick(), DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(d.Close)));
+            f.Close();
+            Form chaxun = ListsTests.Chaxun(Form1denglu.main, d => { });
+            string heji = null;
+            Huanjing.Huida(() => ListsTests.Xiang(chaxun, "toolStripButton10").PerformClick(), DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
+            {
+                heji = d.Kongjian<Label>("label1").Text;
+                d.Close();
+            })));
+            Assert.Equal("共 1 车   实重合计: 12000kg   金额合计: 240元", heji);
+            Guan(chaxun);
+        }
+
+        [Fact]
         public void EveryListShownWithoutDropDownCanBeTypedIn()
         {
             Form f = Dakai(c =>
