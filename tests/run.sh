@@ -5,7 +5,11 @@ cd "$(dirname "$0")/.."
 dotnet build JALBELIO.slnx -nologo -v q || exit 1
 bash stubs/scale/yibiao.sh build || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-out=$(MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/scale/libptyioctl.so timeout 1800 xvfb-run -a mono "$runner" tests/JALBELIO.Tests/bin/Debug/net48/JALBELIO.Tests.dll -noshadow "$@" 2>&1)
+# The runner starts from a copy of the built program's folder: Application.StartupPath is the runner's folder.
+mulu=$(mktemp -d)
+cp -r src/bin/Debug/net48/. "$(dirname "$runner")"/*.* "$mulu"
+out=$(MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/scale/libptyioctl.so timeout 1800 xvfb-run -a mono "$mulu/xunit.console.exe" tests/JALBELIO.Tests/bin/Debug/net48/JALBELIO.Tests.dll -noshadow "$@" 2>&1)
+rm -rf "$mulu"
 echo "$out"
 summary=$(echo "$out" | grep -E "Total: [0-9]+" | tail -1)
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -27,7 +26,6 @@ namespace JALBELIO.Tests
                         c.Zhixing("insert into danwei(danweiname) values('旧单位')");
                         c.Zhixing("insert into chengzhong(liushuihao,chehao,maozhong,pizhong,jingzhong,wancheng,maozhongshijian,pizhongshijian,riqi) values('2025-01-02 0000007','冀A00007',30000,10000,20000,'1','2025-01-02 07:00:00','2025-01-02 08:00:00','2025-01-02 08:00:00')");
                     });
-                    Directory.CreateDirectory(Path.Combine(Application.StartupPath, "temp2"));
                     Form2main main = Huanjing.Denglu();
                     main.Show();
                     Huanjing.Huida(() => main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).Single(m => m.Text == "版本升级").PerformClick(),
