@@ -320,6 +320,8 @@ namespace JALBELIO
         private void shengjiToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Banbenshengji().ShowDialog(this);
+            // 升级后 Application.Restart 已关闭所有窗口、启动新进程；Mono 的退出消息只结束对话框的消息循环，旧进程在此结束
+            if (IsDisposed) Environment.Exit(0);
         }
 
         private void tuichuToolStripMenuItem_Click(object sender, EventArgs e)
