@@ -87,7 +87,8 @@ namespace JALBELIO
             kuan = Screen.PrimaryScreen.Bounds.Width;
             gao = Screen.PrimaryScreen.Bounds.Height;
             this.name = name;
-            this.shujukulujing = shujukulujing;
+            // 本机数据库也存为路径：称重窗口从中去掉 \data\db1.mdb 得到 linshi、zhuapai 的根目录
+            this.shujukulujing = shujukulujing == "默认本机数据库" ? Application.StartupPath + "\\data\\db1.mdb" : shujukulujing;
             SQL = lianjie(shujukulujing);
             jiazaishezhi();
             kaishiduqu();

@@ -13,22 +13,24 @@ namespace JALBELIO.Tests
     /// <summary>Test surroundings: a fresh copy of the built database, the logged-in main window, dialogs answered.</summary>
     public static class Huanjing
     {
-        /// <summary>A copy of the built data\db1.mdb in a new temp folder; returns its path in the form the program uses.</summary>
-        public static string XinShujuku()
+        /// <summary>A copy of the built data\db1.mdb in a new temp folder, or (benji) a fresh local database beside the program; returns its path in the form the program uses.</summary>
+        public static string XinShujuku(bool benji = false)
         {
-            string gen = Path.Combine(Path.GetTempPath(), "jalbelio-" + Guid.NewGuid().ToString("N"));
+            string gen = benji ? Application.StartupPath : Path.Combine(Path.GetTempPath(), "jalbelio-" + Guid.NewGuid().ToString("N"));
+            foreach (string m in new[] { "data", "linshi", "zhuapai" })
+                if (benji && Directory.Exists(Path.Combine(gen, m))) Directory.Delete(Path.Combine(gen, m), true);
             Directory.CreateDirectory(Path.Combine(gen, "data"));
             string yuan = Path.Combine(Path.GetDirectoryName(typeof(Form2main).Assembly.Location), "data", "db1.mdb");
             File.Copy(yuan, Path.Combine(gen, "data", "db1.mdb"));
             return gen + "\\data\\db1.mdb";
         }
 
-        /// <summary>Logs the administrator in on a fresh database, as the login form does.</summary>
-        public static Form2main Denglu(Action<SqliteConnection> xiugai = null)
+        /// <summary>Logs the administrator in on a fresh database (benji: the local one, "默认本机数据库"), as the login form does.</summary>
+        public static Form2main Denglu(Action<SqliteConnection> xiugai = null, bool benji = false)
         {
-            string lujing = XinShujuku();
+            string lujing = XinShujuku(benji);
             if (xiugai != null) Sql(lujing, xiugai);
-            Form1denglu.main = new Form2main("管理员", lujing);
+            Form1denglu.main = new Form2main("管理员", benji ? "默认本机数据库" : lujing);
             Form1denglu.main.zhibanliushuihao = "20260101000000";
             return Form1denglu.main;
         }
@@ -39,7 +41,7 @@ namespace JALBELIO.Tests
         /// Starts the weighing-indicator stand-in sending zhongliang on a new pty, logs the
         /// administrator in with scale 1's port (Color.coms) pointed at it, and waits for the reading.
         /// </summary>
-        public static Form2main DengluYibiao(string zhongliang, Action<SqliteConnection> xiugai = null)
+        public static Form2main DengluYibiao(string zhongliang, Action<SqliteConnection> xiugai = null, bool benji = false)
         {
             string duankou = Path.Combine(Path.GetTempPath(), "jalbelio-com-" + Guid.NewGuid().ToString("N"));
             if (yibiaoduankou.Count == 0)
@@ -55,7 +57,7 @@ namespace JALBELIO.Tests
             {
                 c.Zhixing("update Color set coms=?, coms2=''", duankou);
                 if (xiugai != null) xiugai(c);
-            });
+            }, benji);
             Dengdai(main.getshuju, zhongliang);
             return main;
         }

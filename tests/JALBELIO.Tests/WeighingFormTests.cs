@@ -13,9 +13,9 @@ namespace JALBELIO.Tests
         const string Chehao = "冀A12345";
 
         /// <summary>Logs in with the indicator sending zhongliang and opens the weighing window from the main window's button.</summary>
-        static Form Dakai(string zhongliang, Action<SqliteConnection> xiugai = null)
+        static Form Dakai(string zhongliang, Action<SqliteConnection> xiugai = null, bool benji = false)
         {
-            Form2main main = Huanjing.DengluYibiao(zhongliang, xiugai);
+            Form2main main = Huanjing.DengluYibiao(zhongliang, xiugai, benji);
             main.Show();
             return main.Dakai("qiyebanButton");
         }
@@ -312,6 +312,25 @@ namespace JALBELIO.Tests
             Dian(f, "button5");
             Assert.Equal(new object[] { 12340.0, 4560.0, 7780.0, "1" }, Hang("maozhong,pizhong,jingzhong,wancheng", Riqi("0000001")));
             Assert.Equal(new object[] { 4560.0, "3" }, Hang("pizhong,wancheng", yucun));
+            Guanbi(f);
+        }
+
+        [Fact]
+        public void PicturesTakenAtASaveAreFoundForTheTicketWithTheLocalDatabase()
+        {
+            Form f = Dakai("12340", c => c.Zhixing("update gongsi set shipin='1'"), true);
+            Guobang(f);
+            // 毛重记录 → 右键 查询（过磅抓图）
+            bool[] you = null;
+            Dian(f, "button1", DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
+            {
+                if (d is CapturePhotoForm)
+                    you = Enumerable.Range(1, 8).Select(i => d.Kongjian<PictureBox>("pictureBox" + i).Image != null).ToArray();
+                else
+                    d.Kongjian<DataGridView>("dgvInfo").ContextMenuStrip.Items["查询ToolStripMenuItem"].PerformClick();
+                d.Close();
+            })));
+            Assert.Equal(new[] { true, true, true, true, false, false, false, false }, you);
             Guanbi(f);
         }
 
