@@ -335,6 +335,53 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void ATareSavedAsStoredServesTheNextLoadedWeighingAndStays()
+        {
+            Form f = Dakai("4560", c => c.Zhixing("update gongsi set yunxuyucun='1'"));
+            f.Kongjian<Button>("button8").PerformClick();
+            Shuru(f, Chehao);
+            Dian(f, "button4");
+            f.Kongjian<CheckBox>("checkBox1").Checked = true;     // 预存皮重
+            Dian(f, "button5");
+            f.Kongjian<Button>("button8").PerformClick();
+            Huanjing.Zhongliang("12340");
+            Guobang(f);
+
+            Assert.Equal(new object[] { 4560.0, "3" }, Hang("pizhong,wancheng", Riqi("预存0000001")));
+            Assert.Equal(new object[] { 12340.0, 4560.0, 7780.0, "1" }, Hang("maozhong,pizhong,jingzhong,wancheng", Riqi("0000002")));
+            Guanbi(f);
+        }
+
+        [Fact]
+        public void TheNextTruckDoesNotTakeTheDepositSerialOfTheLastCustomer()
+        {
+            // 两辆车都有预存皮重；甲建材有预存款（流水 YC001），乙公司没有
+            Form f = Dakai("12340", c =>
+            {
+                c.Zhixing("insert into danwei(danweiname,liushui) values('甲建材','YC001'),('乙公司','')");
+                foreach (string chehao in new[] { Chehao, "冀B00002" })
+                    c.Zhixing("insert into chengzhong(liushuihao,chehao,pizhong,riqi,wancheng) values(?,?,4560,'2026-01-01 08:00:00','3')", "2026-01-01 预存" + chehao, chehao);
+            });
+            Shuru(f, Chehao);
+            Dian(f, "button11", DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
+            {
+                d.Kongjian<TextBox>("textBox1").Text = "甲建材";
+                d.Kongjian<Button>("button1").PerformClick();
+            })));
+            Dian(f, "button4");
+            Dian(f, "button5");
+            f.Kongjian<Button>("button7").PerformClick();          // 继 续
+            Shuru(f, "冀B00002");
+            f.Kongjian<ComboBox>("comboBox3").Text = "乙公司";
+            Dian(f, "button4");
+            Dian(f, "button5");
+
+            Assert.Equal(new object[] { "甲建材", "YC001" }, Hang("danwei,yucunliushui", Riqi("0000001")));
+            Assert.Equal(new object[] { "乙公司", "0" }, Hang("danwei,yucunliushui", Riqi("0000002")));
+            Guanbi(f);
+        }
+
+        [Fact]
         public void OverloadIsCappedAtTheLimitOrTheWeighingDropped()
         {
             // 该车限重 10 吨，超限按限重保存
