@@ -304,7 +304,7 @@ namespace JALBELIO
             this.chehaoBox.Name = "chehaoBox";
             this.chehaoBox.Size = new System.Drawing.Size(52, 22);
             this.chehaoBox.TabIndex = 6;
-            this.chehaoBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBox2_MouseClick);
+            this.chehaoBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.comboBox2_MouseClick);
             // 
             // label10
             // 

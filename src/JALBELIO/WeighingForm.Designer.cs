@@ -151,7 +151,7 @@ namespace JALBELIO
             this.chehaoBox.Size = new System.Drawing.Size(50, 24);
             this.chehaoBox.TabIndex = 1;
             this.chehaoBox.FormattingEnabled = true;
-            this.chehaoBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBox2_MouseClick);
+            this.chehaoBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.comboBox2_MouseClick);
             // 
             // label6
             // 

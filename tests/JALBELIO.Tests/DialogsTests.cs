@@ -154,10 +154,9 @@ namespace JALBELIO.Tests
             Form f = Dakai("12340", c => c.Zhixing("update gongsi set qiyongshengfenzimu='1', chehaoshengfen='冀', zimu='A'"));
             ComboBox sheng = f.Kongjian<ComboBox>("chehaoBox");
             Assert.True(sheng.Visible);
-            MouseEventArgs dan = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
-            Duihua(() => Shijian(sheng, "OnMouseClick", dan), d => { Jian(d, "flowLayoutPanel1", "鲁"); An(d, "button1"); });
+            Duihua(sheng.Danji, d => { Jian(d, "flowLayoutPanel1", "鲁"); An(d, "button1"); });
             Assert.Equal(new[] { "鲁", "" }, Ws(f, "chehaoBox", "textBox3"));
-            Duihua(() => Shijian(sheng, "OnMouseClick", dan), d => Jian(d, "flowLayoutPanel2", "B"));
+            Duihua(sheng.Danji, d => Jian(d, "flowLayoutPanel2", "B"));
             Assert.Equal(new[] { "冀", "B" }, Ws(f, "chehaoBox", "textBox3"));
             foreach (char c in "12345")
                 Duihua(() => Shijian(f.Kongjian<TextBox>("textBox3"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)), d => Jian(d, "flowLayoutPanel1", c.ToString()));

@@ -159,6 +159,15 @@ namespace JALBELIO.Tests
             return jieguo;
         }
 
+        /// <summary>A left click near c's right edge (a combo box's arrow), as the window system delivers it: button down and up to c's window.</summary>
+        public static void Danji(this Control c)
+        {
+            MethodInfo wndproc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            IntPtr dian = (IntPtr)((c.Height / 2 << 16) | (c.Width - 5));
+            wndproc.Invoke(c, new object[] { Message.Create(c.Handle, 0x201, (IntPtr)1, dian) });
+            wndproc.Invoke(c, new object[] { Message.Create(c.Handle, 0x202, IntPtr.Zero, dian) });
+        }
+
         public static T Kongjian<T>(this Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();

@@ -93,6 +93,19 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void ProvinceBoxOpensThePickerOnAClick()
+        {
+            Form f = Dakai(null);
+            ComboBox sheng = f.Kongjian<ComboBox>("chehaoBox");
+            Huanjing.Huida(sheng.Danji, DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
+            {
+                d.Kongjian<FlowLayoutPanel>("flowLayoutPanel1").Controls.Cast<Button>().Single(b => b.Text == "鲁").PerformClick();
+                d.Kongjian<Button>("button1").PerformClick();
+            })));
+            Assert.Equal("鲁", sheng.Text);
+        }
+
+        [Fact]
         public void GoodsAndSpecArePickedThroughZengjiapinming()
         {
             Form f = Dakai(c =>
