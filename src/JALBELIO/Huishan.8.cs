@@ -825,6 +825,50 @@ namespace JALBELIO
         }
 
         /// <summary>
+        /// 打开窗口时：各栏名称取自设置，下拉列表取主窗口的列表（最后一项是拆分留下的空串，不加入）
+        /// </summary>
+        private void maopizhong_Load(object sender, EventArgs e)
+        {
+            label3.Text = Form1denglu.main.maozhongsibangname;
+            label4.Text = Form1denglu.main.pizhongsibangname;
+            label9.Text = Form1denglu.main.chehaoname;
+            label10.Text = Form1denglu.main.pinmingname;
+            label11.Text = Form1denglu.main.danweiname;
+            label12.Text = Form1denglu.main.guigename;
+            label13.Text = Form1denglu.main.bei1name;
+            label14.Text = Form1denglu.main.bei2name;
+            label15.Text = Form1denglu.main.bei3name;
+            label16.Text = Form1denglu.main.bei4name;
+            label17.Text = Form1denglu.main.bei5name;
+            label19.Text = Form1denglu.main.kouliangname;
+            label20.Text = Form1denglu.main.lingkou2name;
+            label21.Text = Form1denglu.main.maozhongname;
+            label22.Text = Form1denglu.main.pizhongname;
+            label36.Text = Form1denglu.main.jingzhongname;
+            label37.Text = Form1denglu.main.shizhongname;
+            label24.Text = Form1denglu.main.danjianame;
+            textBox23.Text = Form1denglu.main.bangfeiname;
+            label28.Text = Form1denglu.main.fangliangxishuname;
+            label30.Text = Form1denglu.main.fangliangname;
+            label32.Text = Form1denglu.main.yuanfaname;
+            label33.Text = Form1denglu.main.sunhaoname;
+            ComboBox[] liebiao = { comboBox2, comboBox3, comboBox4, comboBox5, comboBox6, comboBox7, comboBox8, comboBox9 };
+            string[][] zu = { Form1denglu.main.pinmingzu, Form1denglu.main.danweizu, Form1denglu.main.guigezu, Form1denglu.main.bei1zu,
+                              Form1denglu.main.bei2zu, Form1denglu.main.bei3zu, Form1denglu.main.bei4zu, Form1denglu.main.bei5zu };
+            try
+            {
+                for (int j = 0; j < liebiao.Length; j++)
+                {
+                    for (int i = 0; i < zu[j].Length - 1; i++)
+                    {
+                        liebiao[j].Items.Add(zu[j][i].Trim());
+                    }
+                }
+            }
+            catch { }
+        }
+
+        /// <summary>
         /// 每次激活都重设输入法，别的窗口可能改过
         /// </summary>
         private void maopizhong_Activated(object sender, EventArgs e)

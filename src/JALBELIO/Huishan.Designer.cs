@@ -1143,6 +1143,7 @@ namespace JALBELIO
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "毛重";
             this.Activated += new System.EventHandler(this.maopizhong_Activated);
+            this.Load += new System.EventHandler(this.maopizhong_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.maopizhong_FormClosed);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.maopizhong_KeyDown);
             this.contextMenuStrip1.ResumeLayout(false);

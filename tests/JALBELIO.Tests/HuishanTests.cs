@@ -93,6 +93,13 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void OpensWithTheRemarkListsFilled()
+        {
+            Form f = Dakai(c => c.Zhixing("insert into bei4(name) values('四号车队')"));
+            Assert.Contains("四号车队", f.Kongjian<ComboBox>("comboBox8").Items.Cast<string>());
+        }
+
+        [Fact]
         public void ProvinceBoxOpensThePickerOnAClick()
         {
             Form f = Dakai(null);
