@@ -304,7 +304,7 @@ namespace JALBELIO
             this.chehaoBox.Name = "chehaoBox";
             this.chehaoBox.Size = new System.Drawing.Size(52, 22);
             this.chehaoBox.TabIndex = 6;
-            this.chehaoBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBox2_MouseClick);
+            this.chehaoBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.comboBox2_MouseClick);
             // 
             // label10
             // 
@@ -1143,6 +1143,7 @@ namespace JALBELIO
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "毛重";
             this.Activated += new System.EventHandler(this.maopizhong_Activated);
+            this.Load += new System.EventHandler(this.maopizhong_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.maopizhong_FormClosed);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.maopizhong_KeyDown);
             this.contextMenuStrip1.ResumeLayout(false);

@@ -93,6 +93,26 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void OpensWithTheRemarkListsFilled()
+        {
+            Form f = Dakai(c => c.Zhixing("insert into bei4(name) values('四号车队')"));
+            Assert.Contains("四号车队", f.Kongjian<ComboBox>("comboBox8").Items.Cast<string>());
+        }
+
+        [Fact]
+        public void ProvinceBoxOpensThePickerOnAClick()
+        {
+            Form f = Dakai(null);
+            ComboBox sheng = f.Kongjian<ComboBox>("chehaoBox");
+            Huanjing.Huida(sheng.Danji, DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
+            {
+                d.Kongjian<FlowLayoutPanel>("flowLayoutPanel1").Controls.Cast<Button>().Single(b => b.Text == "鲁").PerformClick();
+                d.Kongjian<Button>("button1").PerformClick();
+            })));
+            Assert.Equal("鲁", sheng.Text);
+        }
+
+        [Fact]
         public void GoodsAndSpecArePickedThroughZengjiapinming()
         {
             Form f = Dakai(c =>
