@@ -317,6 +317,20 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void PickerUsedAgainAndAgainWithItsRefusalDoesNotEndTheProgram()
+        {
+            Form f = Dakai("12340");
+            Shuru(f, "A12345");
+            for (int i = 0; i < 5; i++)
+            {
+                Assert.Equal(new[] { "请输入品名！" }, Dian(f, "button10", d => { An(d, "button3"); An(d, "button2"); }));
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+            Guan(f);
+        }
+
+        [Fact]
         public void ControllerOffWeighingGoesOnOnlyWithConsentAndIsMarkedAbnormal()
         {
             Form f = Dakai("12340", c => c.Zhixing("update Color set qiyongkongzhi='1', xieruyichang='1', moshi='1'"));

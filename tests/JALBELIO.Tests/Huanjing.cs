@@ -185,14 +185,11 @@ namespace JALBELIO.Tests
 
         /// <summary>
         /// Runs zuo; every message box that opens meanwhile is answered with daan and its text
-        /// recorded; any other dialog is given to duihua, which closes it. The dialogs are disposed
-        /// afterwards: Mono does not dispose a closed modal dialog, and finalizing one together with
-        /// the message boxes it owns at the end of the run throws.
+        /// recorded; any other dialog is given to duihua, which closes it.
         /// </summary>
         public static List<string> Huida(Action zuo, DialogResult daan = DialogResult.OK, Action<Form> duihua = null)
         {
             List<string> xiaoxi = new List<string>();
-            List<Form> duihuakuang = new List<Form>();
             HashSet<Form> qian = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
@@ -208,7 +205,6 @@ namespace JALBELIO.Tests
                     else if (duihua != null)
                     {
                         qian.Add(f);
-                        duihuakuang.Add(f);
                         duihua(f);
                     }
                 }
@@ -218,7 +214,6 @@ namespace JALBELIO.Tests
             finally
             {
                 timer.Dispose();
-                foreach (Form f in duihuakuang) f.Dispose();
             }
             return xiaoxi;
         }
