@@ -109,6 +109,7 @@ namespace JALBELIO
                 // 数据绑定
                 dtInfo = ds.Tables[0];
                 // 经 bdsInfo 绑定（与分页相同）：Mono 的表格换数据源时重建各列，列标题和隐藏列的设置会丢
+                bdsInfo.Position = 0; // Mono 换回同一张表时不调整位置，位置超出新行数即出错
                 bdsInfo.DataSource = dtInfo;
                 dgvInfo.DataSource = bdsInfo;
                 if (Form1denglu.main.liushuiguize == "ziding")

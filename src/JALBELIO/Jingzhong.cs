@@ -297,6 +297,9 @@ namespace JALBELIO
                 // below. InitDataSet at the end rebinds to the first page. The binding goes through
                 // bdsInfo as the page binding does: Mono rebuilds the columns, and loses the header
                 // setup, when the grid's own DataSource changes.
+                // Mono keeps the position when the same table comes back with fewer rows, and
+                // throws on a position past its end: back to the first row before rebinding.
+                bdsInfo.Position = 0;
                 bdsInfo.DataSource = ds.Tables[0].DefaultView;
                 dgvInfo.DataSource = bdsInfo;
                 

@@ -108,6 +108,20 @@ namespace JALBELIO.Tests
             typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bdn, new object[] { new ToolStripItemClickedEventArgs(bdn.Items.Cast<ToolStripItem>().Single(x => x.Text == ye)) });
         }
 
+        /// <summary>A left mouse press on row hang of the grid, as a click gives it.</summary>
+        static void Dianji(DataGridView dgv, int hang)
+        {
+            System.Drawing.Rectangle r = dgv.GetCellDisplayRectangle(1, hang, false);
+            typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + 5, r.Y + 5, 0) });
+        }
+
+        /// <summary>The position and count the list's navigator shows.</summary>
+        static string[] Jishu(Form f)
+        {
+            BindingNavigator bdn = f.Kongjian<BindingNavigator>("bdnInfo");
+            return new[] { bdn.PositionItem.Text, bdn.CountItem.Text };
+        }
+
         [Fact]
         public void GrossRecordIsListedAndPickedBackIntoTheWeighingWindow()
         {
@@ -179,6 +193,55 @@ namespace JALBELIO.Tests
             Assert.Equal(Lietou.Concat(new[] { "状态" }), Toubiao(chaxun).Take(9));
             Assert.Equal(new[] { "36000kg", "55000kg", "19000kg", "36元", "2 次" }, new[] { "label10", "label13", "label9", "label3", "label7" }.Select(n => chaxun.Kongjian<Label>(n).Text).ToArray());
             chaxun.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void NarrowerQueryAfterPickingALowerRowKeepsGridAndCountInStep()
+        {
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                for (int i = 1; i <= 5; i++)
+                    Piao(c, Jintian + " 000000" + i, i == 1 ? "冀A12300" : "冀B0000" + i, 30000, 10000, "1", Jintian + " 08:0" + i + ":00");
+            });
+            main.Show();
+            Form chaxun = ChaxunJintian(main);
+            DataGridView dgv = chaxun.Kongjian<DataGridView>("dgvInfo");
+            Dianji(dgv, 3);
+            Huanjing.Huida(() => Xiang(chaxun, "toolStripButton8").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                f.Kongjian<TextBox>("textBox1").Text = "A123";
+                f.Kongjian<Button>("button1").PerformClick();
+            })));
+            Assert.Equal(new[] { "1", "1", "of 1", "1 次" }, new[] { dgv.Rows.Count.ToString() }.Concat(Jishu(chaxun)).Concat(new[] { chaxun.Kongjian<Label>("label7").Text }));
+            Dianji(dgv, 0);
+            chaxun.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void VoidingTheLastOfTodaysNetTicketsLeavesTheRestClickable()
+        {
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                for (int i = 1; i <= 3; i++)
+                    Piao(c, Jintian + " 000000" + i, "冀A0000" + i, 30000, 10000, "1", Jintian + " 08:0" + i + ":00");
+            });
+            main.Show();
+            Form chengzhong = main.Dakai("qiyebanButton");
+            string[] jishu = null;
+            Huanjing.Huida(() => chengzhong.Kongjian<Button>("button3").PerformClick(), DialogResult.Yes, f => f.BeginInvoke(new MethodInvoker(() =>
+            {
+                DataGridView dgv = f.Kongjian<DataGridView>("dgvInfo");
+                Dianji(dgv, 2);
+                f.Kongjian<Button>("button1").PerformClick();
+                jishu = new[] { dgv.Rows.Count.ToString() }.Concat(Jishu(f)).ToArray();
+                try { Dianji(dgv, 1); }
+                finally { f.Close(); }
+            })));
+            Assert.Equal(new[] { "2", "1", "of 2" }, jishu);
+            Assert.Equal(new object[] { "1", "1", "4" }, Huanjing.Cha("select wancheng from chengzhong order by liushuihao").Select(r => r[0]));
+            chengzhong.Close();
             main.Close();
         }
 
