@@ -121,7 +121,9 @@ namespace System.Data.OleDb
 
         T Run<T>(Func<SqliteCommand, T> run)
         {
-            try { return run(Sqlite()); }
+            // Disposed here (a reader's command when the reader closes), so that no statement is left
+            // to the finalizer thread, where SQLite's clean-up of a closed connection can crash Mono.
+            try { using (SqliteCommand c = Sqlite()) return run(c); }
             catch (SqliteException e) { throw new OleDbException(e.Message + " [" + CommandText + "]", e); }
         }
 
