@@ -235,6 +235,23 @@ namespace JALBELIO
             }
         }
 
+        /// <summary>
+        /// 预存皮重：刚存的皮重（wancheng='2'）改为预存皮重（wancheng='3'，流水号带“预存”），同 F5 预置的一样供该车以后称毛重调用；
+        /// 返回该单现在的流水号
+        /// </summary>
+        public string yucunpizhong(string liushuihao)
+        {
+            string yucun = liushuihao.Trim().Replace(" ", " 预存");
+            using (OleDbConnection conn = new OleDbConnection(SQL))
+            {
+                OleDbCommand cmd = new OleDbCommand("UPDATE chengzhong set wancheng='3',liushuihao=? where liushuihao=? and wancheng='2'", conn);
+                cmd.Parameters.AddWithValue("?", yucun);
+                cmd.Parameters.AddWithValue("?", liushuihao.Trim());
+                conn.Open();
+                return cmd.ExecuteNonQuery() > 0 ? yucun : liushuihao;
+            }
+        }
+
         /// <summary>压缩数据库：经 temp\db1.mdb 压缩后拷回</summary>
         public void zhixingyasuo()
         {

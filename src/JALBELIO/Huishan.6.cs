@@ -4918,20 +4918,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                // 预存皮重：刚存的皮重改为预存皮重（wancheng='3'，流水号带“预存”），同 F5 预置的一样供该车以后称毛重调用
                 if (checkBox1.Checked)
                 {
-                    using (OleDbConnection oleDbConnection25 = new OleDbConnection(Form1denglu.main.SQL))
-                    {
-                        OleDbCommand oleDbCommand20 = new OleDbCommand("UPDATE chengzhong set wancheng='3',liushuihao=? where liushuihao=? and wancheng='2'", oleDbConnection25);
-                        oleDbCommand20.Parameters.AddWithValue("?", serialNumberBox.Text.Trim().Replace(" ", " 预存"));
-                        oleDbCommand20.Parameters.AddWithValue("?", serialNumberBox.Text.Trim());
-                        oleDbConnection25.Open();
-                        if (oleDbCommand20.ExecuteNonQuery() > 0)
-                        {
-                            serialNumberBox.Text = serialNumberBox.Text.Trim().Replace(" ", " 预存");
-                        }
-                    }
+                    serialNumberBox.Text = Form1denglu.main.yucunpizhong(serialNumberBox.Text);
                 }
                 if (Form1denglu.main.baocunguanbi == "1")
                 {

@@ -2302,20 +2302,9 @@ namespace JALBELIO
             
 
 
-            //预存皮重：刚存的皮重改为预存皮重（wancheng='3'，流水号带“预存”），同 F5 预置的一样供该车以后称毛重调用
             if (checkBox1.Checked)
             {
-                using (OleDbConnection cnn6 = new OleDbConnection(Form1denglu.main.SQL))
-                {
-                    OleDbCommand cmd6 = new OleDbCommand("UPDATE chengzhong set wancheng='3',liushuihao=? where liushuihao=? and wancheng='2'", cnn6);
-                    cmd6.Parameters.AddWithValue("?", liushuihaol.Text.Trim().Replace(" ", " 预存"));
-                    cmd6.Parameters.AddWithValue("?", liushuihaol.Text.Trim());
-                    cnn6.Open();
-                    if (cmd6.ExecuteNonQuery() > 0)
-                    {
-                        liushuihaol.Text = liushuihaol.Text.Trim().Replace(" ", " 预存");
-                    }
-                }
+                liushuihaol.Text = Form1denglu.main.yucunpizhong(liushuihaol.Text);
             }
 
             #region  保存关闭

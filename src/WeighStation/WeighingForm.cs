@@ -3748,22 +3748,10 @@ namespace JALBELIO
                         }
                     }
                 }
-                // 预存皮重 (checkBox1, tare mode only): the open tare row just saved becomes a
-                // stored tare as F5 stores one, wancheng '3' under a serial marked "预存", which the
-                // plate's loaded weighings read and keep.
+                // 预存皮重 (checkBox1, tare mode only): the tare just saved is kept as a stored tare.
                 if (this.checkBox1.Checked)
                 {
-                    using (OleDbConnection conn8 = new OleDbConnection(Form1denglu.main.SQL))
-                    {
-                        OleDbCommand cmd8 = new OleDbCommand("UPDATE chengzhong set wancheng='3',liushuihao=? where liushuihao=? and wancheng='2'", conn8);
-                        cmd8.Parameters.AddWithValue("?", this.SerialNoLabel.Text.Trim().Replace(" ", " 预存"));
-                        cmd8.Parameters.AddWithValue("?", this.SerialNoLabel.Text.Trim());
-                        conn8.Open();
-                        if (cmd8.ExecuteNonQuery() > 0)
-                        {
-                            this.SerialNoLabel.Text = this.SerialNoLabel.Text.Trim().Replace(" ", " 预存");
-                        }
-                    }
+                    this.SerialNoLabel.Text = Form1denglu.main.yucunpizhong(this.SerialNoLabel.Text);
                 }
                 // With baocunguanbi on, the form closes only after a save that leaves no positive
                 // net and has disabled button5. A completed weighing stays open for printing.
