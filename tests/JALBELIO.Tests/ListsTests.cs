@@ -399,21 +399,23 @@ namespace JALBELIO.Tests
                 Piao(c, Jintian + " 0000001", "冀A00001", 30000, 10000, "1", Jintian + " 08:00:00");
                 Piao(c, Jintian + " 0000002", "冀A00001", 31000, 10000, "1", Jintian + " 09:00:00");
                 Piao(c, Jintian + " 0000003", "冀B00002", 25000, 9000, "1", Jintian + " 09:30:00");
+                for (int i = 4; i < 10; i++) Piao(c, Jintian + " 000000" + i, "冀A00001", 30000 + i, 10000, "1", Jintian + " 10:0" + i + ":00");
             });
             main.Show();
             Form chaxun = Chaxun(main, f => f.Kongjian<TextBox>("textBox1").Text = "冀A00001");
-            string[] qian = Huanjing.Pdf(), xin = null;
+            string[] qian = Huanjing.Pdf();
             string wenzi = null;
+            bool dayin = false;
             Huanjing.Huida(() => Xiang(chaxun, "toolStripButton11").PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 wenzi = string.Join("\n", f.Kongjian<DataDynamics.ActiveReports.Viewer.Viewer>("viewer1").Document.Pages.SelectMany(y => y.Lines));
                 f.Kongjian<Button>("button2").PerformClick();
-                xin = Huanjing.XinPdf(qian);
+                dayin = ReportsTests.YouPdf(qian, wenzi.Split('\n').Select(h => h.Trim()).ToArray());
             })));
             Assert.Contains("liushuihao: " + Jintian + " 0000001", wenzi);
             Assert.Contains("maozhong: 31000", wenzi);
             Assert.DoesNotContain("冀B00002", wenzi);
-            Assert.Single(xin);
+            Assert.True(dayin);
             chaxun.Close();
             main.Close();
         }

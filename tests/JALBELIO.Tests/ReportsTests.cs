@@ -165,7 +165,7 @@ namespace JALBELIO.Tests
         }
 
         /// <summary>等一张新打出的、文件里或 pdftotext 读出的文字里含有全部 neirong 的 PDF（别的打印也会落下 PDF）</summary>
-        static bool YouPdf(string[] qian, params string[] neirong)
+        internal static bool YouPdf(string[] qian, params string[] neirong)
         {
             for (int i = 0; i < 50; i++, System.Threading.Thread.Sleep(200))
                 if (Huanjing.Pdf().Except(qian).Any(p => neirong.All((System.IO.File.ReadAllText(p, System.Text.Encoding.GetEncoding(28591)) + Wenzi(p)).Contains)))
