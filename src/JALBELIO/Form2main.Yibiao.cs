@@ -146,10 +146,9 @@ namespace JALBELIO
                     toolStripLabel10.Enabled = wending;
                 }
             };
+            // 控件只在界面线程里改：窗口还没有句柄时不显示，句柄建好后下一帧就显示
             if (IsHandleCreated)
                 BeginInvoke(xianshi);
-            else
-                xianshi();
         }
     }
 }
