@@ -28,10 +28,6 @@ namespace JALBELIO.Tests
         /// <summary>Logs the administrator in on a fresh database (benji: the local one, "默认本机数据库"), as the login form does.</summary>
         public static Form2main Denglu(Action<SqliteConnection> xiugai = null, bool benji = false)
         {
-            // Earlier tests' windows are finalized now, while nothing draws: libgdiplus and Pango can
-            // corrupt native memory when the finalizer thread frees fonts during a paint.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             string lujing = XinShujuku(benji);
             if (xiugai != null) Sql(lujing, xiugai);
             Form1denglu.main = new Form2main("管理员", benji ? "默认本机数据库" : lujing);
