@@ -13,10 +13,9 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 for lauf in 1 2; do
     mulu=$(mktemp -d)
     cp -r src/bin/Debug/net48/. "$(dirname "$runner")"/*.* "$mulu"
-    log=$(mktemp)
-    MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace LD_PRELOAD=$PWD/stubs/scale/libptyioctl.so timeout -k 30 900 xvfb-run -a mono "$mulu/xunit.console.exe" tests/JALBELIO.Tests/bin/Debug/net48/JALBELIO.Tests.dll -noshadow -verbose "$@" > "$log" 2>&1
-    out=$(cat "$log")
-    rm -rf "$mulu" "$log"
+    MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace LD_PRELOAD=$PWD/stubs/scale/libptyioctl.so timeout -k 30 900 xvfb-run -a mono "$mulu/xunit.console.exe" tests/JALBELIO.Tests/bin/Debug/net48/JALBELIO.Tests.dll -noshadow -verbose "$@" > "$mulu/log" 2>&1
+    out=$(cat "$mulu/log")
+    rm -rf "$mulu"
     echo "$out"
     echo "$out" | grep -qE "Total: [0-9]+" && break
     [ $lauf = 1 ] && echo "The test run ended without totals; it is run once more."
