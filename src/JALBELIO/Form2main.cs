@@ -252,6 +252,22 @@ namespace JALBELIO
             }
         }
 
+        /// <summary>
+        /// 单位当前的预存流水（danwei.liushui，单位选择框带回的同一个值）；无此单位或无流水时为 "0"。
+        /// 保存磅单时按单位框取，单位怎样填入都一样
+        /// </summary>
+        public string danweiliushui(string danwei)
+        {
+            using (OleDbConnection conn = new OleDbConnection(SQL))
+            {
+                OleDbCommand cmd = new OleDbCommand("select liushui from danwei where danweiname=?", conn);
+                cmd.Parameters.AddWithValue("?", danwei.Trim());
+                conn.Open();
+                object liushui = cmd.ExecuteScalar();
+                return liushui == null || liushui.ToString().Trim().Length == 0 ? "0" : liushui.ToString();
+            }
+        }
+
         /// <summary>压缩数据库：经 temp\db1.mdb 压缩后拷回</summary>
         public void zhixingyasuo()
         {

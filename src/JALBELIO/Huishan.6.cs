@@ -17,6 +17,7 @@ namespace JALBELIO
         {
             try
             {
+                yucunliushui = Form1denglu.main.danweiliushui(comboBox3.Text);
                 string plateNumber = chehaoBox.Text.Trim() + textBox3.Text.Trim();
                 if (label23.Text.Length > 0)
                 {

@@ -403,6 +403,7 @@ namespace JALBELIO
             // blank and not numeric is left as it is.
             try
             {
+                yucunliushui = Form1denglu.main.danweiliushui(comboBox5.Text);
                 if (textBox6.Text.Trim().Length == 0)
                 {
                     textBox6.Text = "0";

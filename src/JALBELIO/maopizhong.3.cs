@@ -11,6 +11,7 @@ namespace JALBELIO
             //-------安全校验-------
             try
             {
+                yucunliushui = Form1denglu.main.danweiliushui(comboBox3.Text);
                 if (textBox4.Text.Trim().Length == 0) textBox4.Text = "0";
                 if (textBox9.Text.Trim().Length == 0) textBox9.Text = "0";
                 if (textBox6.Text.Trim().Length == 0) textBox6.Text = "0";

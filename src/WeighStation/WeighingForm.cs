@@ -21,6 +21,7 @@ namespace JALBELIO
         {
             try
             {
+                depositSerial = Form1denglu.main.danweiliushui(comboBox3.Text);
                 // The vehicle key is chehaoBox followed by textBox3 with no separator. Every
                 // lookup by chehao below must build the same string, or open records for the
                 // vehicle will not match.

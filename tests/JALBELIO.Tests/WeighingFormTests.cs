@@ -403,19 +403,24 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
-        public void TheFeeIsDebitedFromTheCustomersPrepaidMoney()
+        public void TheFeeIsDebitedFromTheCustomersPrepaidMoneyAndRefundedByTheVoid()
         {
-            // 按净重每吨 20 元收费，单位“甲”预存 500 元
+            // 按净重每吨 20 元收费，单位“甲”预存 500 元（存款流水 YC001）；毛重时选单位，继续后回调未完成的毛重
             Form f = Dakai("12340", c =>
             {
                 c.Zhixing("update gongsi set qiyongyucunkuan='1', kaiqishoufei='1', bilishoufei=20, kgdunshoufei='吨', jingzhongshoufei='1'");
-                c.Zhixing("insert into danwei(danweiname,yukuan) values('甲',500)");
-                c.Zhixing("insert into yucunkuan(danwei,yukuan,biaozhi) values('甲',500,'正在执行')");
+                c.Zhixing("insert into danwei(danweiname,yukuan,liushui) values('甲',500,'YC001')");
+                c.Zhixing("insert into yucunkuan(danwei,yukuan,biaozhi,yucunliushui) values('甲',500,'正在执行','YC001')");
             });
             Shuru(f, Chehao);
-            f.Kongjian<ComboBox>("comboBox3").Text = "甲";
+            Dian(f, "button11", DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
+            {
+                d.Kongjian<TextBox>("textBox1").Text = "甲";
+                d.Kongjian<Button>("button1").PerformClick();
+            })));
             Dian(f, "button4");
             Dian(f, "button5");
+            f.Kongjian<Button>("button7").PerformClick();          // 继 续
             Huanjing.Zhongliang("4560");
             f.Kongjian<Button>("button8").PerformClick();
             Shuru(f, Chehao);
@@ -428,6 +433,13 @@ namespace JALBELIO.Tests
             Assert.Equal(155.6, Hang("feiyong", Riqi("0000001"))[0]);
             Assert.Equal(344.4, (double)Huanjing.Cha("select yukuan from danwei")[0][0], 6);
             Assert.Equal(344.4, (double)Huanjing.Cha("select yukuan from yucunkuan")[0][0], 6);
+            Assert.Equal("YC001", Hang("yucunliushui", Riqi("0000001"))[0]);
+            f.Close();
+            Form chaxun = ListsTests.Chaxun(Form1denglu.main, d => { });
+            Huanjing.Huida(() => ListsTests.Xiang(chaxun, "toolStripButton3").PerformClick(), DialogResult.Yes);
+            Assert.Equal("4", Hang("wancheng", Riqi("0000001"))[0]);
+            Assert.Equal(500, (double)Huanjing.Cha("select yukuan from yucunkuan")[0][0], 6);
+            chaxun.Close();
             Guanbi(f);
         }
     }
