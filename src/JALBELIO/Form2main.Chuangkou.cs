@@ -1,4 +1,5 @@
 using System;
+using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -41,6 +42,42 @@ namespace JALBELIO
             if (chuangkou == null || chuangkou.IsDisposed) return false;
             chuangkou.Activate();
             return true;
+        }
+
+        /// <summary>
+        /// 称重窗口打开时：扣重品种列表取 lingkoujiegou；车号启用省份字母时省份框放默认省份，
+        /// 否则省份框隐藏、车号框占它的位置；车号框放默认字母
+        /// </summary>
+        public void chengzhongmoren(ComboBox kouzhong, ComboBox shengfenBox, TextBox chehaoBox, string shengfen)
+        {
+            OleDbConnection conn = new OleDbConnection(SQL);
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand("select lingkouwu from lingkoujiegou", conn);
+                conn.Open();
+                OleDbDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    kouzhong.Items.Add(dr.GetValue(0).ToString().Trim());
+                }
+                dr.Close();
+            }
+            catch { }
+            finally
+            {
+                conn.Close();
+            }
+            if (qiyongshengfenzimu == "1")
+            {
+                shengfenBox.Text = shengfen;
+            }
+            else
+            {
+                shengfenBox.Visible = false;
+                chehaoBox.Width = chehaoBox.Right - shengfenBox.Left;
+                chehaoBox.Left = shengfenBox.Left;
+            }
+            chehaoBox.Text = zimu.Trim();
         }
 
         private void qiyebanButton_Click(object sender, EventArgs e)

@@ -826,7 +826,8 @@ namespace JALBELIO
         }
 
         /// <summary>
-        /// 打开窗口时：各栏名称取自设置，下拉列表取主窗口的列表（最后一项是拆分留下的空串，不加入）
+        /// 打开窗口时：各栏名称取自设置，下拉列表取主窗口的列表（最后一项是拆分留下的空串，不加入），
+        /// 扣重品种、默认省份和字母与企业版称重相同；作为下次毛重/皮重只在多次称重时显示
         /// </summary>
         private void maopizhong_Load(object sender, EventArgs e)
         {
@@ -867,6 +868,9 @@ namespace JALBELIO
                 }
             }
             catch { }
+            checkBox2.Visible = Form1denglu.main.duoci == "1";
+            Form1denglu.main.chengzhongmoren(comboBox1, chehaoBox, textBox3, chehaoshengfen);
+            textBox3.SelectionStart = textBox3.Text.Length;
         }
 
         /// <summary>

@@ -633,37 +633,10 @@ namespace JALBELIO
                 }
             }
             catch { }
-            OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
-            try
-            {
-                OleDbCommand cmd = new OleDbCommand("select lingkouwu from lingkoujiegou", conn);
-                conn.Open();
-                OleDbDataReader dr = cmd.ExecuteReader();
-                while (dr.Read())
-                {
-                    comboBox1.Items.Add(dr.GetValue(0).ToString().Trim());
-                }
-                dr.Close();
-            }
-            catch { }
-            finally
-            {
-                conn.Close();
-            }
             ApplyDisplaySettings();
 
-            // 车号：启用省份字母时省份框放默认省份，车号框放默认字母；调用时带来的车号直接调出
-            if (Form1denglu.main.qiyongshengfenzimu == "1")
-            {
-                chehaoBox.Text = chehaoshengfen;
-            }
-            else
-            {
-                chehaoBox.Visible = false;
-                textBox3.Width = textBox3.Right - chehaoBox.Left;
-                textBox3.Left = chehaoBox.Left;
-            }
-            textBox3.Text = Form1denglu.main.zimu.Trim();
+            // 扣重品种、默认省份和字母；调用时带来的车号直接调出
+            Form1denglu.main.chengzhongmoren(comboBox1, chehaoBox, textBox3, chehaoshengfen);
             if (cheche.Length > 0)
             {
                 if (Form1denglu.main.qiyongshengfenzimu == "1")

@@ -93,10 +93,18 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
-        public void OpensWithTheRemarkListsFilled()
+        public void OpensWithTheListsTheDefaultProvinceAndLetter()
         {
-            Form f = Dakai(c => c.Zhixing("insert into bei4(name) values('四号车队')"));
+            Form f = Dakai(c =>
+            {
+                c.Zhixing("insert into bei4(name) values('四号车队')");
+                c.Zhixing("insert into lingkoujiegou(lingkouwu) values('含水')");
+                c.Zhixing("update gongsi set qiyongshengfenzimu='1', chehaoshengfen='京', zimu='A'");
+            });
             Assert.Contains("四号车队", f.Kongjian<ComboBox>("comboBox8").Items.Cast<string>());
+            Assert.Equal(new[] { "含水" }, f.Kongjian<ComboBox>("comboBox1").Items.Cast<string>());
+            Assert.Equal(new[] { "京", "A" }, new[] { f.Kongjian<ComboBox>("chehaoBox").Text, f.Kongjian<TextBox>("textBox3").Text });
+            Assert.False(f.Kongjian<CheckBox>("checkBox2").Visible);
         }
 
         [Fact]
