@@ -160,6 +160,74 @@ namespace JALBELIO
             yucunliushui = danwei1[1];
         }
 
+        //品名：填入选定的品名；按品名定价（启用单价、zhijiedanjia 为 2）时带回单价，启用方量时带回折方系数（与称重窗口相同）
+        private void button10_Click(object sender, EventArgs e)
+        {
+            string[] pinming1 = new string[5];
+            pinming c = new pinming("mmmmmmmm");
+            c.ShowDialog(this, ref pinming1);
+            if (pinming1[0].Trim().Length > 0)
+            {
+                xuanze(comboBox4, Form1denglu.main.pinmingxiala, pinming1[0]);
+                if (Form1denglu.main.qiyongdanjia == "1" && Form1denglu.main.zhijiedanjia == "2")
+                {
+                    textBox10.Text = pinming1[1];
+                }
+                if (Form1denglu.main.qiyongfangliang == "1")
+                {
+                    textBox32.Text = pinming1[2];
+                }
+            }
+        }
+
+        //规格：填入选定的规格
+        private void button12_Click(object sender, EventArgs e)
+        {
+            string[] guige1 = new string[4];
+            Guige c = new Guige("mmmmmmmm");
+            c.ShowDialog(this, ref guige1);
+            if (guige1[0].Trim().Length > 0)
+            {
+                xuanze(comboBox6, Form1denglu.main.guigexiala, guige1[0]);
+            }
+        }
+
+        //备注1–5：填入选定的备注
+        private void beizhu(RemarkDialog c, ComboBox box, string xiala)
+        {
+            string bei = "";
+            c.ShowDialog(this, ref bei);
+            if (bei.Trim().Length > 0)
+            {
+                xuanze(box, xiala, bei);
+            }
+        }
+
+        private void button13_Click(object sender, EventArgs e)
+        {
+            beizhu(new Remark1Dialog("mmmmmmmm"), comboBox7, Form1denglu.main.bei1xiala);
+        }
+
+        private void button14_Click(object sender, EventArgs e)
+        {
+            beizhu(new Remark2Dialog("mmmmmmmm"), comboBox8, Form1denglu.main.bei2xiala);
+        }
+
+        private void button9_Click(object sender, EventArgs e)
+        {
+            beizhu(new Remark3Dialog("mmmmmmmm"), comboBox9, Form1denglu.main.bei3xiala);
+        }
+
+        private void button15_Click(object sender, EventArgs e)
+        {
+            beizhu(new Remark4Dialog("mmmmmmmm"), comboBox10, Form1denglu.main.bei4xiala);
+        }
+
+        private void button16_Click(object sender, EventArgs e)
+        {
+            beizhu(new Remark5Dialog("mmmmmmmm"), comboBox11, Form1denglu.main.bei5xiala);
+        }
+
         //毛重、皮重变化时：净重 = 毛重 - 皮重（与称重窗口相同，吨按 zhongliangweishu 位），缺一项或不为正时为空
         private void textBox6_TextChanged(object sender, EventArgs e)
         {

@@ -40,6 +40,16 @@ namespace JALBELIO.Tests
             return Huanjing.Huida(() => f.Kongjian<Button>("button5").PerformClick());
         }
 
+        /// <summary>Opens the picker beside a box, searches for zhi and confirms the first row.</summary>
+        static void Xuan(Form f, string anniu, string zhi)
+        {
+            Huanjing.Huida(() => f.Kongjian<Button>(anniu).PerformClick(), DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
+            {
+                d.Kongjian<TextBox>("textBox1").Text = zhi;
+                d.Kongjian<Button>("button1").PerformClick();
+            })));
+        }
+
         static object[] Jilu(string lie, string chehao)
         {
             return Huanjing.Cha("select " + lie + " from chengzhong where chehao=?", chehao).Single();
@@ -75,11 +85,7 @@ namespace JALBELIO.Tests
                 c.Zhixing("insert into danwei(danweiname,yukuan,liushui) values('甲公司',500,'C001')");
                 c.Zhixing("insert into yucunkuan(danwei,yukuan,biaozhi,yucunliushui) values('甲公司',500,'正在执行','C001')");
             });
-            Huanjing.Huida(() => f.Kongjian<Button>("button11").PerformClick(), DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(() =>
-            {
-                d.Kongjian<TextBox>("textBox1").Text = "甲公司";
-                d.Kongjian<Button>("button1").PerformClick();
-            })));
+            Xuan(f, "button11", "甲公司");
             Tian(f, "textBox3", "冀A12345", "textBox6", "20000", "textBox7", "8000", "textBox10", "20");
             Huanjing.Huida(() => f.Kongjian<Button>("button5").PerformClick(), DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(d.Close)));
             f.Close();
@@ -92,6 +98,24 @@ namespace JALBELIO.Tests
             })));
             Assert.Equal("共 1 车   实重合计: 12000kg   金额合计: 240元", heji);
             Guan(chaxun);
+        }
+
+        [Fact]
+        public void GoodsAndRemarksPickedWithTheirPriceLandOnTheTicket()
+        {
+            Form f = Dakai(c =>
+            {
+                c.Zhixing("update gongsi set qiyongdanjia='1', zhijiedanjia='2', kgdunshoufei='吨', jingzhongshoufei='1'");
+                c.Zhixing("update Color set qiyongbei4='1'");
+                c.Zhixing("insert into pinming(pinmingname,pinmingdanjia) values('煤',30)");
+                c.Zhixing("insert into bei4(name) values('四号车队')");
+            });
+            Xuan(f, "button10", "煤");
+            Xuan(f, "button15", "四号车队");
+            Tian(f, "textBox3", "冀A12345", "textBox6", "20000", "textBox7", "8000");
+            Assert.Equal(new[] { "保存成功！" }, Baocun(f));
+            Assert.Equal(new object[] { "煤", "30", 360.0, "四号车队" }, Jilu("pinming,danjia,feiyong,bei4", "冀A12345"));
+            Guan(f);
         }
 
         [Fact]
