@@ -386,14 +386,13 @@ namespace DataDynamics.ActiveReports.Viewer
         }
     }
 
-    /// <summary>报表预览：显示 Document 的当前页</summary>
+    /// <summary>报表预览：Document 的各页一页接一页地显示在滚动区里，翻页滚到该页</summary>
     public class Viewer : UserControl
     {
         private Document document;
         private readonly ToolStrip gongjulan = new ToolStrip();
         private readonly ToolStripLabel yeshu = new ToolStripLabel();
         internal readonly Panel yemianqu = new Panel();
-        private readonly YemianKongjian yemian = new YemianKongjian();
         public ReportViewer ReportViewer;
         public TableOfContents TableOfContents = new TableOfContents();
         public ViewerToolbar Toolbar;
@@ -406,8 +405,6 @@ namespace DataDynamics.ActiveReports.Viewer
             gongjulan.GripStyle = ToolStripGripStyle.Hidden;
             yemianqu.Dock = DockStyle.Fill;
             yemianqu.AutoScroll = true;
-            yemian.Location = new Point(10, 10);
-            yemianqu.Controls.Add(yemian);
             Controls.Add(yemianqu);
             Controls.Add(gongjulan);
             Toolbar.Tools.Add(anniu("上一页", 1));
@@ -475,19 +472,29 @@ namespace DataDynamics.ActiveReports.Viewer
             }
         }
 
-        /// <summary>显示当前页</summary>
+        /// <summary>显示各页（页间隔 10 像素），滚到当前页</summary>
         internal void xianshi()
         {
-            Page page = null;
-            if (document != null && ReportViewer.CurrentPage >= 0 && ReportViewer.CurrentPage < document.Pages.Count)
+            int yeshuliang = document == null ? 0 : document.Pages.Count;
+            yemianqu.AutoScrollPosition = Point.Empty;
+            while (yemianqu.Controls.Count > yeshuliang)
             {
-                page = document.Pages[ReportViewer.CurrentPage];
+                yemianqu.Controls[yeshuliang].Dispose();
             }
-            yemian.Visible = page != null;
-            if (page != null)
+            for (int i = 0; i < yeshuliang; i++)
             {
-                yemian.xianshi(page, document.PageWidth, document.PageHeight);
-                yeshu.Text = (ReportViewer.CurrentPage + 1) + "/" + document.Pages.Count;
+                if (i == yemianqu.Controls.Count)
+                {
+                    yemianqu.Controls.Add(new YemianKongjian());
+                }
+                YemianKongjian yemian = (YemianKongjian)yemianqu.Controls[i];
+                yemian.xianshi(document.Pages[i], document.PageWidth, document.PageHeight);
+                yemian.Location = new Point(10, 10 + i * (yemian.Height + 10));
+            }
+            if (ReportViewer.CurrentPage >= 0 && ReportViewer.CurrentPage < yeshuliang)
+            {
+                yemianqu.AutoScrollPosition = new Point(0, yemianqu.Controls[ReportViewer.CurrentPage].Top - 10);
+                yeshu.Text = (ReportViewer.CurrentPage + 1) + "/" + yeshuliang;
             }
             else
             {

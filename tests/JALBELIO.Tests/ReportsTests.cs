@@ -121,6 +121,21 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void TheLastPageOfAPreviewedTicketCanBeScrolledTo()
+        {
+            object[] kan = null;
+            Dangrijingzhong(Denglu(null), "冀A00002", f => Dian(f, "toolStripMenuItem12"), f =>
+            {
+                Viewer viewer = f.Kongjian<Viewer>("viewer1");
+                Panel qu = viewer.Controls.OfType<Panel>().Single();
+                qu.AutoScrollPosition = new System.Drawing.Point(0, qu.DisplayRectangle.Height);
+                Control zuihou = qu.Controls[qu.Controls.Count - 1];
+                kan = new object[] { viewer.Document.Pages.Count, qu.Controls.Count, zuihou.Bottom > 0 && zuihou.Bottom <= qu.ClientSize.Height };
+            });
+            Assert.Equal(new object[] { 2, 2, true }, kan);
+        }
+
+        [Fact]
         public void PrintFromThePreviewCountsThePrintAndRefreshesTheList()
         {
             string[] qian = Huanjing.Pdf();
