@@ -76,7 +76,6 @@ namespace JALBELIO
             bennianleiji = 0;
             ycxinxi = " ";
             zidingliushui.Text = "";    // 清除上次随意写的自定义流水
-            yucunliushui = "0";    // 上一个单位的预存流水不带给下一辆车
             textBox8.Enabled = false;
             diaoyongdanjia = false;
             // 字体颜色取主界面的设置，前一车标红的加权、减量回到原色

@@ -147,7 +147,7 @@ namespace JALBELIO
             }
         }
 
-        //单位：填入选定的单位，并带回它的预存流水（与称重窗口相同）
+        //单位：填入选定的单位（预存流水在保存时按单位取）
         private void button11_Click(object sender, EventArgs e)
         {
             string[] danwei1 = new string[11];
@@ -157,7 +157,6 @@ namespace JALBELIO
             {
                 xuanze(comboBox5, Form1denglu.main.danweixiala, danwei1[0]);
             }
-            yucunliushui = danwei1[1];
         }
 
         //品名：填入选定的品名；按品名定价（启用单价、zhijiedanjia 为 2）时带回单价，启用方量时带回折方系数（与称重窗口相同）
@@ -311,7 +310,7 @@ namespace JALBELIO
             OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
             try
             {
-                OleDbCommand cmd = new OleDbCommand("select chehao,pinming,danwei,guige,bei1,bei2,bei3,bei4,bei5,maozhong,pizhong,maozhongshijian,pizhongshijian,maozhongsibang,pizhongsibang,zidingliushui,feiyong2,wancheng,yucunliushui,yichangxinxi from chengzhong where liushuihao=?", conn);
+                OleDbCommand cmd = new OleDbCommand("select chehao,pinming,danwei,guige,bei1,bei2,bei3,bei4,bei5,maozhong,pizhong,maozhongshijian,pizhongshijian,maozhongsibang,pizhongsibang,zidingliushui,feiyong2,wancheng,yichangxinxi from chengzhong where liushuihao=?", conn);
                 cmd.Parameters.AddWithValue("?", liushui);
                 conn.Open();
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -358,8 +357,7 @@ namespace JALBELIO
                     liushuihaol.Text = liushui;
                     zidingliushui.Text = dr.GetValue(15).ToString();
                     label21.Text = dr.GetValue(16).ToString();
-                    yucunliushui = dr.GetValue(18).ToString();
-                    ycxinxi = dr.GetValue(19).ToString();
+                    ycxinxi = dr.GetValue(18).ToString();
                 }
                 dr.Close();
             }

@@ -222,7 +222,6 @@ namespace JALBELIO
             bennianleiji = 0;
             ycxinxi = " ";
             zidingliushui.Text = "";    // 清除上次随意写的自定义流水
-            yucunliushui = "0";    // 上一个单位的预存流水不带给下一辆车
             diaoyongdanjia = false;
             Color zi = Color.FromArgb(Form1denglu.main.ziR, Form1denglu.main.ziG, Form1denglu.main.ziB);
             textBox7.ForeColor = zi;

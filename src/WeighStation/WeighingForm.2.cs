@@ -32,7 +32,6 @@ namespace JALBELIO
             YearlyTotal = 0;
             AbnormalInfo = " ";
             zidingliushui.Text = "";    // 清除上次随意写的自定义流水
-            depositSerial = "0";    // 上一个单位的预存流水不带给下一辆车
             textBox8.Enabled = false;
             UnitPriceRecall = false;
             // The font colour comes from the main form's RGB settings, so the tare fields go back
