@@ -1552,7 +1552,7 @@ namespace JALBELIO
                     t.zhefangxishu, t.fangliang, Form1denglu.main.chehaoname,
                     t.dayincishu, Form1denglu.main.pinmingname, Form1denglu.main.danjianame,
                     Form1denglu.main.bei1name,
-                    Form1denglu.main.maozhongname, Form1denglu.main.pizhongname,
+                    Form1denglu.main.maozhongsibangname, Form1denglu.main.pizhongsibangname,
                     Form1denglu.main.maozhongname, Form1denglu.main.pizhongname,
                     Form1denglu.main.jingzhongname, Form1denglu.main.shizhongname,
                     Form1denglu.main.bangfeiname, Form1denglu.main.bei2name,

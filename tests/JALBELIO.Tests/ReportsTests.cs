@@ -143,7 +143,7 @@ namespace JALBELIO.Tests
             Dangrijingzhong(Denglu(null), "冀A00001", f => Dian(f, "toolStripMenuItem12"),
                 f => f.Kongjian<Button>("button2").PerformClick(),
                 f => liebiao = Xuan(f, "冀A00001").CurrentRow.Cells[26].Value.ToString());
-            Assert.True(YouPdf(qian, "pizhong: 10000", "pinming: 煤"));
+            Assert.True(YouPdf(qian, "pizhong: 10000", "pinming: 煤", "maozhongsibangname: 毛重司磅", "pizhongsibangname: 皮重司磅"));
             Assert.Equal(1.0, Huanjing.Cha("select erpdouble from chengzhong where chehao='冀A00001'")[0][0]);
             Assert.Equal("1", liebiao);
         }
@@ -254,7 +254,7 @@ namespace JALBELIO.Tests
             string[] qian = Huanjing.Pdf();
             string kan = null;
             Xiaopiao(Denglu(null), "冀A00003", f => kan = Dayin(f));
-            Assert.True(YouPdf(qian, "pizhong: 12000", "pinming: 煤"));
+            Assert.True(YouPdf(qian, "pizhong: 12000", "pinming: 煤", "maozhongsibangname: 毛重司磅", "pizhongsibangname: 皮重司磅"));
             Assert.StartsWith("MaopiView2", kan);
             Assert.Contains("chehao: 冀A00003", kan);
         }
