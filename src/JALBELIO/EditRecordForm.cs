@@ -11,7 +11,7 @@ namespace JALBELIO
     public partial class EditRecordForm : ImeForm
     {
         private string liushuihao;
-        private string wancheng = "";
+        private string wancheng = "", daxie = "";
         private double jingzhong, shijikouliang, shizhong;
 
         public EditRecordForm(string liushuihao)
@@ -79,7 +79,7 @@ namespace JALBELIO
             OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
             try
             {
-                OleDbCommand cmd = new OleDbCommand("select chehao,pinming,danwei,guige,bei1,bei2,bei3,bei4,bei5,maozhong,pizhong,jingzhong,shijikouliang,shizhong,danjia,feiyong,wancheng from chengzhong where liushuihao=?", conn);
+                OleDbCommand cmd = new OleDbCommand("select chehao,pinming,danwei,guige,bei1,bei2,bei3,bei4,bei5,maozhong,pizhong,jingzhong,shijikouliang,shizhong,danjia,feiyong,wancheng,daxie from chengzhong where liushuihao=?", conn);
                 cmd.Parameters.AddWithValue("?", liushuihao);
                 conn.Open();
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -102,6 +102,7 @@ namespace JALBELIO
                     textBox4.Text = dr.GetValue(14).ToString();
                     textBox5.Text = dr.GetValue(15).ToString();
                     wancheng = dr.GetValue(16).ToString();
+                    daxie = dr.GetValue(17).ToString();
                 }
                 dr.Close();
             }
@@ -129,7 +130,7 @@ namespace JALBELIO
                 MessageBox.Show("重量和金额必须是数字！");
                 return;
             }
-            // 完成的磅单：净重 = 毛重 - 皮重，实重 = 净重 - 扣量
+            // 完成的磅单：净重 = 毛重 - 皮重，实重 = 净重 - 扣量，大写随之（不扣量时按净重，否则按实重，显示的单位）
             if (wancheng == "1")
             {
                 jingzhong = maozhong - pizhong;
@@ -141,11 +142,12 @@ namespace JALBELIO
                 {
                     shizhong = jingzhong - shijikouliang;
                 }
+                daxie = Daxie.daxie((Form1denglu.main.qiyonglingkou == "0" ? jingzhong : shizhong) / danwei());
             }
             OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
             try
             {
-                OleDbCommand cmd = new OleDbCommand("UPDATE chengzhong set chehao=?,pinming=?,danwei=?,guige=?,bei1=?,bei2=?,bei3=?,bei4=?,bei5=?,maozhong=?,pizhong=?,jingzhong=?,shizhong=?,danjia=?,feiyong=?,jinedaxie=? where liushuihao=?", conn);
+                OleDbCommand cmd = new OleDbCommand("UPDATE chengzhong set chehao=?,pinming=?,danwei=?,guige=?,bei1=?,bei2=?,bei3=?,bei4=?,bei5=?,maozhong=?,pizhong=?,jingzhong=?,shizhong=?,danjia=?,feiyong=?,jinedaxie=?,daxie=? where liushuihao=?", conn);
                 cmd.Parameters.AddWithValue("?", textBox1.Text.Trim());
                 cmd.Parameters.AddWithValue("?", comboBox1.Text.Trim());
                 cmd.Parameters.AddWithValue("?", comboBox2.Text.Trim());
@@ -162,6 +164,7 @@ namespace JALBELIO
                 cmd.Parameters.AddWithValue("?", textBox4.Text.Trim());
                 cmd.Parameters.AddWithValue("?", feiyong);
                 cmd.Parameters.AddWithValue("?", JinDaxie.ConvertSum(textBox5.Text.Trim()));
+                cmd.Parameters.AddWithValue("?", daxie);
                 cmd.Parameters.AddWithValue("?", liushuihao);
                 conn.Open();
                 cmd.ExecuteNonQuery();

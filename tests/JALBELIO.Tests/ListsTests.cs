@@ -337,7 +337,7 @@ namespace JALBELIO.Tests
                 f.Kongjian<TextBox>("textBox2").Text = "32000";
                 f.Kongjian<Button>("button1").PerformClick();
             })));
-            Assert.Equal(new object[] { "冀B99999", "乙公司", 32000.0, 10000.0, 22000.0, 22000.0 }, Huanjing.Cha("select chehao,danwei,maozhong,pizhong,jingzhong,shizhong from chengzhong")[0]);
+            Assert.Equal(new object[] { "冀B99999", "乙公司", 32000.0, 10000.0, 22000.0, 22000.0, "贰万贰仟" }, Huanjing.Cha("select chehao,danwei,maozhong,pizhong,jingzhong,shizhong,daxie from chengzhong")[0]);
             chaxun.Close();
             main.Close();
         }
