@@ -67,8 +67,10 @@ namespace JALBELIO
                     System.IO.File.Copy(url1, textBox1.Text.Trim(), true);
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    textBox1.Text = "";
+                    MessageBox.Show(ex.Message);
 
                 }
             }
@@ -275,10 +277,10 @@ namespace JALBELIO
                                     while (objDataReader8.Read())
                                     {
 
-                                        sql2 = "UPDATE zhineng set pizhongjine = '" + objDataReader8.GetString(0) + "',zhuangtai= '" + objDataReader8.GetString(1) + "',yuliu1= '" + objDataReader8.GetString(2) + "',yuliu2= '" + objDataReader8.GetString(3) + "',yuliu3= '" + objDataReader8.GetString(4) + "',yuliu4= '" + objDataReader8.GetString(4) + "',yuliu5= '" + objDataReader8.GetString(5) + "'";
+                                        sql2 = "UPDATE zhineng set pizhongjine = '" + objDataReader8.GetString(0) + "',zhuangtai= '" + objDataReader8.GetString(1) + "',yuliu1= '" + objDataReader8.GetString(2) + "',yuliu2= '" + objDataReader8.GetString(3) + "',yuliu3= '" + objDataReader8.GetString(4) + "',yuliu4= '" + objDataReader8.GetString(5) + "',yuliu5= '" + objDataReader8.GetString(6) + "'";
                                         if ((double.Parse(banbenhao.Trim()) >= 10.03) && double.Parse(banbenhao.Trim()) != 10.1)
                                         {
-                                            sql2 += ",lingkou2= '" + objDataReader8.GetString(6) + "',zongkou= '" + objDataReader8.GetString(7) + "'";
+                                            sql2 += ",lingkou2= '" + objDataReader8.GetString(7) + "',zongkou= '" + objDataReader8.GetString(8) + "'";
                                         }
                                     }
                                     System.Data.OleDb.OleDbCommand modiCommand = new System.Data.OleDb.OleDbCommand(sql2, conn2);
@@ -325,6 +327,8 @@ namespace JALBELIO
 
 
 
+                            try
+                            {
                             if (double.Parse(banbenhao.Trim()) >= 10.26)
                             {
                                 sql2 = "INSERT INTO danwei(danweiname,danweileibie,yukuan,yudun,zhujifu,liushui,guige,bei1,bei2,bei3,bei4,bei5)values( '" + objDataReader1.GetString(1) + "','" + objDataReader1.GetString(2) + "','" + objDataReader1.GetDouble(3) + "','" + objDataReader1.GetDouble(4) + "','" + objDataReader1.GetString(5) + "','" + objDataReader1.GetString(6) + "','" + objDataReader1.GetString(7) + "','" + objDataReader1.GetString(8) + "','" + objDataReader1.GetString(9) + "','" + objDataReader1.GetString(10) + "','" + objDataReader1.GetString(11) + "','" + objDataReader1.GetString(12) + "')";
@@ -344,6 +348,10 @@ namespace JALBELIO
                             System.Data.OleDb.OleDbCommand objCommand123 =
                                                  new System.Data.OleDb.OleDbCommand(sql2, conn1);
                             objCommand123.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection.Close();
                         conn1.Close();
@@ -403,10 +411,16 @@ namespace JALBELIO
                             while (objDataReader1.Read())
                             {
 
+                                try
+                                {
                                 sql2 = "INSERT INTO chaoxianxinxi(leibie,chehao,shangxian,beizhu,xinxishijian,lururen,bianhao)values('" + objDataReader1.GetString(0) + "', '" + objDataReader1.GetString(1) + "','" + objDataReader1.GetDouble(2) + "','" + objDataReader1.GetString(3) + "','" + objDataReader1.GetDateTime(4) + "','" + objDataReader1.GetString(5) + "','" + objDataReader1.GetString(6) + "')";
                                 System.Data.OleDb.OleDbCommand objCommand123 =
                                                      new System.Data.OleDb.OleDbCommand(sql2, conn1);
                                 objCommand123.ExecuteNonQuery();
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn1.Close();
@@ -437,6 +451,8 @@ namespace JALBELIO
                             objCommand6.ExecuteNonQuery();
                             while (objDataReader6.Read())
                             {
+                                try
+                                {
                                 if (double.Parse(banbenhao.Trim()) >= 10.26)
                                 {
                                     sql = "INSERT INTO guige(name,leibie,jine,danjia,zhujifu)values( '" + objDataReader6.GetString(1) + "','" + objDataReader6.GetString(2) + "','0','" + objDataReader6.GetDouble(4) + "','" + objDataReader6.GetString(5) + "')";
@@ -452,6 +468,10 @@ namespace JALBELIO
                                 System.Data.OleDb.OleDbCommand objCommand123 =
                                                      new System.Data.OleDb.OleDbCommand(sql, conn);
                                 objCommand123.ExecuteNonQuery();
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn.Close();
@@ -480,6 +500,8 @@ namespace JALBELIO
                             objCommand6.ExecuteNonQuery();
                             while (objDataReadern.Read())
                             {
+                                try
+                                {
                                 if (double.Parse(banbenhao.Trim()) >= 10.26)
                                 {
                                     sql = "INSERT INTO guige(name,leibie,jine,danjia,zhujifu)values( '" + objDataReadern.GetString(1) + "','" + objDataReadern.GetString(2) + "','0','" + objDataReadern.GetDouble(4) + "','" + objDataReadern.GetString(5) + "')";
@@ -495,6 +517,10 @@ namespace JALBELIO
                                 System.Data.OleDb.OleDbCommand objCommand123 =
                                                      new System.Data.OleDb.OleDbCommand(sql, conn);
                                 objCommand123.ExecuteNonQuery();
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnectionn.Close();
                             conn.Close();
@@ -523,6 +549,8 @@ namespace JALBELIO
                         objCommand6.ExecuteNonQuery();
                         while (objDataReader6.Read())
                         {
+                            try
+                            {
                             if (double.Parse(banbenhao.Trim()) >= 10.03)
                             {
                                 sql = "INSERT INTO bei1(name,leibie,zhujifu)values( '" + objDataReader6.GetString(1) + "','" + objDataReader6.GetString(2) + "','" + objDataReader6.GetString(3) + "')";
@@ -534,6 +562,10 @@ namespace JALBELIO
                             System.Data.OleDb.OleDbCommand objCommand123 =
                                                  new System.Data.OleDb.OleDbCommand(sql, conn);
                             objCommand123.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection.Close();
                         conn.Close();
@@ -561,6 +593,8 @@ namespace JALBELIO
                         objCommand6.ExecuteNonQuery();
                         while (objDataReader6.Read())
                         {
+                            try
+                            {
                             if (double.Parse(banbenhao.Trim()) >= 10.03)
                             {
                                 sql = "INSERT INTO bei2(bei2name,bei2leibie,zhujifu)values( '" + objDataReader6.GetString(1) + "','" + objDataReader6.GetString(2) + "','" + objDataReader6.GetString(3) + "')";
@@ -572,6 +606,10 @@ namespace JALBELIO
                             System.Data.OleDb.OleDbCommand objCommand123 =
                                                  new System.Data.OleDb.OleDbCommand(sql, conn);
                             objCommand123.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection.Close();
                         conn.Close();
@@ -659,11 +697,17 @@ namespace JALBELIO
                             while (objDataReader6.Read())
                             {
 
+                                try
+                                {
                                 sql = "INSERT INTO bei3(name,leibie,zhujifu)values( '" + objDataReader6.GetString(1) + "','" + objDataReader6.GetString(2) + "','" + objDataReader6.GetString(3) + "')";
                                 System.Data.OleDb.OleDbCommand objCommand123 =
                                                      new System.Data.OleDb.OleDbCommand(sql, conn);
                                 objCommand123.ExecuteNonQuery();
 
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn.Close();
@@ -693,11 +737,17 @@ namespace JALBELIO
                             while (objDataReader6.Read())
                             {
 
+                                try
+                                {
                                 sql = "INSERT INTO bei4(name,leibie,zhujifu)values( '" + objDataReader6.GetString(1) + "','" + objDataReader6.GetString(2) + "','" + objDataReader6.GetString(3) + "')";
                                 System.Data.OleDb.OleDbCommand objCommand123 =
                                                      new System.Data.OleDb.OleDbCommand(sql, conn);
                                 objCommand123.ExecuteNonQuery();
 
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn.Close();
@@ -727,11 +777,17 @@ namespace JALBELIO
                             while (objDataReader6.Read())
                             {
 
+                                try
+                                {
                                 sql = "INSERT INTO bei5(name,leibie,zhujifu)values( '" + objDataReader6.GetString(1) + "','" + objDataReader6.GetString(2) + "','" + objDataReader6.GetString(3) + "')";
                                 System.Data.OleDb.OleDbCommand objCommand123 =
                                                      new System.Data.OleDb.OleDbCommand(sql, conn);
                                 objCommand123.ExecuteNonQuery();
 
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn.Close();
@@ -877,6 +933,8 @@ namespace JALBELIO
                             objCommand7.ExecuteNonQuery();
                             while (objDataReader8.Read())
                             {
+                                try
+                                {
                                 if (double.Parse(banbenhao.Trim()) >= 10.26)
                                 {
                                     sql = "INSERT INTO pinming(pinmingname,pinmingleibie,pinmingdanjia,fangxi,koulv,zhujifu,guige)values( '" + objDataReader8.GetString(1) + "','" + objDataReader8.GetString(2) + "','" + objDataReader8.GetDouble(3) + "','" + objDataReader8.GetDouble(4) + "','" + objDataReader8.GetDouble(5) + "','" + objDataReader8.GetString(6) + "','" + objDataReader8.GetString(7) + "')";
@@ -897,6 +955,10 @@ namespace JALBELIO
                                                      new System.Data.OleDb.OleDbCommand(sql, conn);
                                 objCommand123.ExecuteNonQuery();
 
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn.Close();
@@ -928,6 +990,8 @@ namespace JALBELIO
                             objCommand7.ExecuteNonQuery();
                             while (objDataReader8.Read())
                             {
+                                try
+                                {
                                 if (double.Parse(banbenhao.Trim()) >= 10.26)
                                 {
                                     sql = "INSERT INTO pinming(pinmingname,pinmingleibie,pinmingdanjia,fangxi,koulv,zhujifu,guige)values( '" + objDataReader8.GetString(1) + "','" + objDataReader8.GetString(2) + "','" + objDataReader8.GetDouble(3) + "','" + objDataReader8.GetDouble(4) + "','" + objDataReader8.GetDouble(5) + "','" + objDataReader8.GetString(6) + "','" + objDataReader8.GetString(7) + "')";
@@ -948,6 +1012,10 @@ namespace JALBELIO
                                                      new System.Data.OleDb.OleDbCommand(sql, conn);
                                 objCommand123.ExecuteNonQuery();
 
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn.Close();
@@ -980,6 +1048,8 @@ namespace JALBELIO
                         objCommand7.ExecuteNonQuery();
                         while (objDataReader9.Read())
                         {
+                            try
+                            {
                             if (double.Parse(banbenhao.Trim()) <= 9.93)
                             {
                                 sql = "INSERT INTO pass(name,pass,shanchu,xiugai,zonghe,tongxun,beifen,bangdan,lingkou,yucun)values( '" + objDataReader9.GetString(1) + "','" + objDataReader9.GetString(2) + "','" + objDataReader9.GetString(3) + "','" + objDataReader9.GetString(4) + "','" + objDataReader9.GetString(5) + "','" + objDataReader9.GetString(6) + "','" + objDataReader9.GetString(7) + "','" + objDataReader9.GetString(8) + "','" + objDataReader9.GetString(9) + "','" + objDataReader9.GetString(10) + "')";
@@ -999,6 +1069,10 @@ namespace JALBELIO
                             System.Data.OleDb.OleDbCommand objCommandnn =
                                                  new System.Data.OleDb.OleDbCommand(sql, conn);
                             objCommandnn.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection.Close();
                         conn.Close();
@@ -1183,11 +1257,17 @@ namespace JALBELIO
                             {
 
 
+                                try
+                                {
                                 sqln = "INSERT INTO chechehao(name,leibie,beizhu,bianhao)values('" + objDataReaderb.GetValue(1) + "','" + objDataReaderb.GetValue(2) + "','" + objDataReaderb.GetValue(3) + "','" + objDataReaderb.GetValue(4) + "')";
 
                                 System.Data.OleDb.OleDbCommand objCommandcc = new System.Data.OleDb.OleDbCommand(sqln, objConnectionnn);
 
                                 objCommandcc.ExecuteNonQuery();
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnectionn.Close();
                             objConnectionnn.Close();
@@ -1472,7 +1552,7 @@ namespace JALBELIO
                             while (objDataReader021.Read())
                             {
 
-                                sql12 = "UPDATE gongsi set baoliuweishu = '" + objDataReader021.GetString(0) + "',liushuifangshi = '" + objDataReader021.GetString(1) + "',huizong1 = '" + objDataReader021.GetString(2) + "',huizong2 = '" + objDataReader021.GetString(3) + "',huizong3 = '" + objDataReader021.GetString(4) + "',huizong4 = '" + objDataReader021.GetString(5) + "',huizong5 = '" + objDataReader021.GetString(6) + "',huizong6 = '" + objDataReader021.GetString(7) + "'";
+                                sql12 = "UPDATE gongsi set baoliuweishu = '" + objDataReader021.GetString(0) + "',liushuifangshi = '" + objDataReader021.GetString(1) + "',liushuiyangshi = '" + objDataReader021.GetString(2) + "',huizong1 = '" + objDataReader021.GetString(3) + "',huizong2 = '" + objDataReader021.GetString(4) + "',huizong3 = '" + objDataReader021.GetString(5) + "',huizong4 = '" + objDataReader021.GetString(6) + "',huizong5 = '" + objDataReader021.GetString(7) + "',huizong6 = '" + objDataReader021.GetString(8) + "'";
 
                             }
                             System.Data.OleDb.OleDbCommand modiCommand = new System.Data.OleDb.OleDbCommand(sql12, conn2);
@@ -1532,6 +1612,8 @@ namespace JALBELIO
                             sql = "";
                             while (objDataReader8.Read())
                             {
+                                try
+                                {
                                 if (double.Parse(banbenhao.Trim()) > 9.98)
                                 {
                                     sql = "INSERT INTO denglurizhi(name,dengluriqi,tuichuriqi,cheshu,gongzuoxiaoshi,jine,beizhu,zhuangtai,bianhao,qita,pizhongjine,hejijine)values( '" + objDataReader8.GetString(0) + "','" + objDataReader8.GetDateTime(1) + "','" + objDataReader8.GetDateTime(2) + "','" + objDataReader8.GetDouble(3) + "','" + objDataReader8.GetDouble(4) + "','" + objDataReader8.GetDouble(5) + "','" + objDataReader8.GetString(6) + "','" + objDataReader8.GetString(7) + "','" + objDataReader8.GetString(8) + "','" + objDataReader8.GetDouble(9) + "','" + objDataReader8.GetDouble(10) + "','" + objDataReader8.GetDouble(11) + "')";
@@ -1543,6 +1625,10 @@ namespace JALBELIO
                                 System.Data.OleDb.OleDbCommand objCommand123 =
                                                      new System.Data.OleDb.OleDbCommand(sql, conn);
                                 objCommand123.ExecuteNonQuery();
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn.Close();
@@ -1576,11 +1662,17 @@ namespace JALBELIO
                         {
 
 
+                            try
+                            {
                             sql = "INSERT INTO yucunkuan(danwei,yukuan,bencicunkuan,shangciyue,tixing,cunkuanriqi,caozuoyuan,beizhu,biaozhi,yucunliushui)values( '" + objDataReader8.GetString(0) + "','" + objDataReader8.GetDouble(1) + "','" + objDataReader8.GetDouble(2) + "','" + objDataReader8.GetDouble(3) + "','" + objDataReader8.GetDouble(4) + "','" + objDataReader8.GetDateTime(5) + "','" + objDataReader8.GetString(6) + "','" + objDataReader8.GetString(7) + "','" + objDataReader8.GetString(8) + "','" + objDataReader8.GetString(9) + "')";
 
                             System.Data.OleDb.OleDbCommand objCommand123 =
                                                  new System.Data.OleDb.OleDbCommand(sql, conn);
                             objCommand123.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection.Close();
                         conn.Close();
@@ -1611,10 +1703,16 @@ namespace JALBELIO
                             while (objDataReader88.Read())
                             {
 
+                                try
+                                {
                                 sql7 = "INSERT INTO chengzhong1(liushuihao,zhongliang,chengzhongshijian,zhuangtai,chenghao,sibang,beiyong1)values( '" + objDataReader88.GetString(0) + "','" + objDataReader88.GetDouble(1) + "','" + objDataReader88.GetDateTime(2) + "','" + objDataReader88.GetString(3) + "','" + objDataReader88.GetString(4) + "','" + objDataReader88.GetString(5) + "','" + objDataReader88.GetString(6) + "')";
                                 System.Data.OleDb.OleDbCommand objCommand66 =
                                                      new System.Data.OleDb.OleDbCommand(sql7, conn7);
                                 objCommand66.ExecuteNonQuery();
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn7.Close();
@@ -1643,10 +1741,16 @@ namespace JALBELIO
                             while (objDataReader88.Read())
                             {
 
+                                try
+                                {
                                 sql7 = "INSERT INTO chengzhong2(liushuihao,zhongliang,chengzhongshijian,zhuangtai,chenghao,sibang,beiyong1)values( '" + objDataReader88.GetString(0) + "','" + objDataReader88.GetDouble(1) + "','" + objDataReader88.GetDateTime(2) + "','" + objDataReader88.GetString(3) + "','" + objDataReader88.GetString(4) + "','" + objDataReader88.GetString(5) + "','" + objDataReader88.GetString(6) + "')";
                                 System.Data.OleDb.OleDbCommand objCommand66 =
                                                      new System.Data.OleDb.OleDbCommand(sql7, conn7);
                                 objCommand66.ExecuteNonQuery();
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection.Close();
                             conn7.Close();
@@ -1910,6 +2014,8 @@ namespace JALBELIO
                                     objCommand15.ExecuteNonQuery();
                                     while (objDataReader1.Read())
                                     {
+                                        try
+                                        {
                                         ssue = ssue + 1;
                                         sql = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,lingkoupinming,shijikouliang,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,zhenghao)values( '" + objDataReader1.GetString(1) + "','" + objDataReader1.GetString(2) + "','" + objDataReader1.GetString(3) + "','" + objDataReader1.GetString(4) + "','" + objDataReader1.GetDouble(5) + "','" + objDataReader1.GetDouble(6) + "','" + objDataReader1.GetDouble(7) + "','" + objDataReader1.GetString(8) + "',"
                                             + "'" + objDataReader1.GetValue(9) + "','" + objDataReader1.GetDateTime(10) + "','" + objDataReader1.GetDateTime(11) + "','" + objDataReader1.GetDateTime(12) + "','" + objDataReader1.GetString(13) + "',";
@@ -1923,7 +2029,7 @@ namespace JALBELIO
                                         }
                                             sql+= "'" + objDataReader1.GetDouble(16) + "','" + objDataReader1.GetValue(17) + "',";
                                         sql += "'" + objDataReader1.GetValue(18) + "','" + objDataReader1.GetValue(19) + "',";
-                                        sql += "'" + double.Parse(objDataReader1.GetString(21)) + "','" + objDataReader1.GetValue(21) + "',";
+                                        sql += "'" + double.Parse(objDataReader1.GetValue(20).ToString()) + "','" + objDataReader1.GetValue(21) + "',";
                                         sql += "'" + objDataReader1.GetDouble(22) + "','" + objDataReader1.GetValue(23) + "','" + objDataReader1.GetValue(24) + "','" + objDataReader1.GetDouble(25) + "',";
                                         sql += "'" + objDataReader1.GetValue(26) + "','" + objDataReader1.GetValue(27) + "','" + System.Text.RegularExpressions.Regex.Replace(objDataReader1.GetString(2), @"[\u4e00-\u9fa5]", "") + "')";
 
@@ -1931,6 +2037,10 @@ namespace JALBELIO
                                         System.Data.OleDb.OleDbCommand objCommand123 =
                                                              new System.Data.OleDb.OleDbCommand(sql, conn1);
                                         objCommand123.ExecuteNonQuery();
+                                        }
+                                        catch
+                                        {
+                                        }
                                     }
                                     objConnection2.Close();
                                     conn1.Close();
@@ -2055,11 +2165,17 @@ namespace JALBELIO
 
 
 
+                            try
+                            {
                             sql2 = "INSERT INTO danwei(danweiname,danweileibie,yukuan)values( '" + objDataReader1.GetString(1) + "','" + objDataReader1.GetString(2) + "','0')";
 
                             System.Data.OleDb.OleDbCommand objCommand123 =
                                                  new System.Data.OleDb.OleDbCommand(sql2, conn1);
                             objCommand123.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection1.Close();
                         conn1.Close();
@@ -2089,12 +2205,18 @@ namespace JALBELIO
 
 
 
+                            try
+                            {
                             sql2 = "INSERT INTO guige(name,leibie)values( '" + objDataReader1.GetString(1) + "','" + objDataReader1.GetString(2) + "')";
 
                             System.Data.OleDb.OleDbCommand objCommand123 =
                                                  new System.Data.OleDb.OleDbCommand(sql2, conn1);
 
                             objCommand123.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection1.Close();
                         conn1.Close();
@@ -2124,11 +2246,17 @@ namespace JALBELIO
 
 
 
+                            try
+                            {
                             sql2 = "INSERT INTO bei1(name,leibie)values( '" + objDataReader1.GetString(1) + "','" + objDataReader1.GetString(2) + "')";
 
                             System.Data.OleDb.OleDbCommand objCommand1qub =
                                                  new System.Data.OleDb.OleDbCommand(sql2, conn1);
                             objCommand1qub.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection1.Close();
                         conn1.Close();
@@ -2158,11 +2286,17 @@ namespace JALBELIO
 
 
 
+                            try
+                            {
                             sql2 = "INSERT INTO bei2(bei2name,bei2leibie)values( '" + objDataReader1.GetString(1) + "','" + objDataReader1.GetString(2) + "')";
 
                             System.Data.OleDb.OleDbCommand objCommand1qub =
                                                  new System.Data.OleDb.OleDbCommand(sql2, conn1);
                             objCommand1qub.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection1.Close();
                         conn1.Close();
@@ -2192,11 +2326,17 @@ namespace JALBELIO
                             while (objDataReadern2.Read())
                             {
 
+                                try
+                                {
                                 sql3 = "INSERT INTO chengzhong1(liushuihao,zhongliang,chengzhongshijian,zhuangtai,chenghao,sibang,beiyong1)values( '" + objDataReadern2.GetString(0) + "','" + objDataReadern2.GetDouble(1) + "','" + objDataReadern2.GetDateTime(2) + "','" + objDataReadern2.GetString(3) + "','" + objDataReadern2.GetString(4) + "','" + objDataReadern2.GetString(5) + "','" + objDataReadern2.GetString(6) + "')";
                                 System.Data.OleDb.OleDbCommand objCommanduy =
                                                      new System.Data.OleDb.OleDbCommand(sql3, conn2);
                                 objCommanduy.ExecuteNonQuery();
 
+                                }
+                                catch
+                                {
+                                }
                             }
 
                             cmdn2.Connection.Close();
@@ -2225,11 +2365,17 @@ namespace JALBELIO
                             while (objDataReadern2.Read())
                             {
 
+                                try
+                                {
                                 sql3 = "INSERT INTO chengzhong2(liushuihao,zhongliang,chengzhongshijian,zhuangtai,chenghao,sibang,beiyong1)values( '" + objDataReadern2.GetString(0) + "','" + objDataReadern2.GetDouble(1) + "','" + objDataReadern2.GetDateTime(2) + "','" + objDataReadern2.GetString(3) + "','" + objDataReadern2.GetString(4) + "','" + objDataReadern2.GetString(5) + "','" + objDataReadern2.GetString(6) + "')";
                                 System.Data.OleDb.OleDbCommand objCommanduioo =
                                                      new System.Data.OleDb.OleDbCommand(sql3, conn2);
                                 objCommanduioo.ExecuteNonQuery();
 
+                                }
+                                catch
+                                {
+                                }
                             }
 
                             cmdn2.Connection.Close();
@@ -2289,11 +2435,17 @@ namespace JALBELIO
                         {
 
 
+                            try
+                            {
                             sql2 = "INSERT INTO pinming(pinmingname,pinmingleibie,pinmingdanjia,koulv)values( '" + objDataReader1.GetString(1) + "','" + objDataReader1.GetString(2) + "','0','0')";
 
                             System.Data.OleDb.OleDbCommand objCommand1quw =
                                                  new System.Data.OleDb.OleDbCommand(sql2, conn1);
                             objCommand1quw.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection1.Close();
                         conn1.Close();
@@ -2322,11 +2474,17 @@ namespace JALBELIO
                         {
 
 
+                            try
+                            {
                             sql2 = "INSERT INTO pass(name,pass,shanchu,xiugai,zonghe,tongxun,beifen,bangdan,lingkou,yucun)values( '" + objDataReader1.GetString(1) + "','" + objDataReader1.GetString(2) + "','" + objDataReader1.GetString(3) + "','" + objDataReader1.GetString(4) + "','" + objDataReader1.GetString(5) + "','" + objDataReader1.GetString(6) + "','" + objDataReader1.GetString(7) + "','" + objDataReader1.GetString(8) + "','" + objDataReader1.GetString(9) + "','" + objDataReader1.GetString(10) + "')";
 
                             System.Data.OleDb.OleDbCommand objCommand1qu =
                                                  new System.Data.OleDb.OleDbCommand(sql2, conn1);
                             objCommand1qu.ExecuteNonQuery();
+                            }
+                            catch
+                            {
+                            }
                         }
                         objConnection1.Close();
                         conn1.Close();
@@ -2502,13 +2660,15 @@ namespace JALBELIO
                             objCommand14.ExecuteNonQuery();
                             while (objDataReader3.Read())
                             {
+                                try
+                                {
                                 ssue = ssue + 1;
                                 sql7 = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,lingkoupinming,shijikouliang,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige)values( '" + objDataReader3.GetString(1) + "','" + objDataReader3.GetString(2) + "','" + objDataReader3.GetString(3) + "','" + objDataReader3.GetString(4) + "','" + objDataReader3.GetDouble(5) + "','" + objDataReader3.GetDouble(6) + "','" + objDataReader3.GetDouble(7) + "','" + objDataReader3.GetString(8) + "',"
                                     + "'" + objDataReader3.GetString(9) + "','" + objDataReader3.GetDateTime(10) + "','" + objDataReader3.GetDateTime(11) + "','" + objDataReader3.GetDateTime(12) + "','" + objDataReader3.GetString(13) + "',";
                                 sql7 += "'0','0',";
                                 sql7 += "'" + objDataReader3.GetDouble(16) + "','" + objDataReader3.GetString(17) + "',";
                                 sql7 += "'" + objDataReader3.GetValue(18) + "','" + objDataReader3.GetValue(19) + "',";
-                                sql7 += "'" + double.Parse(objDataReader3.GetString(21)) + "','" + objDataReader3.GetString(21) + "',";
+                                sql7 += "'" + double.Parse(objDataReader3.GetValue(20).ToString()) + "','" + objDataReader3.GetString(21) + "',";
                                 sql7 += "'" + objDataReader3.GetDouble(22) + "','" + objDataReader3.GetString(23) + "','" + objDataReader3.GetString(24) + "','" + objDataReader3.GetDouble(25) + "',";
 
 
@@ -2521,6 +2681,10 @@ namespace JALBELIO
                                 System.Data.OleDb.OleDbCommand objCommand66 =
                                                      new System.Data.OleDb.OleDbCommand(sql7, conn3);
                                 objCommand66.ExecuteNonQuery();
+                                }
+                                catch
+                                {
+                                }
                             }
                             objConnection4.Close();
                             conn3.Close();
