@@ -1081,9 +1081,10 @@ namespace JALBELIO
 
 
                             // If there is no deduction (textBox5 is 0), the net after deduction in
-                            // label38 equals the plain net. textBox5 must hold a number here, or
-                            // the parse throws. The catch then skips fees and volume.
-                            if (double.Parse(this.textBox5.Text.Trim()) == 0)
+                            // label38 equals the plain net. An empty textBox5 counts as 0; any
+                            // other text must be a number, or the parse throws. The catch then
+                            // skips fees and volume.
+                            if (this.textBox5.Text.Trim().Length == 0 || double.Parse(this.textBox5.Text.Trim()) == 0)
                             {
                                 this.label38.Text = this.label23.Text.Trim();
 
@@ -1213,6 +1214,12 @@ namespace JALBELIO
 
 
                                             label23.Text = chaoxianzhong.ToString();
+                                            if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
+                                            {
+                                                label38.Text = label23.Text.Trim();
+                                            }
+                                            double qq = Form1denglu.main.qiyonglingkou == "1" ? double.Parse(shizhong(chaoxianzhong).ToString()) : 0;
+                                            label25.Text = Daxie.daxie(qq > 0 ? qq : chaoxianzhong);
 
                                             button5.Focus();
                                         }
@@ -1449,6 +1456,32 @@ namespace JALBELIO
 
 
                                             textBox8.Text = chaoxianzhong.ToString();
+                                            if (textBox1.Text.Trim().Length > 0)
+                                            {
+                                                double jing = chaoxianzhong - double.Parse(textBox1.Text.Replace(",", "").Trim());
+                                                label23.Text = Form1denglu.main.kgdun == "kg" ? jing.ToString() : jing.ToString("F" + Form1denglu.main.zhongliangweishu + "");
+                                                if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
+                                                {
+                                                    label38.Text = label23.Text.Trim();
+                                                }
+                                                double qq = Form1denglu.main.qiyonglingkou == "1" && jing > 0 ? double.Parse(shizhong(jing).ToString()) : 0;
+                                                label25.Text = Daxie.daxie(qq > 0 ? qq : jing);
+                                            }
+                                            if (!Form1denglu.main.kaiqishoufei.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
+                                            {
+                                                if (Form1denglu.main.zongzhongshoufei.Equals("1") || Form1denglu.main.maozhongshoufei == "1")
+                                                {
+                                                    shoufei(chaoxianzhong);
+                                                }
+                                                else
+                                                {
+                                                    string jz = (Form1denglu.main.qiyonglingkou == "1" ? label38.Text : label23.Text).Trim();
+                                                    if (jz.Length > 0)
+                                                    {
+                                                        shoufei(double.Parse(jz.Replace(",", "")));
+                                                    }
+                                                }
+                                            }
 
                                             button5.Focus();
                                         }
