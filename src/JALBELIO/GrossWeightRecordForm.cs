@@ -105,7 +105,7 @@ namespace JALBELIO
             // Clone copies only the schema, so the page table has dtInfo's columns but none of its
             // rows.
             DataTable dt1 = dtInfo.Clone();
-            if (pageCurrent == pageCount)
+            if (pageCurrent >= pageCount)
             {
                 nEnd = nMax;
             }
@@ -474,8 +474,8 @@ namespace JALBELIO
                             if (double.Parse(count) > 0)
                             {
                                 #region
-                                // The balance stays 0 if the customer has no row or the read
-                                // fails. If there are several rows, the last one read wins.
+                                // The balance stays 0 if the customer has no row, and a failed
+                                // read stops the void. If there are several rows, the last one read wins.
                                 double yue = 0;
                                 OleDbConnection myconn1 = new OleDbConnection(Form1denglu.main.SQL);
                                 try
@@ -496,6 +496,8 @@ namespace JALBELIO
                                 }
                                 catch
                                 {
+                                    MessageBox.Show("读取客户余款失败，未作废!");
+                                    return;
                                 }
                                 finally
                                 {
@@ -509,8 +511,9 @@ namespace JALBELIO
                                     if (MessageBox.Show("作废后将把本次收费" + dgvInfo[14, dgvInfo.CurrentCell.RowIndex].Value.ToString() + "元 退回到余款中! 作废后余款为:" + sum2.ToString() + "元  您确定要作废么?", "本次收费:" + dgvInfo[14, dgvInfo.CurrentCell.RowIndex].Value.ToString() + "元  " + dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString() + " 当前余款:" + yue.ToString() + "元", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                     {
                                         // The status change and the two balance writes each use
-                                        // their own connection, with no shared transaction. An
-                                        // error in one is swallowed and the next still runs.
+                                        // their own connection, with no shared transaction. A
+                                        // failed status change stops the void. An error in a
+                                        // balance write is swallowed and the next still runs.
                                         OleDbConnection myconn23 = new OleDbConnection(Form1denglu.main.SQL);
                                         try
                                         {
@@ -523,6 +526,8 @@ namespace JALBELIO
                                         }
                                         catch
                                         {
+                                            MessageBox.Show("作废失败!");
+                                            return;
                                         }
                                         finally
                                         {
@@ -566,9 +571,8 @@ namespace JALBELIO
                                         {
                                             myconn5.Close();
                                         }
-                                        // With no rows left, the reload stops before it rebinds
-                                        // the grid. The last row is therefore removed here, or it
-                                        // would stay on screen.
+                                        // With no rows left, the reload binds an empty page.
+                                        // The last row is removed here first.
                                         if (dgvInfo.RowCount == 1)
                                         {
                                             dgvInfo.Rows.RemoveAt(0);
@@ -1360,7 +1364,8 @@ namespace JALBELIO
             }
             catch
             {
-                return;
+                MessageBox.Show("磅单数据填充失败!");
+                throw;
             }
         }
 
