@@ -191,12 +191,9 @@ namespace JALBELIO
                                     // since then drives the repeat-weighing limit.
                                     DateTime pizhongshijia0 = odr.GetDateTime(4);
                                     TimeSpan timeSpan0 = dateTimeNow0.Subtract(pizhongshijia0);
-                                    // Whole minutes are taken by cutting the decimal text at the
-                                    // point. For example, 12.75 minutes gives "12", so 12, and
-                                    // -3.4 gives "-3", so -3. This truncates toward zero rather
-                                    // than rounding. An exception here falls to the outer catch,
-                                    // which resets the form.
-                                    int chazhi = int.Parse(timeSpan0.TotalMinutes.ToString().Substring(0, timeSpan0.TotalMinutes.ToString().IndexOf(".")));
+                                    // Whole minutes are taken by truncating toward zero. For
+                                    // example, 12.75 minutes gives 12 and -3.4 gives -3.
+                                    int chazhi = (int)timeSpan0.TotalMinutes;
 
 
                                     // The serial number is set before the time check. A break on a
@@ -460,6 +457,7 @@ namespace JALBELIO
                             }
                             catch
                             {
+                                throw;
                             }
                             finally
                             {
@@ -665,6 +663,7 @@ namespace JALBELIO
                         comboBox4.Text = "";
                         comboBox5.Text = "";
                         comboBox6.Text = "";
+                        serialNumberBox.Text = "";
                         comboBox2.Enabled = false;
                         // A label45 of "0" marks that no first-weighing serial number is linked.
                         label45.Text = "0";//--20160905,1806 清空二次称重流水号
@@ -1067,10 +1066,10 @@ namespace JALBELIO
                                 // the gross weighing time.
                                 DateTime pizhongshijia = odr1.GetDateTime(4);//获取皮重时间
                                 TimeSpan timeSpan = dateTimeNow.Subtract(pizhongshijia);
-                                // Whole minutes come from the same text truncation as the tare
+                                // Whole minutes come from the same truncation as the tare
                                 // path. For example, 4.9 minutes gives 4, which is still below a
                                 // 5-minute limit.
-                                int chazhi = int.Parse((timeSpan.TotalMinutes).ToString().Substring(0, timeSpan.TotalMinutes.ToString().IndexOf(".")));
+                                int chazhi = (int)timeSpan.TotalMinutes;
 
                                 if (xianzhishijian != 0)
                                 {
