@@ -841,9 +841,9 @@ namespace JALBELIO
 
                                 }
                                 // With no deduction in textBox5, the after-deduction weight
-                                // label38 equals the net. An empty textBox5 throws here and ends
-                                // the block silently.
-                                if (double.Parse(textBox5.Text.Trim()) == 0)
+                                // label38 equals the net. An empty textBox5 counts as no
+                                // deduction.
+                                if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
                                 {
                                     label38.Text = label23.Text.Trim();
                                 }
@@ -927,6 +927,12 @@ namespace JALBELIO
                                                 else
                                                 {
                                                     label23.Text = chaoxianzhong.ToString();
+                                                    if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
+                                                    {
+                                                        label38.Text = label23.Text.Trim();
+                                                    }
+                                                    double qq = Form1denglu.main.qiyonglingkou == "1" ? double.Parse(shizhong(chaoxianzhong).ToString()) : 0;
+                                                    label25.Text = Daxie.daxie(qq > 0 ? qq : chaoxianzhong);
                                                     button5.Focus();
                                                 }
                                             }
@@ -1049,6 +1055,32 @@ namespace JALBELIO
                                             // With chaoxianbaocun "3", accepting caps the gross at
                                             // the limit rather than the net.
                                             textBox8.Text = chaoxianzhong.ToString();
+                                            if (textBox1.Text.Trim().Length > 0)
+                                            {
+                                                double jing = chaoxianzhong - double.Parse(textBox1.Text.Replace(",", "").Trim());
+                                                label23.Text = Form1denglu.main.kgdun == "kg" ? jing.ToString() : jing.ToString("F" + Form1denglu.main.zhongliangweishu);
+                                                if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
+                                                {
+                                                    label38.Text = label23.Text.Trim();
+                                                }
+                                                double qq = Form1denglu.main.qiyonglingkou == "1" && jing > 0 ? double.Parse(shizhong(jing).ToString()) : 0;
+                                                label25.Text = Daxie.daxie(qq > 0 ? qq : jing);
+                                            }
+                                            if (!Form1denglu.main.kaiqishoufei.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
+                                            {
+                                                if (Form1denglu.main.zongzhongshoufei.Equals("1") || Form1denglu.main.maozhongshoufei == "1")
+                                                {
+                                                    shoufei(chaoxianzhong);
+                                                }
+                                                else
+                                                {
+                                                    string jz = (Form1denglu.main.qiyonglingkou == "1" ? label38.Text : label23.Text).Trim();
+                                                    if (jz.Length > 0)
+                                                    {
+                                                        shoufei(double.Parse(jz.Replace(",", "")));
+                                                    }
+                                                }
+                                            }
                                             button5.Focus();
                                         }
                                     }
