@@ -1011,9 +1011,11 @@ namespace JALBELIO
                                          {
                                              // Three separate statements on three connections, in
                                              // this order: the record status, then the customer's
-                                             // active yucunkuan row, then the danwei totals. Each
-                                             // has its own try, so the later steps still run when
-                                             // an earlier one throws.
+                                             // active yucunkuan row, then the danwei totals. A
+                                             // failed status update ends the void before any
+                                             // balance changes. The two balance steps each have
+                                             // their own try, so the last still runs when the
+                                             // other throws.
                                              OleDbConnection odc = new OleDbConnection(Form1denglu.main.SQL);
 
                                              try
@@ -1027,7 +1029,8 @@ namespace JALBELIO
                                              }
                                              catch
                                              {
-
+                                                 System.Windows.Forms.MessageBox.Show("作废失败!");
+                                                 return;
                                              }
                                              finally
                                              {
