@@ -489,9 +489,10 @@ namespace JALBELIO
             // for chehao and for plate-based totals.
             string plate = chehaoBox.Text + textBox3.Text;
             DailyTotals totals = new DailyTotals();
+            double jingzhongValue;
             // Running totals are only worked out when statistics are enabled and the net weight is
             // positive. Otherwise all four totals stay 0 and are still written.
-            if (Form1denglu.main.qiyongtongji == "1" && textBox8.Text.Trim().Length > 0 && double.Parse(textBox8.Text.Trim()) > 0.0)
+            if (Form1denglu.main.qiyongtongji == "1" && textBox8.Text.Trim().Length > 0 && double.TryParse(textBox8.Text.Trim(), out jingzhongValue) && jingzhongValue > 0.0)
             {
                 // When totals are grouped by a field the user left empty, a notice is shown and
                 // totals stay 0. The save itself continues.
@@ -767,6 +768,7 @@ namespace JALBELIO
                             }
                             catch
                             {
+                                throw;
                             }
                             finally
                             {
@@ -841,6 +843,7 @@ namespace JALBELIO
                         }
                         catch
                         {
+                            throw;
                         }
                         finally
                         {
@@ -925,6 +928,7 @@ namespace JALBELIO
                     }
                     catch
                     {
+                        throw;
                     }
                     finally
                     {
@@ -993,14 +997,15 @@ namespace JALBELIO
                 {
                 }
                 // The contract update and the main form refresh only run if nothing above threw.
-                // An exception anywhere in the save skips them silently.
+                // An exception anywhere in the save skips them and shows a failure message.
                 gengxinhetong();
                 Form1denglu.main.data();
                 Form1denglu.main.tianmaozh();
                 Form1denglu.main.tianpizh();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("保存失败：" + ex.Message, "提示");
             }
             // The selection lists are disabled even when the save failed part way.
             comboBox4.Enabled = false;
