@@ -191,11 +191,9 @@ namespace JALBELIO
                                     // Column 4 is pizhongshijian, the time of the tare weighing.
                                     DateTime dateTime2 = sqlRead.GetDateTime(4);
                                     TimeSpan ts = dateTime1.Subtract(dateTime2);
-                                    // Minutes since the tare, cut at the decimal point, so it
-                                    // truncates toward zero: 95.7 gives 95 and -3.2 gives -3. The
-                                    // text before "." is parsed, so this depends on TotalMinutes
-                                    // printing with a "." separator.
-                                    int gbsjf = int.Parse(ts.TotalMinutes.ToString().Substring(0, ts.TotalMinutes.ToString().IndexOf(".")));
+                                    // Whole minutes since the tare, truncated toward zero: 95.7
+                                    // gives 95 and -3.2 gives -3.
+                                    int gbsjf = (int)ts.TotalMinutes;
 
                                     // The serial number of the open record. The code below treats
                                     // a non-empty SerialNoLabel as "a first weighing was found".
@@ -408,6 +406,7 @@ namespace JALBELIO
                             }
                             catch
                             {
+                                throw;
                             }
                             finally
                             {
@@ -618,6 +617,7 @@ namespace JALBELIO
                         label29.Text = "";
                         shangcipiliu = "";
                         shangcizidingliu = "";
+                        SerialNoLabel.Text = "";
                         textBox5.Text = "0";
                         label38.Text = "0";
                     }
@@ -947,7 +947,7 @@ namespace JALBELIO
                                 TimeSpan ts = dateTime1.Subtract(dateTime2);
                                 // Same truncated minute count as in gross mode, measured from the
                                 // gross time.
-                                int gbsjf = int.Parse(ts.TotalMinutes.ToString().Substring(0, ts.TotalMinutes.ToString().IndexOf(".")));
+                                int gbsjf = (int)ts.TotalMinutes;
 
                                 if (xianzhishijian != 0)
                                 {
