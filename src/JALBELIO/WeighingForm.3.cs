@@ -49,8 +49,8 @@ namespace JALBELIO
 
         /// <summary>
         /// Works out the net weight after deductions, shows it in label38, and sets shijikouliang
-        /// (the deduction) and zhongliang (the unit weight). If textBox5 is zero, deduction is off,
-        /// or anything throws before a branch sets it, the returned value stays 0.
+        /// (the deduction) and zhongliang (the unit weight). If anything throws before a branch
+        /// sets it, the returned value stays 0.
         /// </summary>
         private string shizhong(double jingzhong)
         {
@@ -65,6 +65,7 @@ namespace JALBELIO
                         if (double.Parse(textBox5.Text.Trim()) == 0)
                         {
                             label38.Text = label23.Text.Trim();
+                            shijijingzhong = jingzhong;
                             shijikouliang = "0";
                             zhongliang = "0";
                         }
@@ -76,7 +77,7 @@ namespace JALBELIO
                             {
                                 double a = double.Parse(textBox5.Text.Trim());
                                 shijijingzhong = jingzhong - a;
-                                label38.Text = label23.Text.Trim();
+                                label38.Text = shijijingzhong.ToString("F" + (Form1denglu.main.kgdun == "kg" ? Form1denglu.main.baoliuweishu.ToString() : Form1denglu.main.zhongliangweishu.ToString()));
                                 // kg mode rounds to baoliuweishu places; the other unit uses
                                 // zhongliangweishu.
                                 if (Form1denglu.main.kgdun == "kg")
@@ -101,8 +102,9 @@ namespace JALBELIO
                                     cmd.Parameters.AddWithValue("@lingkouwu", comboBox1.Text.Trim());
                                     conn.Open();
                                     OleDbDataReader dr = cmd.ExecuteReader();
+                                    zhongliang = "0";
                                     // If several rows match, the last one wins. If none match,
-                                    // zhongliang keeps its earlier value.
+                                    // zhongliang stays "0", so textBox5 is a fixed amount below.
                                     while (dr.Read())
                                     {
                                         zhongliang = dr.GetString(0).Trim();
@@ -188,6 +190,7 @@ namespace JALBELIO
                 }
                 else
                 {
+                    shijijingzhong = jingzhong;
                     zhongliang = "0";
                     shijikouliang = "0";
                     label38.Text = label23.Text.Trim();
