@@ -255,6 +255,11 @@ namespace JALBELIO
                             {
                                 textBox9.Text = Form1denglu.main.qian66.ToString();
                             }
+                            else
+                            {
+                                double yxxx = sss * Form1denglu.main.bilishoufei;
+                                textBox9.Text = yxxx.ToString(renqing);
+                            }
                             label39.Text = textBox9.Text.Trim();
                         }
                         else if (Form1denglu.main.kaiqishoufei.Equals("3"))
