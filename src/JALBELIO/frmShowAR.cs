@@ -194,6 +194,8 @@ namespace JALBELIO
 			try
 			{
 				ReportInfo reportInfo = new ReportInfo();
+				string yuanliushuihao = "";
+				string yuandayincishu = "0";
 				OleDbConnection sQL = new OleDbConnection(Form1denglu.main.SQL);
 				try
 				{
@@ -207,6 +209,7 @@ namespace JALBELIO
 					while (rd.Read())
 					{
 						reportInfo.liushuihao = rd.GetString(1);
+						yuanliushuihao = reportInfo.liushuihao;
 						if (Form1denglu.main.liushuiyangshi != "1")
 						{
 							// Substring starts at the space, so the result keeps a leading space,
@@ -283,6 +286,7 @@ namespace JALBELIO
 						// example, a stored 2 gives "3", and with bei11 "3" the print button is
 						// then disabled.
 						reportInfo.dayincishu = (rd.GetDouble(36) + 1.0).ToString();
+						yuandayincishu = rd.GetDouble(36).ToString();
 						reportInfo.leijicheci = rd.GetValue(37).ToString();
 						reportInfo.leijifang = rd.GetValue(38).ToString();
 						if (Form1denglu.main.kgdun == "kg")
@@ -492,6 +496,8 @@ namespace JALBELIO
 					// The current number advances only after the UPDATE succeeds. On any failure,
 					// the next step starts again from the same number.
 					Form1denglu.main.dangqianliushui = "liushui " + liushuihaoii;
+					this.liushuihao = yuanliushuihao;
+					this.dayincishus = yuandayincishu;
 				}
 				catch
 				{
