@@ -41,8 +41,7 @@ namespace JALBELIO
         /// </summary>
         private string shizhong(double jingzhong)
         {
-            // Stays 0 unless a deduction branch runs, so the deduction-off path and the
-            // zero-deduction multiply path both return "0".
+            // Stays 0 only when a parse or database failure cuts the calculation short.
             double qingchu = 0;
             try
             {
@@ -53,6 +52,7 @@ namespace JALBELIO
                         if (double.Parse(textBox5.Text.Trim()) == 0)
                         {
                             label38.Text = label23.Text.Trim();
+                            qingchu = jingzhong;
                             shijikouliang = "0";
                             zhongliang = "0";
                         }
@@ -60,11 +60,11 @@ namespace JALBELIO
                         {
                             if (comboBox1.Text.Trim().Length == 0)
                             {
-                                // Without a packaging type the entry is a plain fixed amount, yet
-                                // label38 still shows the undeducted label23 value.
+                                // Without a packaging type the entry is a plain fixed amount, and
+                                // label38 shows the deducted net.
                                 double xianshikouliang = double.Parse(textBox5.Text.Trim());
                                 qingchu = jingzhong - xianshikouliang;
-                                this.label38.Text = this.label23.Text.Trim();
+                                this.label38.Text = qingchu.ToString(Form1denglu.main.kgdun == "kg" ? "F" + Form1denglu.main.baoliuweishu : "F" + Form1denglu.main.zhongliangweishu);
                                 // Kilograms round to baoliuweishu decimals, any other unit to
                                 // zhongliangweishu.
                                 if (Form1denglu.main.kgdun == "kg")
@@ -87,6 +87,7 @@ namespace JALBELIO
                                     Thecommand.Parameters.AddWithValue("@lingkouwu", comboBox1.Text.Trim());
                                     SqlCon.Open();
                                     OleDbDataReader reader = Thecommand.ExecuteReader();
+                                    zhongliang = "0";
                                     // With duplicate packaging names the last row read wins.
                                     while (reader.Read())
                                     {
@@ -95,8 +96,8 @@ namespace JALBELIO
                                     reader.Close();
                                     SqlCon.Close();
 
-                                    // Throws when no row matched and zhongliang was never set by
-                                    // the loop; the empty catch then leaves label38 unchanged.
+                                    // When no row matched zhongliang stays "0", so the entry
+                                    // counts as a fixed amount below.
                                     double zl = double.Parse(zhongliang);
                                     double kl = double.Parse(this.textBox5.Text.Trim());
                                     double realkouliang = 0;
@@ -175,6 +176,7 @@ namespace JALBELIO
                 }
                 else
                 {
+                    qingchu = jingzhong;
                     zhongliang = "0";
                     shijikouliang = "0";
                     this.label38.Text = this.label23.Text.Trim();
