@@ -175,7 +175,7 @@ namespace JALBELIO
                                 System.DateTime now = System.DateTime.Now;
                                 System.DateTime dateTime = oleDbDataReader.GetDateTime(4);
                                 System.TimeSpan timeSpan = now.Subtract(dateTime);
-                                int num = int.Parse(timeSpan.TotalMinutes.ToString().Substring(0, timeSpan.TotalMinutes.ToString().IndexOf(".")));
+                                int num = (int)timeSpan.TotalMinutes;
                                 // The serial number is set before the time check, so it stays
                                 // filled even if the row is then abandoned.
                                 this.liushuihaol.Text = oleDbDataReader.GetString(0);
@@ -410,6 +410,7 @@ namespace JALBELIO
                             this.shangcipiliu = "";
                             this.shangcizidingliu = "";
                             this.comboBox4.Text = "";
+                            this.liushuihaol.Text = "";
                             // The deduction and net boxes are reset to "0" rather than empty, so
                             // later arithmetic still gets a number.
                             this.textBox5.Text = "0";
@@ -868,7 +869,7 @@ namespace JALBELIO
                                         System.TimeSpan timeSpan2 = now2.Subtract(dateTime4);
                                         // Whole minutes since the gross weighing, for example 12.9
                                         // becomes 12.
-                                        int num3 = int.Parse(timeSpan2.TotalMinutes.ToString().Substring(0, timeSpan2.TotalMinutes.ToString().IndexOf(".")));
+                                        int num3 = (int)timeSpan2.TotalMinutes;
                                         if (this.xianzhishijian != 0)
                                         {
                                             if (num3 < 0)
