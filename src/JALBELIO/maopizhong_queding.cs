@@ -833,9 +833,9 @@ namespace JALBELIO
                                     }
                                 }
                                 // With no deduction in textBox5, label38 (net after deductions) is
-                                // the same as the net in label23. textBox5 must parse as a number,
+                                // the same as the net in label23. A non-empty textBox5 must parse as a number,
                                 // or the inner catch skips every step below, including the fees.
-                                if (double.Parse(textBox5.Text.Trim()) == 0)
+                                if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
                                 {
                                     label38.Text = label23.Text.Trim();
                                 }
@@ -911,6 +911,12 @@ namespace JALBELIO
                                             else
                                             {
                                                 label23.Text = chaoxianzhong.ToString();
+                                                if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
+                                                {
+                                                    label38.Text = label23.Text.Trim();
+                                                }
+                                                double m = Form1denglu.main.qiyonglingkou == "1" ? double.Parse(shizhong(chaoxianzhong).ToString()) : 0;
+                                                label25.Text = Daxie.daxie(m > 0 ? m : chaoxianzhong);
                                                 button5.Focus();
                                             }
                                         }
@@ -1047,6 +1053,32 @@ namespace JALBELIO
                                         else
                                         {
                                             textBox8.Text = chaoxianzhong.ToString();
+                                            if (textBox1.Text.Trim().Length > 0)
+                                            {
+                                                double ciduan = chaoxianzhong - double.Parse(textBox1.Text.Replace(",", "").Trim());
+                                                label23.Text = Form1denglu.main.kgdun == "kg" ? ciduan.ToString() : ciduan.ToString("F" + Form1denglu.main.zhongliangweishu);
+                                                if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
+                                                {
+                                                    label38.Text = label23.Text.Trim();
+                                                }
+                                                double m = Form1denglu.main.qiyonglingkou == "1" && ciduan > 0 ? double.Parse(shizhong(ciduan).ToString()) : 0;
+                                                label25.Text = Daxie.daxie(m > 0 ? m : ciduan);
+                                            }
+                                            if (!Form1denglu.main.kaiqishoufei.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1"))
+                                            {
+                                                if (Form1denglu.main.zongzhongshoufei.Equals("1") || Form1denglu.main.maozhongshoufei == "1")
+                                                {
+                                                    shoufei(chaoxianzhong);
+                                                }
+                                                else
+                                                {
+                                                    string jz = (Form1denglu.main.qiyonglingkou == "1" ? label38.Text : label23.Text).Trim();
+                                                    if (jz.Length > 0)
+                                                    {
+                                                        shoufei(double.Parse(jz.Replace(",", "")));
+                                                    }
+                                                }
+                                            }
                                             button5.Focus();
                                         }
                                     }
