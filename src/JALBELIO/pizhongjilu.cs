@@ -137,7 +137,7 @@ namespace JALBELIO
             DataTable dtNew = dtInfo.Clone();
             // The last page stops at the row count. Other pages stop at pageSize * pageCurrent.
             // With 45 rows, page 3 covers rows 40 to 44.
-            if (pageCurrent == pageCount)
+            if (pageCurrent >= pageCount)
             {
                 nEnd = nMax;
             }
@@ -975,6 +975,7 @@ namespace JALBELIO
             }
             catch
             {
+                throw;
             }
             finally
             {
@@ -1142,11 +1143,11 @@ namespace JALBELIO
         {
             if (Form1denglu.main.kgdun == "kg")
             {
-                tableName11 = "select zidingliushui,liushuihao,pizhongshijian,chehao,pinming,danwei,pizhong,guige,bei1,bei2,bei3,bei4,bei5,pizhongsibang,feiyong,danjia,erpdouble,zhefangxishu,fangliang from chengzhong where pizhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  wancheng = '2' or wancheng = '3' order by pizhongshijian desc";
+                tableName11 = "select zidingliushui,liushuihao,pizhongshijian,chehao,pinming,danwei,pizhong,guige,bei1,bei2,bei3,bei4,bei5,pizhongsibang,feiyong,danjia,erpdouble,zhefangxishu,fangliang from chengzhong where pizhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  (wancheng = '2' or wancheng = '3') order by pizhongshijian desc";
             }
             else if (Form1denglu.main.kgdun == "吨")
             {
-                tableName11 = "select zidingliushui,liushuihao,pizhongshijian,chehao,pinming,danwei,pizhong/1000,guige,bei1,bei2,bei3,bei4,bei5,pizhongsibang,feiyong,danjia,erpdouble,zhefangxishu,fangliang from chengzhong where pizhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  wancheng = '2' or wancheng = '3' order by pizhongshijian desc";
+                tableName11 = "select zidingliushui,liushuihao,pizhongshijian,chehao,pinming,danwei,pizhong/1000,guige,bei1,bei2,bei3,bei4,bei5,pizhongsibang,feiyong,danjia,erpdouble,zhefangxishu,fangliang from chengzhong where pizhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  (wancheng = '2' or wancheng = '3') order by pizhongshijian desc";
             }
             LoadRecords();
         }
