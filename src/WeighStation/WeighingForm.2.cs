@@ -714,10 +714,10 @@ namespace JALBELIO
             {
                 System.DateTime chaoshui = System.DateTime.Parse(Form1denglu.main.zidongshijian2);
                 System.TimeSpan t10 = System.DateTime.Now - chaoshui;
-                // Only the Minutes part of the elapsed time is kept, so it runs 0 to 59. For
-                // example, 1 h 25 min gives 25. If zidongshijian2 does not parse, miao stays 0 and
+                // The whole elapsed time is kept in minutes. For
+                // example, 1 h 25 min gives 85. If zidongshijian2 does not parse, miao stays 0 and
                 // the update still runs.
-                miao = t10.Minutes;
+                miao = (int)t10.TotalMinutes;
             }
             catch
             {
@@ -784,8 +784,8 @@ namespace JALBELIO
                 System.TimeSpan t10 = System.DateTime.Now - Form1denglu.main.zdtuishi1;
                 try
                 {
-                    miao = t10.Minutes;
-                    // Hours and Minutes go negative when zdtuishi1 lies in the future. Stripping
+                    miao = (int)t10.TotalMinutes;
+                    // Hours and miao go negative when zdtuishi1 lies in the future. Stripping
                     // the "-" turns them into absolute values, so -1 h counts as 1 h for the
                     // 2-hour rule. Note that t10.Days is checked with its sign.
                     zhi = int.Parse(t10.Hours.ToString().Replace("-", ""));
@@ -875,7 +875,7 @@ namespace JALBELIO
                 System.TimeSpan t10 = System.DateTime.Now - Form1denglu.main.zdtuishi2;
                 try
                 {
-                    miao = t10.Minutes;
+                    miao = (int)t10.TotalMinutes;
                     zhi = int.Parse(t10.Hours.ToString().Replace("-", ""));
                     miao = int.Parse(miao.ToString().Replace("-", ""));
                 }
@@ -1004,7 +1004,7 @@ namespace JALBELIO
             {
                 System.DateTime chaoshui = System.DateTime.Parse(Form1denglu.main.zidongshijian1);
                 System.TimeSpan t10 = System.DateTime.Now - chaoshui;
-                miao = t10.Minutes;
+                miao = (int)t10.TotalMinutes;
             }
             catch
             {
