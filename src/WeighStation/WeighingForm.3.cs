@@ -911,15 +911,15 @@ namespace JALBELIO
                                 fangliang = ((double.Parse(label38.Text.Trim())) / double.Parse(textBox11.Text.Trim()));
                             }
 
-                            // In mode "a" the value is formatted with one extra decimal and the
-                            // last character is cut off, so the final digit is dropped rather than
-                            // rounded. For example, 5.678 becomes "5.68" and then "5.6" with
-                            // fangweishu1 "1".
+                            // In mode "a" the value is first cut down to the wanted decimals, then
+                            // formatted with one extra decimal and the last character is cut off,
+                            // so the further digits are dropped rather than rounded. For example,
+                            // 5.678 becomes "5.60" and then "5.6" with fangweishu1 "1".
                             if (Form1denglu.main.fangshi == "a")
                             {
                                 if (Form1denglu.main.fangweishu1 == "1")
                                 {
-                                    textBox12.Text = fangliang.ToString("f2");
+                                    textBox12.Text = (Math.Floor((decimal)fangliang * 10) / 10).ToString("f2");
                                     try
                                     {
                                         string jibiao3 = textBox12.Text.Trim();
@@ -929,7 +929,7 @@ namespace JALBELIO
                                 }
                                 else if (Form1denglu.main.fangweishu1 == "2")
                                 {
-                                    textBox12.Text = fangliang.ToString("f3");
+                                    textBox12.Text = (Math.Floor((decimal)fangliang * 100) / 100).ToString("f3");
                                     try
                                     {
                                         string jibiao3 = textBox12.Text.Trim();
@@ -939,11 +939,11 @@ namespace JALBELIO
                                 }
                                 else if (Form1denglu.main.fangweishu1 == "0")
                                 {
-                                    textBox12.Text = fangliang.ToString("f1");
+                                    textBox12.Text = Math.Floor((decimal)fangliang).ToString("f1");
                                     try
                                     {
                                         string jibiao3 = textBox12.Text.Trim();
-                                        // For zero decimals, "f1" gives something like "5.7", and
+                                        // For zero decimals, "f1" gives something like "5.0", and
                                         // cutting two characters removes both the point and the
                                         // digit, leaving "5".
                                         textBox12.Text = jibiao3.Substring(0, jibiao3.Length - 2);
