@@ -306,7 +306,9 @@ namespace JALBELIO
                         if (this.SerialNoLabel.Text.Trim().Contains("预存") || flag | lishipi)
                         {
                             // A new serial is generated before the INSERT, because the INSERT
-                            // reads SerialNoLabel and zidingliushui.
+                            // reads SerialNoLabel and zidingliushui. The old serial is kept so a
+                            // failed INSERT can put it back for a retry.
+                            string yuanliushui = this.SerialNoLabel.Text;
                             this.chanshengliushuihao();
                             using (OleDbConnection conn2 = new OleDbConnection(Form1denglu.main.SQL))
                             {
@@ -350,10 +352,13 @@ namespace JALBELIO
                                 }
                                 catch
                                 {
+                                    MessageBox.Show("保存失败！", "保存失败！");
+                                    this.SerialNoLabel.Text = yuanliushui;
+                                    return;
                                 }
                             }
-                            // zidongzhuangtai runs even if the INSERT failed, because the failure
-                            // is swallowed above.
+                            // zidongzhuangtai runs only after the INSERT succeeded; a failure
+                            // ends the save above.
                             this.zidongzhuangtai();
                         }
                         else
@@ -698,6 +703,8 @@ namespace JALBELIO
                                 }
                                 catch
                                 {
+                                    MessageBox.Show("保存失败！", "保存失败！");
+                                    return;
                                 }
                             }
                             // gengxinbaocunshijian runs only on the UPDATE path, after the row
@@ -1439,6 +1446,7 @@ namespace JALBELIO
                                                 this.button6.Enabled = true;
                                                 this.button6.BackColor = Color.PaleGreen;
                                                 this.gengxinbaocunshijian();
+                                                return;
                                             }
                                             else if (Form1denglu.main.chongfu == "3")
                                             {
@@ -1790,6 +1798,7 @@ namespace JALBELIO
                                                 this.button5.BackColor = Color.Transparent;
                                                 this.button6.Enabled = true;
                                                 this.button6.BackColor = Color.PaleGreen;
+                                                return;
                                             }
                                             // For every repeat mode except "4", old gross
                                             // snapshots for this serial in zhuapai are deleted
@@ -2816,8 +2825,8 @@ namespace JALBELIO
                                 else if (Form1denglu.main.chongfu == "2")
                                 {
                                     // Repeat tare with chongfu "2": open tare rows are closed (set
-                                    // to '1') and the tare is saved again. TareIndex is reset
-                                    // first so the recursive call does not loop back here.
+                                    // to '1') and the tare is saved again. The recursive call
+                                    // then counts no open tare row, so it does not loop back here.
                                     string cmdText7 = "UPDATE  chengzhong set wancheng = '1' where chehao= '" + SqlText(this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim()) + "'and wancheng='2' ";
                                     OleDbConnection conn3 = new OleDbConnection(Form1denglu.main.SQL);
                                     try
@@ -2829,6 +2838,8 @@ namespace JALBELIO
                                     }
                                     catch
                                     {
+                                        MessageBox.Show("保存失败！", "保存失败！");
+                                        return;
                                     }
                                     finally
                                     {
@@ -2839,6 +2850,7 @@ namespace JALBELIO
                                     this.baocunhanshu();
                                     this.gengxinbaocunshijian();
                                     this.zidongzhuangtai();
+                                    return;
                                 }
                                 else if (Form1denglu.main.chongfu == "3")
                                 {
@@ -3286,6 +3298,8 @@ namespace JALBELIO
                                         }
                                         catch
                                         {
+                                            MessageBox.Show("保存失败！", "保存失败！");
+                                            return;
                                         }
                                     }
                                     this.TareIndex = 0;
@@ -3315,6 +3329,7 @@ namespace JALBELIO
                                     this.button6.Enabled = true;
                                     this.button6.BackColor = Color.PaleGreen;
                                     this.zidongzhuangtai();
+                                    return;
                                 }
                                 // This is the tare counterpart of the gross ticket update.
                                 // maozhong and jingzhong print as 0 and the gross operator and
