@@ -3004,7 +3004,7 @@ namespace JALBELIO
                     else
                     {
                         // If loading the layout, running it or printing fails, the error is
-                        // swallowed here. Execution still goes on to record the print count.
+                        // shown here and the method returns without recording the print count.
                         try
                         {
                             System.Drawing.Printing.PaperSize paperSize = new System.Drawing.Printing.PaperSize();
@@ -3064,8 +3064,8 @@ namespace JALBELIO
                             // the report from the previous call.
                             rpt = new ActiveReport3();
                             // The layout file path comes from the main form's setting. A missing
-                            // or unreadable file throws, and that ends this print silently through
-                            // the catch.
+                            // or unreadable file throws, and the catch shows the error and ends
+                            // this print.
                             rpt.LoadLayout(Form1denglu.main.bangdanfile);
                             // This branch has no null check on ds. Tables[0] is the table filled
                             // by the query above, whose name comes from emplianwang.
@@ -3083,13 +3083,15 @@ namespace JALBELIO
                             // using the custom paper size set just before.
                             rpt.Document.Print(false, false, false);
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
+                            return;
                         }
                     }
                 
-                    // The print count is recorded after either branch, including when printing
-                    // inside the custom branch failed and was swallowed. It is not recorded when
+                    // The print count is recorded after either branch, but not when printing
+                    // inside the custom branch failed. It is not recorded when
                     // no printer is installed, because that path never reaches here.
                     Form1denglu.main.dayinci(liushuihao, dayincishu);
                     // Only the first open view whose flag is set gets refreshed, in the order
