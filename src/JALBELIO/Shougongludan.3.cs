@@ -416,6 +416,7 @@ namespace JALBELIO
             }
             catch
             {
+                throw;
             }
             finally
             {
