@@ -300,6 +300,8 @@ namespace JALBELIO
 
                     catch
                     {
+                        MessageBox.Show("保存失败！", "保存失败！");
+                        return;
                     }
                     finally
                     {
@@ -371,6 +373,8 @@ namespace JALBELIO
                     }
                     catch
                     {
+                        MessageBox.Show("保存失败！", "保存失败！");
+                        return;
                     }
 
                     finally
@@ -838,6 +842,7 @@ namespace JALBELIO
                                 //称重状态
                                 gengxinbaocunshijian();
                                 zidongzhuangtai();
+                                return;
 
 
                             }
@@ -1017,6 +1022,7 @@ namespace JALBELIO
 
                                 //称重状态
                                 zidongzhuangtai();
+                                return;
 
                                
                             }
@@ -1551,6 +1557,8 @@ namespace JALBELIO
                                 }
                                 catch
                                 {
+                                    MessageBox.Show("保存失败！", "保存失败！");
+                                    return;
                                 }
 
                                 finally
@@ -1599,6 +1607,7 @@ namespace JALBELIO
                                 //称重状态
                                 gengxinbaocunshijian();
                                 zidongzhuangtai();
+                                return;
 
 
                             }
@@ -1775,6 +1784,8 @@ namespace JALBELIO
                                 }
                                 catch
                                 {
+                                    MessageBox.Show("保存失败！", "保存失败！");
+                                    return;
                                 }
 
                                 finally
@@ -1819,6 +1830,7 @@ namespace JALBELIO
 
                                 //称重状态
                                 zidongzhuangtai();
+                                return;
 
 
                             }
