@@ -552,6 +552,11 @@ namespace JALBELIO
                             {
                                 textBox9.Text = Form1denglu.main.qian66.ToString();
                             }
+                            else
+                            {
+                                double yxxx = sss * Form1denglu.main.bilishoufei;
+                                textBox9.Text = yxxx.ToString(renqing);
+                            }
                             label39.Text = textBox9.Text.Trim();
                         }
                         else if (Form1denglu.main.kaiqishoufei.Equals("3"))
@@ -938,7 +943,7 @@ namespace JALBELIO
             {
                 System.DateTime chaoshui = System.DateTime.Parse(Form1denglu.main.zidongshijian2);
                 System.TimeSpan t10 = System.DateTime.Now - chaoshui;
-                miao = t10.Minutes;
+                miao = (int)t10.TotalMinutes;
             }
             catch
             {
@@ -997,7 +1002,7 @@ namespace JALBELIO
                 System.TimeSpan t10 = System.DateTime.Now - Form1denglu.main.zdtuishi1;
                 try
                 {
-                    miao = t10.Minutes;
+                    miao = (int)t10.TotalMinutes;
                     zhi = int.Parse(t10.Hours.ToString().Replace("-", ""));
                     miao = int.Parse(miao.ToString().Replace("-", ""));
                 }
@@ -1075,7 +1080,7 @@ namespace JALBELIO
                 System.TimeSpan t10 = System.DateTime.Now - Form1denglu.main.zdtuishi2;
                 try
                 {
-                    miao = t10.Minutes;
+                    miao = (int)t10.TotalMinutes;
                     zhi = int.Parse(t10.Hours.ToString().Replace("-", ""));
                     miao = int.Parse(miao.ToString().Replace("-", ""));
                 }
@@ -1195,7 +1200,7 @@ namespace JALBELIO
             {
                 System.DateTime chaoshui = System.DateTime.Parse(Form1denglu.main.zidongshijian1);
                 System.TimeSpan t10 = System.DateTime.Now - chaoshui;
-                miao = t10.Minutes;
+                miao = (int)t10.TotalMinutes;
             }
             catch
             {
