@@ -50,10 +50,11 @@ namespace JALBELIO
                     if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                     {
                         // A zero entry means no deduction at all here, even when a package is
-                        // selected. label38 falls back to label23 and result stays 0.
+                        // selected. label38 falls back to label23 and result is the net itself.
                         if (double.Parse(this.textBox5.Text.Trim()) == 0.0)
                         {
                             this.label38.Text = this.label23.Text.Trim();
+                            result = jingzhong;
                             this.shijikouliang = "0";
                             this.zhongliang = "0";
                         }
@@ -63,9 +64,8 @@ namespace JALBELIO
                             {
                                 var num2 = double.Parse(this.textBox5.Text.Trim());
                                 result = jingzhong - num2;
-                                // Unlike the other branches, the net shown comes from label23
-                                // rather than from result, so label38 does not show the deduction.
-                                this.label38.Text = this.label23.Text.Trim();
+                                // As in the other branches, label38 shows the deducted net.
+                                this.label38.Text = result.ToString(Form1denglu.main.kgdun == "kg" ? "F" + Form1denglu.main.baoliuweishu : "F" + Form1denglu.main.zhongliangweishu);
                                 if (Form1denglu.main.kgdun == "kg")
                                 {
                                     this.shijikouliang = num2.ToString("F" + Form1denglu.main.baoliuweishu);
@@ -89,8 +89,8 @@ namespace JALBELIO
                                         oleDbConnection.Open();
                                         var oleDbDataReader = oleDbCommand.ExecuteReader();
                                         // If several rows match, the last one wins. If none match,
-                                        // zhongliang keeps its earlier value, which may be a value
-                                        // from a previous call.
+                                        // zhongliang stays "0", so the entry counts as a fixed amount.
+                                        this.zhongliang = "0";
                                         while (oleDbDataReader.Read())
                                         {
                                             this.zhongliang = oleDbDataReader.GetString(0).Trim();
@@ -200,6 +200,7 @@ namespace JALBELIO
                     // With qiyonglingkou not "1", no first deduction applies and the gross label23
                     // text is shown, but qiyongkou2 below can still subtract the second
                     // percentage.
+                    result = jingzhong;
                     this.zhongliang = "0";
                     this.shijikouliang = "0";
                     this.label38.Text = this.label23.Text.Trim();

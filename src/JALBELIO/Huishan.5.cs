@@ -237,8 +237,7 @@ namespace JALBELIO
                 {
                     double yfsq = double.Parse(yyy.ToString()) / kaikai;
                     // Unlike mode "3", the first band here has no lower bound, so any weight up to
-                    // baodi12 takes baodifei1. If no band matches, textBox9 keeps whatever it held
-                    // before.
+                    // baodi12 takes baodifei1. If no band matches, the fee is weight × bilishoufei.
                     if (yfsq <= double.Parse(Form1denglu.main.baodi12))
                     {
                         textBox9.Text = Form1denglu.main.baodifei1;
@@ -262,6 +261,11 @@ namespace JALBELIO
                     else if (yfsq >= Form1denglu.main.fenduan19 && yfsq <= Form1denglu.main.fenduan21)
                     {
                         textBox9.Text = Form1denglu.main.qian66.ToString();
+                    }
+                    else
+                    {
+                        double yxxx = yfsq * Form1denglu.main.bilishoufei;
+                        textBox9.Text = yxxx.ToString(huihaweiwei);
                     }
 
 

@@ -1049,15 +1049,15 @@ namespace JALBELIO
                             {
                                 fang = double.Parse(label38.Text.Trim()) / double.Parse(textBox11.Text.Trim());
                             }
-                            // Mode "a" formats with one extra digit and then cuts that digit off
-                            // the string. For 5.678 with one decimal, "f2" gives "5.68", which
-                            // becomes "5.6". With zero decimals, "f1" gives "5.7" and cutting two
-                            // characters leaves "5".
+                            // Mode "a" first cuts the value down to the wanted decimals, formats
+                            // with one extra digit and then cuts that digit off the string. For
+                            // 5.678 with one decimal, "f2" gives "5.60", which becomes "5.6". With
+                            // zero decimals, "f1" gives "5.0" and cutting two characters leaves "5".
                             if (Form1denglu.main.fangshi == "a")
                             {
                                 if (Form1denglu.main.fangweishu1 == "1")
                                 {
-                                    textBox12.Text = fang.ToString("f2");
+                                    textBox12.Text = (Math.Floor((decimal)fang * 10) / 10).ToString("f2");
                                     try
                                     {
                                         string zhuanhuan = textBox12.Text.Trim();
@@ -1069,7 +1069,7 @@ namespace JALBELIO
                                 }
                                 else if (Form1denglu.main.fangweishu1 == "2")
                                 {
-                                    textBox12.Text = fang.ToString("f3");
+                                    textBox12.Text = (Math.Floor((decimal)fang * 100) / 100).ToString("f3");
                                     try
                                     {
                                         string zhuanhuan = textBox12.Text.Trim();
@@ -1081,7 +1081,7 @@ namespace JALBELIO
                                 }
                                 else if (Form1denglu.main.fangweishu1 == "0")
                                 {
-                                    textBox12.Text = fang.ToString("f1");
+                                    textBox12.Text = Math.Floor((decimal)fang).ToString("f1");
                                     try
                                     {
                                         string zhuanhuan = textBox12.Text.Trim();

@@ -520,7 +520,7 @@ namespace JALBELIO
             {
                 System.DateTime chaoshui = System.DateTime.Parse(Form1denglu.main.zidongshijian2);
                 System.TimeSpan t10 = System.DateTime.Now - chaoshui;
-                miao = t10.Minutes;
+                miao = (int)t10.TotalMinutes;
             }
             catch
             {
@@ -579,7 +579,7 @@ namespace JALBELIO
                 System.TimeSpan t10 = System.DateTime.Now - Form1denglu.main.zdtuishi1;
                 try
                 {
-                    miao = t10.Minutes;
+                    miao = (int)t10.TotalMinutes;
                     zhi = int.Parse(t10.Hours.ToString().Replace("-", ""));
                     miao = int.Parse(miao.ToString().Replace("-", ""));
                 }
@@ -659,7 +659,7 @@ namespace JALBELIO
                 System.TimeSpan t10 = System.DateTime.Now - Form1denglu.main.zdtuishi2;
                 try
                 {
-                    miao = t10.Minutes;
+                    miao = (int)t10.TotalMinutes;
                     zhi = int.Parse(t10.Hours.ToString().Replace("-", ""));
                     miao = int.Parse(miao.ToString().Replace("-", ""));
                 }
@@ -780,7 +780,7 @@ namespace JALBELIO
             {
                 System.DateTime chaoshui = System.DateTime.Parse(Form1denglu.main.zidongshijian1);
                 System.TimeSpan t10 = System.DateTime.Now - chaoshui;
-                miao = t10.Minutes;
+                miao = (int)t10.TotalMinutes;
             }
             catch
             {
