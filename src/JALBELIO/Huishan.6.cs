@@ -696,6 +696,8 @@ namespace JALBELIO
                                 }
                                 catch
                                 {
+                                    MessageBox.Show("保存失败！", "保存失败！");
+                                    return;
                                 }
                                 finally
                                 {
@@ -1131,6 +1133,8 @@ namespace JALBELIO
                                 }
                                 catch
                                 {
+                                    MessageBox.Show("保存失败！", "保存失败！");
+                                    return;
                                 }
                                 finally
                                 {
@@ -1971,6 +1975,7 @@ namespace JALBELIO
                                             button6.BackColor = Color.PaleGreen;
                                             this.gengxinbaocunshijian();
                                             this.zidongzhuangtai();
+                                            return;
                                         }
                                         else if (Form1denglu.main.chongfu == "3")
                                         {
@@ -2392,6 +2397,7 @@ namespace JALBELIO
                                             button6.Enabled = true;
                                             button6.BackColor = Color.PaleGreen;
                                             this.zidongzhuangtai();
+                                            return;
                                         }
                                         if (Form1denglu.main.chongfu != "4" && Form1denglu.main.shipin == "1")
                                         {
@@ -3500,6 +3506,7 @@ namespace JALBELIO
                                 this.baocunhanshu();
                                 this.gengxinbaocunshijian();
                                 this.zidongzhuangtai();
+                                return;
                             }
                             else if (Form1denglu.main.chongfu == "3")
                             {
@@ -3997,6 +4004,7 @@ namespace JALBELIO
                                 button6.Enabled = true;
                                 button6.BackColor = Color.PaleGreen;
                                 this.zidongzhuangtai();
+                                return;
                             }
                             if (Form1denglu.main.chongfu != "4")
                             {
