@@ -44,12 +44,14 @@ namespace JALBELIO.Tests
             return chaxun;
         }
 
-        /// <summary>Clicks a button of the weighing window that opens a list and returns the list's serials.</summary>
-        static string[] Liebiao(Form chengzhong, string anniu)
+        /// <summary>Clicks a button of the weighing window that opens a list (and, with dangri, the list's 当日记录) and returns the list's serials.</summary>
+        static string[] Liebiao(Form chengzhong, string anniu, bool dangri = false)
         {
             string[] liushui = null;
             Huanjing.Huida(() => chengzhong.Kongjian<Button>(anniu).PerformClick(), DialogResult.OK, f => f.BeginInvoke(new MethodInvoker(() =>
             {
+                if (dangri)
+                    ((ToolStripItem)f.GetType().GetField("当日记录ToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
                 liushui = f.Kongjian<DataGridView>("dgvInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray();
                 f.Close();
             })));
@@ -271,6 +273,24 @@ namespace JALBELIO.Tests
             Liebiao(chengzhong, "button1");
             Liebiao(chengzhong, "button2");
             Assert.Equal(new object[] { "1", "0", "1", "3" }, Huanjing.Cha("select wancheng from chengzhong order by liushuihao").Select(r => r[0]));
+            chengzhong.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void TodaysRecordsOfTheGrossAndTareListsAreOnlyTodays()
+        {
+            string zuotian = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + " 08:00:00";
+            Form2main main = Huanjing.Denglu(c =>
+            {
+                Piao(c, "2000-01-01 0000001", "冀A00001", 30000, 0, "0", zuotian);
+                Piao(c, "2000-01-01 0000002", "冀A00002", 0, 9000, "3", zuotian);
+                Piao(c, Jintian + " 0000003", "冀A00003", 0, 9000, "2", Jintian + " 08:00:00");
+            });
+            main.Show();
+            Form chengzhong = main.Dakai("qiyebanButton");
+            Assert.Empty(Liebiao(chengzhong, "button1", true));
+            Assert.Equal(new[] { Jintian + " 0000003" }, Liebiao(chengzhong, "button2", true));
             chengzhong.Close();
             main.Close();
         }

@@ -209,11 +209,13 @@ namespace JALBELIO.Tests
                 f => Dian(f, "toolStripMenuItem12"), f =>
                 {
                     kan = f.GetType().Name + "\n" + Yemian(f);
+                    f.Kongjian<Button>("button4").PerformClick();
                     f.Kongjian<Button>("button2").PerformClick();
                 });
             System.IO.File.Delete(wenjian);
             Assert.StartsWith("frmShowAR\n自定义磅单\n冀A00001", kan);
-            Assert.True(YouPdf(qian, "MediaBox [0 0 696 264]", "chehao: 冀A00001", "pizhong: 10000"), "三等分：9.67 × 3.67 英寸的纸，磅单各行都在");
+            Assert.True(YouPdf(qian, "MediaBox [0 0 696 264]", "chehao: 冀A00002", "pizhong: 11000"), "三等分：9.67 × 3.67 英寸的纸，磅单各行都在");
+            Assert.Equal(new[] { 0.0, 3.0 }, Huanjing.Cha("select erpdouble from chengzhong where chehao in ('冀A00001','冀A00002') order by chehao").Select(r => (double)r[0]));
         }
 
         [Fact]

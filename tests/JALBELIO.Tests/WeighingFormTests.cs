@@ -114,6 +114,21 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void AnEmptyDeductionCountsAsNoneAndTheFeeIsStillWorkedOut()
+        {
+            Form f = Dakai("12340", c => c.Zhixing("update gongsi set qiyongdanjia='1', kgdunshoufei='吨'"));
+            Guobang(f);
+            Huanjing.Zhongliang("4560");
+            f.Kongjian<Button>("button8").PerformClick();
+            Shuru(f, Chehao);
+            f.Kongjian<TextBox>("textBox4").Text = "30";
+            f.Kongjian<TextBox>("textBox5").Text = "";
+            Assert.Empty(Dian(f, "button4"));
+            Assert.Equal(new[] { "7780", "233.40" }, new[] { "label38", "textBox9" }.Select(n => Wenzi(f, n)));
+            Guanbi(f);
+        }
+
+        [Fact]
         public void WeighingIsRefusedAndTheWindowClosesWhenTheIndicatorSendsNothing()
         {
             Form f = Dakai("12340");
