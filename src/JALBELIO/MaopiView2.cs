@@ -310,9 +310,9 @@ namespace JALBELIO
                         }
                         else if (Form1denglu.main.kgdun == "吨")
                         {
-                            info.maozhong = (((double) reader.GetDouble(5)) / 1000.0).ToString();
-                            info.pizhong = (((double) reader.GetDouble(6)) / 1000.0).ToString();
-                            info.jingzhong = (((double) reader.GetDouble(7)) / 1000.0).ToString();
+                            info.maozhong = (reader.GetDouble(5) / 1000.0).ToString();
+                            info.pizhong = (reader.GetDouble(6) / 1000.0).ToString();
+                            info.jingzhong = (reader.GetDouble(7) / 1000.0).ToString();
                         }
                         info.mzsb = reader.GetString(8);
                         info.pzsb = reader.GetString(9);
@@ -324,76 +324,76 @@ namespace JALBELIO
                         info.daxie = reader.GetValue(13).ToString();
                         info.zhefangxishu = reader.GetValue(14).ToString();
                         info.fangliang = reader.GetValue(15).ToString();
-                        info.jine = reader.GetValue(0x10).ToString();
-                        info.wancheng = reader.GetValue(0x11).ToString();
+                        info.jine = reader.GetValue(16).ToString();
+                        info.wancheng = reader.GetValue(17).ToString();
                         info.taitou = Form1denglu.main.dianhua;
-                        info.zhongliang = reader.GetValue(0x12).ToString();
-                        info.lingkoupinming = reader.GetValue(0x13).ToString();
+                        info.zhongliang = reader.GetValue(18).ToString();
+                        info.lingkoupinming = reader.GetValue(19).ToString();
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            info.shijikouliang = reader.GetValue(0x14).ToString();
-                            info.shurukouliang = reader.GetValue(0x15).ToString();
-                            info.lingkou2 = reader.GetValue(0x16).ToString();
-                            info.shizhong = reader.GetValue(0x17).ToString();
+                            info.shijikouliang = reader.GetValue(20).ToString();
+                            info.shurukouliang = reader.GetValue(21).ToString();
+                            info.lingkou2 = reader.GetValue(22).ToString();
+                            info.shizhong = reader.GetValue(23).ToString();
                         }
                         else if (Form1denglu.main.kgdun == "吨")
                         {
-                            info.shijikouliang = (double.Parse(reader.GetValue(0x14).ToString()) / 1000.0).ToString();
+                            info.shijikouliang = (double.Parse(reader.GetValue(20).ToString()) / 1000.0).ToString();
                             // Only when gongshikouzhong is "相加" is this value converted to tonnes;
                             // otherwise it is kept as stored.
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相加")
                             {
-                                info.shurukouliang = (double.Parse(reader.GetValue(0x15).ToString()) / 1000.0).ToString();
+                                info.shurukouliang = (double.Parse(reader.GetValue(21).ToString()) / 1000.0).ToString();
                             }
                             else
                             {
-                                info.shurukouliang = reader.GetValue(0x15).ToString();
+                                info.shurukouliang = reader.GetValue(21).ToString();
                             }
-                            info.lingkou2 = reader.GetValue(0x16).ToString();
-                            info.shizhong = (((double) reader.GetDouble(0x17)) / 1000.0).ToString();
+                            info.lingkou2 = reader.GetValue(22).ToString();
+                            info.shizhong = (reader.GetDouble(23) / 1000.0).ToString();
                         }
-                        info.danjia = reader.GetValue(0x18).ToString();
-                        info.bei1 = reader.GetValue(0x19).ToString();
-                        info.yingshoujine = reader.GetValue(0x1a).ToString();
-                        info.bei2 = reader.GetValue(0x1b).ToString();
-                        info.guige = reader.GetValue(0x1c).ToString();
-                        info.jinedaxie = reader.GetValue(0x22).ToString();
+                        info.danjia = reader.GetValue(24).ToString();
+                        info.bei1 = reader.GetValue(25).ToString();
+                        info.yingshoujine = reader.GetValue(26).ToString();
+                        info.bei2 = reader.GetValue(27).ToString();
+                        info.guige = reader.GetValue(28).ToString();
+                        info.jinedaxie = reader.GetValue(34).ToString();
                         // The printed count is the stored count plus one, so 2 in the record shows
                         // as "3". Nothing here writes that count back to chengzhong.
-                        info.dayincishu = (((double) reader.GetDouble(0x24)) + 1.0).ToString();
-                        info.leijicheci = reader.GetValue(0x25).ToString();
-                        info.leijifang = reader.GetValue(0x26).ToString();
+                        info.dayincishu = (reader.GetDouble(36) + 1.0).ToString();
+                        info.leijicheci = reader.GetValue(37).ToString();
+                        info.leijifang = reader.GetValue(38).ToString();
                         // Unlike the other weights, this one uses a plain else, so any unit other
                         // than "kg" is divided by 1000.
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            info.leijizhong = reader.GetValue(0x27).ToString();
+                            info.leijizhong = reader.GetValue(39).ToString();
                         }
                         else
                         {
-                            info.leijizhong = (double.Parse(reader.GetValue(0x27).ToString()) / 1000.0).ToString();
+                            info.leijizhong = (double.Parse(reader.GetValue(39).ToString()) / 1000.0).ToString();
                         }
                         // Columns are read by fixed position, so the chengzhong column order must
-                        // match; 40 and 50 are the same as 0x28 and 0x32.
+                        // match.
                         info.leijijine = reader.GetValue(40).ToString();
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            info.yuanfa = reader.GetValue(0x29).ToString();
-                            info.sunhao = reader.GetValue(0x2a).ToString();
+                            info.yuanfa = reader.GetValue(41).ToString();
+                            info.sunhao = reader.GetValue(42).ToString();
                         }
                         else if (Form1denglu.main.kgdun == "吨")
                         {
-                            info.yuanfa = (((double) reader.GetDouble(0x29)) / 1000.0).ToString();
-                            info.sunhao = (((double) reader.GetDouble(0x2a)) / 1000.0).ToString();
+                            info.yuanfa = (reader.GetDouble(41) / 1000.0).ToString();
+                            info.sunhao = (reader.GetDouble(42) / 1000.0).ToString();
                         }
-                        info.bei3 = reader.GetValue(0x2c).ToString();
-                        info.bei4 = reader.GetValue(0x2d).ToString();
-                        info.bei5 = reader.GetValue(0x2e).ToString();
-                        info.yichangxinxi = reader.GetValue(0x30).ToString();
-                        info.diqu = reader.GetValue(0x31).ToString();
+                        info.bei3 = reader.GetValue(44).ToString();
+                        info.bei4 = reader.GetValue(45).ToString();
+                        info.bei5 = reader.GetValue(46).ToString();
+                        info.yichangxinxi = reader.GetValue(48).ToString();
+                        info.diqu = reader.GetValue(49).ToString();
                         info.quhao = reader.GetValue(50).ToString();
-                        info.gongsi = reader.GetValue(0x33).ToString();
-                        info.zidingliushui = reader.GetValue(0x34).ToString();
+                        info.gongsi = reader.GetValue(51).ToString();
+                        info.zidingliushui = reader.GetValue(52).ToString();
                         // With the "ziding" rule, the custom serial number replaces the read one
                         // and gets the same space trimming.
                         if (Form1denglu.main.liushuiguize == "ziding")
@@ -616,38 +616,38 @@ namespace JALBELIO
             this.viewer1.ReportViewer.MultiplePageCols = 2;
             this.viewer1.ReportViewer.MultiplePageRows = 3;
             this.viewer1.ReportViewer.ViewType = DataDynamics.ActiveReports.Viewer.ViewType.Normal;
-            this.viewer1.Size = new Size(780, 0x191);
+            this.viewer1.Size = new Size(780, 401);
             this.viewer1.TabIndex = 0;
             this.viewer1.TableOfContents.Text = "Table Of Contents";
             this.viewer1.TableOfContents.Width = 200;
-            this.viewer1.TabTitleLength = 0x23;
-            this.viewer1.Toolbar.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.viewer1.TabTitleLength = 35;
+            this.viewer1.Toolbar.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
 
             this.panel2.Location = new Point(1, -22);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(0x18, 0x1a7);
+            this.panel2.Size = new Size(24, 423);
             this.panel2.TabIndex = 2;
             this.button1.BackColor = Color.DarkSeaGreen;
-            this.button1.Font = new Font("宋体", 15f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
-            this.button1.Location = new Point(0x1fa, 0x19f);
+            this.button1.Font = new Font("宋体", 15f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.button1.Location = new Point(506, 415);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(0x70, 0x3c);
+            this.button1.Size = new Size(112, 60);
             this.button1.TabIndex = 3;
             this.button1.Text = "取 消";
             this.button1.UseVisualStyleBackColor = false;
             this.button1.Click += new EventHandler(this.button1_Click);
             this.button2.BackColor = Color.DarkSeaGreen;
-            this.button2.Font = new Font("宋体", 15f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
-            this.button2.Location = new Point(0xa9, 0x19f);
+            this.button2.Font = new Font("宋体", 15f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.button2.Location = new Point(169, 415);
             this.button2.Name = "button2";
-            this.button2.Size = new Size(0x73, 60);
+            this.button2.Size = new Size(115, 60);
             this.button2.TabIndex = 4;
             this.button2.Text = "打 印";
             this.button2.UseVisualStyleBackColor = false;
             this.button2.Click += new EventHandler(this.button2_Click);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x30d, 0x1e7);
+            base.ClientSize = new Size(781, 487);
             base.Controls.Add(this.button2);
             base.Controls.Add(this.button1);
             base.Controls.Add(this.panel2);
