@@ -455,10 +455,6 @@ namespace JALBELIO
                                 Form1denglu.main.qingchutupian();
                                 Form1denglu.main.chakantupian(serialNumberBox.Text.Trim(), "pi");
                             }
-                            catch
-                            {
-                                throw;
-                            }
                             finally
                             {
                                 yeojl.Close();

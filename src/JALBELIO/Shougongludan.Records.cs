@@ -414,10 +414,6 @@ namespace JALBELIO
                 }
                 lianwang.CreateCommand(lianwang.UpdateSql(Form1denglu.main.emplianwang), conn).ExecuteNonQuery();
             }
-            catch
-            {
-                throw;
-            }
             finally
             {
                 conn.Close();

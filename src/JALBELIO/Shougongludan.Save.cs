@@ -766,10 +766,6 @@ namespace JALBELIO
                                 record.CreateCommand(record.UpdateSql("chengzhong") + " where  liushuihao=?", oleDbConnection2, liushuihaol.Text.Trim()).ExecuteNonQuery();
                                 oleDbConnection2.Close();
                             }
-                            catch
-                            {
-                                throw;
-                            }
                             finally
                             {
                                 oleDbConnection2.Close();
@@ -840,10 +836,6 @@ namespace JALBELIO
                             oleDbConnection4.Open();
                             insertCommand.ExecuteNonQuery();
                             oleDbConnection4.Close();
-                        }
-                        catch
-                        {
-                            throw;
                         }
                         finally
                         {
@@ -925,10 +917,6 @@ namespace JALBELIO
                             lianwang.CreateCommand(lianwang.UpdateSql(Form1denglu.main.emplianwang), oleDbConnection8).ExecuteNonQuery();
                             oleDbConnection8.Close();
                         }
-                    }
-                    catch
-                    {
-                        throw;
                     }
                     finally
                     {

@@ -404,10 +404,6 @@ namespace JALBELIO
                                 Form1denglu.main.qingchutupian();
                                 Form1denglu.main.chakantupian(SerialNoLabel.Text.Trim(), "pi");
                             }
-                            catch
-                            {
-                                throw;
-                            }
                             finally
                             {
                                 sqlCon.Close();

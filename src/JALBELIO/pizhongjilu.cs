@@ -973,10 +973,6 @@ namespace JALBELIO
                 myCon.Close();
 
             }
-            catch
-            {
-                throw;
-            }
             finally
             {
                 myCon.Close();
