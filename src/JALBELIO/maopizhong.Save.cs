@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
@@ -26,30 +27,37 @@ namespace JALBELIO
                     if (comboBox2.Text.Trim().Length == 0 && Form1denglu.main.pinmingbixu.Equals("1"))
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.pinmingname + "！");
+                        return;
                     }
                     else if (comboBox3.Text.Trim().Length == 0 && Form1denglu.main.danweibixu == "1")
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.danweiname + "！");
+                        return;
                     }
                     else if (Form1denglu.main.qiyongguige == "1" && comboBox4.Text.Trim().Length == 0 && Form1denglu.main.guigebixu == "1")
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                        return;
                     }
                     else if (Form1denglu.main.qiyongbei1 == "1" && comboBox5.Text.Trim().Length == 0 && Form1denglu.main.bei1bixu == "1")
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                        return;
                     }
                     else if (Form1denglu.main.qiyongbei2 == "1" && textBox7.Text.Trim().Length == 0 && Form1denglu.main.bei2bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                        return;
                     }
                     else if (Form1denglu.main.bixushoufei == "1" && (textBox9.Text.Trim().Length == 0 || double.Parse(textBox9.Text.Trim()) <= 0) && (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia != "0"))
                     {
                         MessageBox.Show("启用了强制收费！但" + Form1denglu.main.bangfeiname + " 为0 不允许保存", "保存失败！");
+                        return;
                     }
                     else if (double.Parse(label38.Text) <= 0)
                     {
                         MessageBox.Show(Form1denglu.main.shizhongname + ": 不能为负数 或 0，请仔细核实！！", "保存失败！！"); //保存失败
+                        return;
                     }
                     else
                     {
@@ -122,37 +130,39 @@ namespace JALBELIO
                             OleDbConnection cnn1 = new OleDbConnection(Form1denglu.main.SQL);
                             try
                             {
+                                List<object> canshuS5 = new List<object>();
                                 string strS5;
 
                                 strS5 = "select count(*),sum(shizhong),sum(fangliang),sum(feiyong) from chengzhong where " + " wancheng='1' ";
                                 if (Form1denglu.main.tongjifangshi == "pinming")
                                 {
-                                    strS5 = strS5 + "and pinming = '" + this.comboBox2.Text.Trim() + "' ";
+                                    strS5 = strS5 + "and pinming = " + Canshu(canshuS5, this.comboBox2.Text.Trim()) + " ";
                                 }
                                 else if (Form1denglu.main.tongjifangshi == "danwei")
                                 {
-                                    strS5 = strS5 + "and danwei = '" + this.comboBox3.Text.Trim() + "' ";
+                                    strS5 = strS5 + "and danwei = " + Canshu(canshuS5, this.comboBox3.Text.Trim()) + " ";
                                 }
                                 else if (Form1denglu.main.tongjifangshi == "guige")
                                 {
-                                    strS5 = strS5 + "and guige = '" + this.comboBox4.Text.Trim() + "' ";
+                                    strS5 = strS5 + "and guige = " + Canshu(canshuS5, this.comboBox4.Text.Trim()) + " ";
                                 }
                                 else if (Form1denglu.main.tongjifangshi == "bei1")
                                 {
-                                    strS5 = strS5 + "and bei1 = '" + this.comboBox5.Text.Trim() + "' ";
+                                    strS5 = strS5 + "and bei1 = " + Canshu(canshuS5, this.comboBox5.Text.Trim()) + " ";
                                 }
                                 else if (Form1denglu.main.tongjifangshi == "bei2")
                                 {
-                                    strS5 = strS5 + "and bei2 = '" + this.textBox7.Text.Trim() + "' ";
+                                    strS5 = strS5 + "and bei2 = " + Canshu(canshuS5, this.textBox7.Text.Trim()) + " ";
                                 }
                                 else if (Form1denglu.main.tongjifangshi == "chehao")
                                 {
-                                    strS5 = strS5 + "and chehao = '" + chehao + "' ";
+                                    strS5 = strS5 + "and chehao = " + Canshu(canshuS5, chehao) + " ";
                                 }
 
                                 strS5 = strS5 + "and riqi like '%" + DateTime.Now.ToString("yy-MM-dd") + "%' ";
 
                                 OleDbCommand dcmd1 = new OleDbCommand(strS5, cnn1);
+                                foreach (object zhi in canshuS5) dcmd1.Parameters.AddWithValue("?", zhi);
                                 cnn1.Open();
 
                                 OleDbDataReader dr1 = dcmd1.ExecuteReader();
@@ -263,36 +273,38 @@ namespace JALBELIO
 
                     try
                     {
+                        List<object> canshuS3 = new List<object>();
                         string strS3 = ""; //插入记录
                        
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values('"
-                                + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','" + this.yucunliushui + "','" + double.Parse(this.textBox6.Text.ToString()) + "','" + double.Parse(this.textBox2.Text.ToString()) + "','" + leijicheci + "','" + leijifang + "','" + leijizhong + "','" + leijijine + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) + "','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) + "','" + double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) + "','" + this.maozhongsibangl.Text.Trim() + "','" + this.pizhongsibangl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + this.label25.Text.Trim() + "','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','1','" + this.zhongliang + "','" + this.shijikouliang + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','" + double.Parse(this.label38.Text.Trim().Replace(",", "")) + "','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text) + "','" + textBox7.Text + "','" + comboBox4.Text + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                            strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values("
+                                + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + "," + Canshu(canshuS3, this.yucunliushui) + "," + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString())) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString())) + "," + Canshu(canshuS3, leijicheci) + "," + Canshu(canshuS3, leijifang) + "," + Canshu(canshuS3, leijizhong) + "," + Canshu(canshuS3, leijijine) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", ""))) + "," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", ""))) + "," + Canshu(canshuS3, double.Parse(this.label23.Text.ToString().Trim().Replace(",", ""))) + "," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + "," + Canshu(canshuS3, this.label25.Text.Trim()) + "," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",'1'," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, this.shijikouliang) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.label38.Text.Trim().Replace(",", ""))) + "," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text)) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                         }
                         else if (Form1denglu.main.kgdun == "吨")
                         {
                             //动态净重重
                             if (Form1denglu.main.gongshikouzhong == "%")
                             {
-                                strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values('"
-                                    + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','" + this.yucunliushui + "','" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "','" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "','" + leijicheci + "','" + leijifang + "','" + leijizhong + "','" + leijijine + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "','" + double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000 + "','" + this.maozhongsibangl.Text.Trim() + "','" + this.pizhongsibangl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + this.label25.Text.Trim() + "','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','1','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','" + double.Parse(this.label38.Text.Trim().Replace(",", "")) * 1000 + "','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text) + "','" + textBox7.Text + "','" + comboBox4.Text + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values("
+                                    + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + "," + Canshu(canshuS3, this.yucunliushui) + "," + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + "," + Canshu(canshuS3, leijicheci) + "," + Canshu(canshuS3, leijifang) + "," + Canshu(canshuS3, leijizhong) + "," + Canshu(canshuS3, leijijine) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + "," + Canshu(canshuS3, this.label25.Text.Trim()) + "," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",'1'," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.label38.Text.Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text)) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                             }
                             else if (Form1denglu.main.gongshikouzhong == "相乘")
                             {
-                                strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values('"
-                                    + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','" + this.yucunliushui + "','" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "','" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "','" + leijicheci + "','" + leijifang + "','" + leijizhong + "','" + leijijine + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "','" + double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000 + "','" + this.maozhongsibangl.Text.Trim() + "','" + this.pizhongsibangl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + this.label25.Text.Trim() + "','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','1','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','" + double.Parse(this.label38.Text.Trim().Replace(",", "")) * 1000 + "','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text) + "','" + textBox7.Text + "','" + comboBox4.Text + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values("
+                                    + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + "," + Canshu(canshuS3, this.yucunliushui) + "," + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + "," + Canshu(canshuS3, leijicheci) + "," + Canshu(canshuS3, leijifang) + "," + Canshu(canshuS3, leijizhong) + "," + Canshu(canshuS3, leijijine) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + "," + Canshu(canshuS3, this.label25.Text.Trim()) + "," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",'1'," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.label38.Text.Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text)) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                             }
                             else
                             {
-                                strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values('"
-                                    + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','" + this.yucunliushui + "','" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "','" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "','" + leijicheci + "','" + leijifang + "','" + leijizhong + "','" + leijijine + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "','" + double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000 + "','" + this.maozhongsibangl.Text.Trim() + "','" + this.pizhongsibangl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + this.label25.Text.Trim() + "','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','1','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + double.Parse(this.textBox5.Text.Trim()) * 1000 + "','" + double.Parse(this.label38.Text.Trim().Replace(",", "")) * 1000 + "','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text) + "','" + textBox7.Text + "','" + comboBox4.Text + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values("
+                                    + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + "," + Canshu(canshuS3, this.yucunliushui) + "," + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + "," + Canshu(canshuS3, leijicheci) + "," + Canshu(canshuS3, leijifang) + "," + Canshu(canshuS3, leijizhong) + "," + Canshu(canshuS3, leijijine) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + "," + Canshu(canshuS3, this.label25.Text.Trim()) + "," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",'1'," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox5.Text.Trim()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.label38.Text.Trim().Replace(",", "")) * 1000) + "," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text)) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                             }
                         }
 
                         cnn.Open();
 
                         OleDbCommand cmd = new OleDbCommand(strS3, cnn);
+                        foreach (object zhi in canshuS3) cmd.Parameters.AddWithValue("?", zhi);
                         cmd.ExecuteNonQuery();
 
                         cnn.Close();
@@ -317,25 +329,26 @@ namespace JALBELIO
                     #region 更新记录
 
                     //更新记录
-                    string strS2 = "UPDATE chengzhong set zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + this.pzyichang + "',yichangxinxi = '" + this.ycxinxi + "',yucunliushui = '" + this.yucunliushui + "',";
+                    List<object> canshuS2 = new List<object>();
+                    string strS2 = "UPDATE chengzhong set zidingliushui =" + Canshu(canshuS2, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS2, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS2, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS2, Form1denglu.main.gongsi) + ",pizhongyichang = " + Canshu(canshuS2, this.pzyichang) + ",yichangxinxi = " + Canshu(canshuS2, this.ycxinxi) + ",yucunliushui = " + Canshu(canshuS2, this.yucunliushui) + ",";
                     if (Form1denglu.main.kgdun == "kg")
                     {
-                        strS2 = strS2 + "yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) + "',leijicheci='" + leijicheci + "',leijifang='" + leijifang + "',leijizhong='" + leijizhong + "',leijijine='" + leijijine + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) + "',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) + "',jingzhong='" + double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) + "',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + this.label25.Text.Trim() + "',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + this.shijikouliang + "',lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='" + double.Parse(this.label38.Text) + "' ,wancheng='1',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "'";
+                        strS2 = strS2 + "yuanfa = " + Canshu(canshuS2, double.Parse(this.textBox6.Text.ToString())) + ",sunhao = " + Canshu(canshuS2, double.Parse(this.textBox2.Text.ToString())) + ",leijicheci=" + Canshu(canshuS2, leijicheci) + ",leijifang=" + Canshu(canshuS2, leijifang) + ",leijizhong=" + Canshu(canshuS2, leijizhong) + ",leijijine=" + Canshu(canshuS2, leijijine) + ",fahuoyuan=" + Canshu(canshuS2, Form1denglu.main.zhibanliushuihao) + ",jinedaxie=" + Canshu(canshuS2, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS2, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS2, this.comboBox3.Text.Trim()) + ",maozhong=" + Canshu(canshuS2, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", ""))) + ",pizhong=" + Canshu(canshuS2, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", ""))) + ",jingzhong=" + Canshu(canshuS2, double.Parse(this.label23.Text.ToString().Trim().Replace(",", ""))) + ",maozhongsibang=" + Canshu(canshuS2, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=" + Canshu(canshuS2, this.pizhongsibangl.Text.Trim()) + ",maozhongshijian=" + Canshu(canshuS2, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS2, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS2, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + Canshu(canshuS2, this.label25.Text.Trim()) + ",feiyong2=" + Canshu(canshuS2, double.Parse(this.label39.Text.Trim())) + ",zhongliang=" + Canshu(canshuS2, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS2, this.shijikouliang) + ",lingkoupinming=" + Canshu(canshuS2, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS2, this.textBox5.Text.Trim()) + ",shizhong=" + Canshu(canshuS2, double.Parse(this.label38.Text)) + " ,wancheng='1',danjia=" + Canshu(canshuS2, this.textBox4.Text) + ",bei1=" + Canshu(canshuS2, comboBox5.Text) + ",bei2=" + Canshu(canshuS2, textBox7.Text) + ",guige=" + Canshu(canshuS2, comboBox4.Text);
                     }
                     else if (Form1denglu.main.kgdun == "吨")
                     {
                         //动态净重重
                         if (Form1denglu.main.gongshikouzhong == "%")
                         {
-                            strS2 = strS2 + "yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "',leijicheci='" + leijicheci + "',leijifang='" + leijifang + "',leijizhong='" + leijizhong + "',leijijine='" + leijijine + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "',jingzhong='" + double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000 + "',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + this.label25.Text.Trim() + "',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + double.Parse(this.shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='" + double.Parse(this.label38.Text) * 1000 + "' ,wancheng='1',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "'";
+                            strS2 = strS2 + "yuanfa = " + Canshu(canshuS2, double.Parse(this.textBox6.Text.ToString()) * 1000) + ",sunhao = " + Canshu(canshuS2, double.Parse(this.textBox2.Text.ToString()) * 1000) + ",leijicheci=" + Canshu(canshuS2, leijicheci) + ",leijifang=" + Canshu(canshuS2, leijifang) + ",leijizhong=" + Canshu(canshuS2, leijizhong) + ",leijijine=" + Canshu(canshuS2, leijijine) + ",fahuoyuan=" + Canshu(canshuS2, Form1denglu.main.zhibanliushuihao) + ",jinedaxie=" + Canshu(canshuS2, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS2, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS2, this.comboBox3.Text.Trim()) + ",maozhong=" + Canshu(canshuS2, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",pizhong=" + Canshu(canshuS2, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",jingzhong=" + Canshu(canshuS2, double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000) + ",maozhongsibang=" + Canshu(canshuS2, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=" + Canshu(canshuS2, this.pizhongsibangl.Text.Trim()) + ",maozhongshijian=" + Canshu(canshuS2, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS2, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS2, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + Canshu(canshuS2, this.label25.Text.Trim()) + ",feiyong2=" + Canshu(canshuS2, double.Parse(this.label39.Text.Trim())) + ",zhongliang=" + Canshu(canshuS2, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS2, double.Parse(this.shijikouliang.Trim()) * 1000) + ",lingkoupinming=" + Canshu(canshuS2, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS2, this.textBox5.Text.Trim()) + ",shizhong=" + Canshu(canshuS2, double.Parse(this.label38.Text) * 1000) + " ,wancheng='1',danjia=" + Canshu(canshuS2, this.textBox4.Text) + ",bei1=" + Canshu(canshuS2, comboBox5.Text) + ",bei2=" + Canshu(canshuS2, textBox7.Text) + ",guige=" + Canshu(canshuS2, comboBox4.Text);
                         }
                         else if (Form1denglu.main.gongshikouzhong == "相乘")
                         {
-                            strS2 = strS2 + "yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "',leijicheci='" + leijicheci + "',leijifang='" + leijifang + "',leijizhong='" + leijizhong + "',leijijine='" + leijijine + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "',jingzhong='" + double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000 + "',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + this.label25.Text.Trim() + "',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + double.Parse(this.shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='" + double.Parse(this.label38.Text) * 1000 + "' ,wancheng='1',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "'";
+                            strS2 = strS2 + "yuanfa = " + Canshu(canshuS2, double.Parse(this.textBox6.Text.ToString()) * 1000) + ",sunhao = " + Canshu(canshuS2, double.Parse(this.textBox2.Text.ToString()) * 1000) + ",leijicheci=" + Canshu(canshuS2, leijicheci) + ",leijifang=" + Canshu(canshuS2, leijifang) + ",leijizhong=" + Canshu(canshuS2, leijizhong) + ",leijijine=" + Canshu(canshuS2, leijijine) + ",fahuoyuan=" + Canshu(canshuS2, Form1denglu.main.zhibanliushuihao) + ",jinedaxie=" + Canshu(canshuS2, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS2, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS2, this.comboBox3.Text.Trim()) + ",maozhong=" + Canshu(canshuS2, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",pizhong=" + Canshu(canshuS2, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",jingzhong=" + Canshu(canshuS2, double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000) + ",maozhongsibang=" + Canshu(canshuS2, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=" + Canshu(canshuS2, this.pizhongsibangl.Text.Trim()) + ",maozhongshijian=" + Canshu(canshuS2, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS2, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS2, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + Canshu(canshuS2, this.label25.Text.Trim()) + ",feiyong2=" + Canshu(canshuS2, double.Parse(this.label39.Text.Trim())) + ",zhongliang=" + Canshu(canshuS2, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS2, double.Parse(this.shijikouliang.Trim()) * 1000) + ",lingkoupinming=" + Canshu(canshuS2, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS2, this.textBox5.Text.Trim()) + ",shizhong=" + Canshu(canshuS2, double.Parse(this.label38.Text) * 1000) + " ,wancheng='1',danjia=" + Canshu(canshuS2, this.textBox4.Text) + ",bei1=" + Canshu(canshuS2, comboBox5.Text) + ",bei2=" + Canshu(canshuS2, textBox7.Text) + ",guige=" + Canshu(canshuS2, comboBox4.Text);
                         }
                         else
                         {
-                            strS2 = strS2 + "yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "',leijicheci='" + leijicheci + "',leijifang='" + leijifang + "',leijizhong='" + leijizhong + "',leijijine='" + leijijine + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "',jingzhong='" + double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000 + "',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + this.label25.Text.Trim() + "',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + double.Parse(this.shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + double.Parse(this.textBox5.Text.Trim()) * 1000 + "',shizhong='" + double.Parse(this.label38.Text) * 1000 + "' ,wancheng='1',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "'";
+                            strS2 = strS2 + "yuanfa = " + Canshu(canshuS2, double.Parse(this.textBox6.Text.ToString()) * 1000) + ",sunhao = " + Canshu(canshuS2, double.Parse(this.textBox2.Text.ToString()) * 1000) + ",leijicheci=" + Canshu(canshuS2, leijicheci) + ",leijifang=" + Canshu(canshuS2, leijifang) + ",leijizhong=" + Canshu(canshuS2, leijizhong) + ",leijijine=" + Canshu(canshuS2, leijijine) + ",fahuoyuan=" + Canshu(canshuS2, Form1denglu.main.zhibanliushuihao) + ",jinedaxie=" + Canshu(canshuS2, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS2, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS2, this.comboBox3.Text.Trim()) + ",maozhong=" + Canshu(canshuS2, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",pizhong=" + Canshu(canshuS2, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",jingzhong=" + Canshu(canshuS2, double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000) + ",maozhongsibang=" + Canshu(canshuS2, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=" + Canshu(canshuS2, this.pizhongsibangl.Text.Trim()) + ",maozhongshijian=" + Canshu(canshuS2, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS2, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS2, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + Canshu(canshuS2, this.label25.Text.Trim()) + ",feiyong2=" + Canshu(canshuS2, double.Parse(this.label39.Text.Trim())) + ",zhongliang=" + Canshu(canshuS2, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS2, double.Parse(this.shijikouliang.Trim()) * 1000) + ",lingkoupinming=" + Canshu(canshuS2, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS2, double.Parse(this.textBox5.Text.Trim()) * 1000) + ",shizhong=" + Canshu(canshuS2, double.Parse(this.label38.Text) * 1000) + " ,wancheng='1',danjia=" + Canshu(canshuS2, this.textBox4.Text) + ",bei1=" + Canshu(canshuS2, comboBox5.Text) + ",bei2=" + Canshu(canshuS2, textBox7.Text) + ",guige=" + Canshu(canshuS2, comboBox4.Text);
                         } 
                     }
 
@@ -348,15 +361,15 @@ namespace JALBELIO
                         }
                         else
                         {
-                            strS2 = strS2 + ",feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "'";
+                            strS2 = strS2 + ",feiyong=" + Canshu(canshuS2, double.Parse(this.textBox9.Text.Trim()));
                         }
                     }
                     else
                     {
-                        strS2 = strS2 + ",feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "'";
+                        strS2 = strS2 + ",feiyong=" + Canshu(canshuS2, double.Parse(this.textBox9.Text.Trim()));
                     }
 
-                    strS2 = strS2 + " where liushuihao='" + this.liushuihaol.Text.Trim() + "'";
+                    strS2 = strS2 + " where liushuihao=" + Canshu(canshuS2, this.liushuihaol.Text.Trim());
 
                     //-------------更新记录----开始
 
@@ -365,6 +378,7 @@ namespace JALBELIO
                     try
                     {
                         OleDbCommand cmd2 = new OleDbCommand(strS2, cnn2);
+                        foreach (object zhi in canshuS2) cmd2.Parameters.AddWithValue("?", zhi);
                         cnn2.Open();
 
                         cmd2.ExecuteNonQuery();
@@ -395,47 +409,48 @@ namespace JALBELIO
 
                 dayincishulinshi = dayincishu + 1;
 
+                List<object> canshuS9 = new List<object>();
                 string strS9 = "UPDATE  " + Form1denglu.main.emplianwang + " set ";
 
                 if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                 {
-                    strS9 = strS9 + "kouliangname = '" + this.comboBox1.Text + "'," + "zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',yichangxinxi = '" + this.ycxinxi + "',";
+                    strS9 = strS9 + "kouliangname = " + Canshu(canshuS9, this.comboBox1.Text) + "," + "zidingliushui =" + Canshu(canshuS9, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS9, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS9, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS9, Form1denglu.main.gongsi) + ",yichangxinxi = " + Canshu(canshuS9, this.ycxinxi) + ",";
                 }
                 else
                 {
-                    strS9 = strS9 + "kouliangname = '" + Form1denglu.main.kouliangname + "'," + "zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',yichangxinxi = '" + this.ycxinxi + "',";
+                    strS9 = strS9 + "kouliangname = " + Canshu(canshuS9, Form1denglu.main.kouliangname) + "," + "zidingliushui =" + Canshu(canshuS9, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS9, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS9, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS9, Form1denglu.main.gongsi) + ",yichangxinxi = " + Canshu(canshuS9, this.ycxinxi) + ",";
 
                 }
-                    strS9 = strS9 + "yuanfa = '" + this.textBox6.Text.ToString() + "',sunhao = '" + this.textBox2.Text.ToString() + "',";
+                    strS9 = strS9 + "yuanfa = " + Canshu(canshuS9, this.textBox6.Text.ToString()) + ",sunhao = " + Canshu(canshuS9, this.textBox2.Text.ToString()) + ",";
 
                 if (Form1denglu.main.liushuiyangshi != "1")
                 {
 
                     if (Form1denglu.main.liushuiguize == "riqi")
                     {
-                        strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao='" + liushuihaol.Text.Substring(kongge(liushuihaol.Text)) + "',";
+                        strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao=" + Canshu(canshuS9, liushuihaol.Text.Substring(kongge(liushuihaol.Text))) + ",";
                     }
                     else
                     {
-                        strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao='" + zidingliushui.Text.Substring(kongge(zidingliushui.Text)) + "',";
+                        strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao=" + Canshu(canshuS9, zidingliushui.Text.Substring(kongge(zidingliushui.Text))) + ",";
                     }
                 }
                 else
                 {
                     if (Form1denglu.main.liushuiguize == "riqi")
                     {
-                        strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao='" + liushuihaol.Text + "',";
+                        strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao=" + Canshu(canshuS9, liushuihaol.Text) + ",";
                     }
                     else
                     {
-                        strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao='" + zidingliushui.Text + "',";
+                        strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao=" + Canshu(canshuS9, zidingliushui.Text) + ",";
                     }
                 }
 
 
                 if (double.Parse(textBox4.Text) > 0)
                 {
-                    strS9 = strS9 + "danjia='" + textBox4.Text + "',";
+                    strS9 = strS9 + "danjia=" + Canshu(canshuS9, textBox4.Text) + ",";
                 }
                 else
                 {
@@ -444,24 +459,24 @@ namespace JALBELIO
 
                 if (double.Parse(this.textBox9.Text) > 0)
                 {
-                    strS9 = strS9 + "jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',";
+                    strS9 = strS9 + "jinedaxie=" + Canshu(canshuS9, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",feiyong=" + Canshu(canshuS9, double.Parse(this.textBox9.Text.Trim())) + ",";
                 }
                 else
                 {
                     strS9 = strS9 + "jinedaxie=' ',feiyong=' ',";
                 }
-                strS9 = strS9 + "leijicheci='" + leijicheci + "',leijifang='" + leijifang + "',leijizhong='" + leijizhong + "',leijijine='" + leijijine + "',zhefangxishu='0',fangliang='0',dayincishu='" + dayincishulinshi + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehao.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) + "',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) + "',jingzhong='" + double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) + "',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + this.label25.Text.Trim() + "',gongsiname='" + this.gongsiname + "',dianhua='" + Form1denglu.main.dianhua + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + this.shijikouliang + "',lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='" + double.Parse(this.label38.Text.Trim().Replace(",", "")) + "' ";
+                strS9 = strS9 + "leijicheci=" + Canshu(canshuS9, leijicheci) + ",leijifang=" + Canshu(canshuS9, leijifang) + ",leijizhong=" + Canshu(canshuS9, leijizhong) + ",leijijine=" + Canshu(canshuS9, leijijine) + ",zhefangxishu='0',fangliang='0',dayincishu=" + Canshu(canshuS9, dayincishulinshi) + ",kgdun=" + Canshu(canshuS9, Form1denglu.main.kgdun) + ",chehao=" + Canshu(canshuS9, chehao.Trim()) + ",bilishoufei=" + Canshu(canshuS9, Form1denglu.main.bilishoufei.ToString()) + ",pinming=" + Canshu(canshuS9, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS9, this.comboBox3.Text.Trim()) + ",maozhong=" + Canshu(canshuS9, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", ""))) + ",pizhong=" + Canshu(canshuS9, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", ""))) + ",jingzhong=" + Canshu(canshuS9, double.Parse(this.label23.Text.ToString().Trim().Replace(",", ""))) + ",maozhongsibang=" + Canshu(canshuS9, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=" + Canshu(canshuS9, this.pizhongsibangl.Text.Trim()) + ",maozhongshijian=" + Canshu(canshuS9, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS9, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS9, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + Canshu(canshuS9, this.label25.Text.Trim()) + ",gongsiname=" + Canshu(canshuS9, this.gongsiname) + ",dianhua=" + Canshu(canshuS9, Form1denglu.main.dianhua) + ",zhongliang=" + Canshu(canshuS9, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS9, this.shijikouliang) + ",lingkoupinming=" + Canshu(canshuS9, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS9, this.textBox5.Text.Trim()) + ",shizhong=" + Canshu(canshuS9, double.Parse(this.label38.Text.Trim().Replace(",", ""))) + " ";
 
 
                 try
                 {
                     if (maozhongshijianl.Text.Trim().Length == 0)
                     {
-                        strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian='" + pizhongshijianl.Text.Trim() + "'";
+                        strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian=" + Canshu(canshuS9, pizhongshijianl.Text.Trim());
                     }
                     else if (pizhongshijianl.Text.Trim().Length == 0)
                     {
-                        strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian='" + maozhongshijianl.Text.Trim() + "'";
+                        strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian=" + Canshu(canshuS9, maozhongshijianl.Text.Trim());
                     }
                     else
                     {
@@ -470,11 +485,11 @@ namespace JALBELIO
 
                         if (maoshijian > pishijian)
                         {
-                            strS9 = strS9 + ",chuchangshijian='" + maozhongshijianl.Text.Trim() + "',ruchangshijian='" + pizhongshijianl.Text.Trim() + "'";
+                            strS9 = strS9 + ",chuchangshijian=" + Canshu(canshuS9, maozhongshijianl.Text.Trim()) + ",ruchangshijian=" + Canshu(canshuS9, pizhongshijianl.Text.Trim());
                         }
                         else
                         {
-                            strS9 = strS9 + ",chuchangshijian='" + pizhongshijianl.Text.Trim() + "',ruchangshijian='" + maozhongshijianl.Text.Trim() + "'";
+                            strS9 = strS9 + ",chuchangshijian=" + Canshu(canshuS9, pizhongshijianl.Text.Trim()) + ",ruchangshijian=" + Canshu(canshuS9, maozhongshijianl.Text.Trim());
                         }
                     }
                 }
@@ -482,9 +497,9 @@ namespace JALBELIO
 
 
                 //添加标签
-                strS9 = strS9 + ",chehaoname='" + label5.Text + "',pinmingname='" + label6.Text + "',danweiname='" + label8.Text + "',maozhongsibangname='" + label3.Text + "',pizhongsibangname='" + label4.Text + "',maozhongname='" + label9.Text + "',pizhongname='" + label10.Text + "',jingzhongname='" + label11.Text + "',shizhongname='" + label37.Text + "',bangfeiname='" + label33.Text + "',mingchengname='" + Form1denglu.main.mingchengname + "'";
-                strS9 = strS9 + ",danjianame='" + Form1denglu.main.danjianame + "',bei1name='" + label26.Text + "',bei1='" + comboBox5.Text + "'";
-                strS9 = strS9 + ",feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + textBox7.Text + "',bei2name='" + Form1denglu.main.bei2name + "',guige='" + comboBox4.Text + "',guigename='" + Form1denglu.main.guigename + "'";
+                strS9 = strS9 + ",chehaoname=" + Canshu(canshuS9, label5.Text) + ",pinmingname=" + Canshu(canshuS9, label6.Text) + ",danweiname=" + Canshu(canshuS9, label8.Text) + ",maozhongsibangname=" + Canshu(canshuS9, label3.Text) + ",pizhongsibangname=" + Canshu(canshuS9, label4.Text) + ",maozhongname=" + Canshu(canshuS9, label9.Text) + ",pizhongname=" + Canshu(canshuS9, label10.Text) + ",jingzhongname=" + Canshu(canshuS9, label11.Text) + ",shizhongname=" + Canshu(canshuS9, label37.Text) + ",bangfeiname=" + Canshu(canshuS9, label33.Text) + ",mingchengname=" + Canshu(canshuS9, Form1denglu.main.mingchengname);
+                strS9 = strS9 + ",danjianame=" + Canshu(canshuS9, Form1denglu.main.danjianame) + ",bei1name=" + Canshu(canshuS9, label26.Text) + ",bei1=" + Canshu(canshuS9, comboBox5.Text);
+                strS9 = strS9 + ",feiyong2=" + Canshu(canshuS9, double.Parse(label39.Text.Trim())) + ",bei2=" + Canshu(canshuS9, textBox7.Text) + ",bei2name=" + Canshu(canshuS9, Form1denglu.main.bei2name) + ",guige=" + Canshu(canshuS9, comboBox4.Text) + ",guigename=" + Canshu(canshuS9, Form1denglu.main.guigename);
 
 
                 OleDbConnection cnn9 = new OleDbConnection(Form1denglu.main.SQL);
@@ -495,6 +510,7 @@ namespace JALBELIO
                     cnn9.Open();
 
                     OleDbCommand cmd9 = new OleDbCommand(strS9, cnn9);
+                    foreach (object zhi in canshuS9) cmd9.Parameters.AddWithValue("?", zhi);
                     cmd9.ExecuteNonQuery();
                     cnn9.Close();
                 }
@@ -646,27 +662,33 @@ namespace JALBELIO
                         if (comboBox2.Text.Trim().Length == 0 && Form1denglu.main.pinmingbixu.Equals("1"))
                         {
                             MessageBox.Show("请选择" + Form1denglu.main.pinmingname + "！");
+                            return;
                         }
                         else if (comboBox3.Text.Trim().Length == 0 && Form1denglu.main.danweibixu == "1")
                         {
                             MessageBox.Show("请选择" + Form1denglu.main.danweiname + "！");
+                            return;
                         }
                         else if (Form1denglu.main.qiyongguige == "1" && comboBox4.Text.Trim().Length == 0 && Form1denglu.main.guigebixu == "1")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                            return;
                         }
                         else if (Form1denglu.main.qiyongbei1 == "1" && comboBox5.Text.Trim().Length == 0 && Form1denglu.main.bei1bixu == "1")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                            return;
                         }
                         else if (Form1denglu.main.qiyongbei2 == "1" && textBox7.Text.Trim().Length == 0 && Form1denglu.main.bei2bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                            return;
                         }
                         #endregion
                         else
                         {
                         #region 预置称重车辆
+                        List<object> canshuS3 = new List<object>();
                         string strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)";
 
                         try
@@ -679,28 +701,29 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                strS3 = strS3 + "values('" + double.Parse(this.textBox6.Text.ToString()) + "','" + double.Parse(this.textBox2.Text.ToString()) + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) + "','0','0','" + this.maozhongsibangl.Text.Trim() + "','','" + this.maozhongshijianl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','0','" + this.zhongliang + "','" + this.shijikouliang + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','0','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                strS3 = strS3 + "values(" + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString())) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString())) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", ""))) + ",'0','0'," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + ",''," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",'0'," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, this.shijikouliang) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",'0'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + "," + Canshu(canshuS3, zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
                             }
                             else if (Form1denglu.main.kgdun == "吨")
                             {
                                 //动态净重重
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    strS3 = strS3 + "values('" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "','" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','0','" + this.maozhongsibangl.Text.Trim() + "','','" + this.maozhongshijianl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','0','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','0','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                    strS3 = strS3 + "values(" + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0','0'," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + ",''," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",'0'," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",'0'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + "," + Canshu(canshuS3, zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    strS3 = strS3 + "values('" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "','" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','0','" + this.maozhongsibangl.Text.Trim() + "','','" + this.maozhongshijianl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','0','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','0','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                    strS3 = strS3 + "values(" + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0','0'," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + ",''," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",'0'," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",'0'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + "," + Canshu(canshuS3, zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
                                 }
                                 else
                                 {
-                                    strS3 = strS3 + "values('" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "','" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','0','" + this.maozhongsibangl.Text.Trim() + "','','" + this.maozhongshijianl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','0','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + double.Parse(this.textBox5.Text.Trim()) * 1000 + "','0','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                    strS3 = strS3 + "values(" + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0','0'," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + ",''," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",'0'," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox5.Text.Trim()) * 1000) + ",'0'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + "," + Canshu(canshuS3, zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
                                 }
                             }
 
 
                             cnn1.Open();
                             OleDbCommand cmd = new OleDbCommand(strS3, cnn1);
+                            foreach (object zhi in canshuS3) cmd.Parameters.AddWithValue("?", zhi);
                             cmd.ExecuteNonQuery();
                             cnn1.Close();
                             
@@ -782,13 +805,15 @@ namespace JALBELIO
                         {
                             if (Form1denglu.main.chongfu == "2")
                             {
-                                string strS31 = "UPDATE  chengzhong set wancheng = '1' where chehao= '" + this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() + "'" + "and wancheng='0'";
+                                List<object> canshuS31 = new List<object>();
+                                string strS31 = "UPDATE  chengzhong set wancheng = '1' where chehao= " + Canshu(canshuS31, this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim()) + "and wancheng='0'";
 
                                 OleDbConnection cnn31 = new OleDbConnection(Form1denglu.main.SQL);
 
                                 try
                                 {
                                     OleDbCommand cmd31 = new OleDbCommand(strS31, cnn31);
+                                    foreach (object zhi in canshuS31) cmd31.Parameters.AddWithValue("?", zhi);
                                     cnn31.Open();
 
                                     cmd31.ExecuteNonQuery();
@@ -848,13 +873,15 @@ namespace JALBELIO
                             }
                             else if (Form1denglu.main.chongfu == "3")
                             {
-                                string strS8 = "select liushuihao,zidingliushui from chengzhong where chehao= '" + this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() + "' and wancheng='0' ";
+                                List<object> canshuS8 = new List<object>();
+                                string strS8 = "select liushuihao,zidingliushui from chengzhong where chehao= " + Canshu(canshuS8, this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim()) + " and wancheng='0' ";
 
                                 OleDbConnection cnn5 = new OleDbConnection(Form1denglu.main.SQL);
 
                                 try
                                 {
                                     OleDbCommand dcmd5 = new OleDbCommand(strS8, cnn5);
+                                    foreach (object zhi in canshuS8) dcmd5.Parameters.AddWithValue("?", zhi);
                                     cnn5.Open();
 
                                     OleDbDataReader dr3 = dcmd5.ExecuteReader();
@@ -880,25 +907,26 @@ namespace JALBELIO
 
 
 
-                                string strS4 = "UPDATE chengzhong set zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + this.pzyichang + "',yichangxinxi = '" + this.ycxinxi + "',";
+                                List<object> canshuS4 = new List<object>();
+                                string strS4 = "UPDATE chengzhong set zidingliushui =" + Canshu(canshuS4, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS4, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS4, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS4, Form1denglu.main.gongsi) + ",pizhongyichang = " + Canshu(canshuS4, this.pzyichang) + ",yichangxinxi = " + Canshu(canshuS4, this.ycxinxi) + ",";
                                 if (Form1denglu.main.kgdun == "kg")
                                 {
-                                    strS4 = strS4 + "yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) + "',pizhong='0',jingzhong='0',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang=' ',maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian='" + this.maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + this.shijikouliang + "',lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='0',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + this.liushuihaol.Text.Trim() + "'";
+                                    strS4 = strS4 + "yuanfa = " + Canshu(canshuS4, double.Parse(this.textBox6.Text.ToString())) + ",sunhao = " + Canshu(canshuS4, double.Parse(this.textBox2.Text.ToString())) + ",fahuoyuan=" + Canshu(canshuS4, Form1denglu.main.zhibanliushuihao) + ",zhenghao=" + Canshu(canshuS4, textBox3.Text.Trim()) + ",jinedaxie=" + Canshu(canshuS4, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS4, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS4, this.comboBox3.Text.Trim()) + ",maozhong=" + Canshu(canshuS4, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", ""))) + ",pizhong='0',jingzhong='0',maozhongsibang=" + Canshu(canshuS4, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=' ',maozhongshijian=" + Canshu(canshuS4, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS4, this.maozhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS4, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',feiyong=" + Canshu(canshuS4, double.Parse(this.textBox9.Text.Trim())) + ",zhongliang=" + Canshu(canshuS4, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS4, this.shijikouliang) + ",lingkoupinming=" + Canshu(canshuS4, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS4, this.textBox5.Text.Trim()) + ",shizhong='0',danjia=" + Canshu(canshuS4, this.textBox4.Text) + ",bei1=" + Canshu(canshuS4, comboBox5.Text) + ",feiyong2=" + Canshu(canshuS4, double.Parse(this.label39.Text.Trim())) + ",bei2=" + Canshu(canshuS4, textBox7.Text) + ",guige=" + Canshu(canshuS4, comboBox4.Text) + " where liushuihao=" + Canshu(canshuS4, this.liushuihaol.Text.Trim());
                                 }
                                 else if (Form1denglu.main.kgdun == "吨")
                                 {
                                     //动态净重重
                                     if (Form1denglu.main.gongshikouzhong == "%")
                                     {
-                                        strS4 = strS4 + "yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "',pizhong='0',jingzhong='0',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang=' ',maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian='" + this.maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + double.Parse(this.shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='0',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + this.liushuihaol.Text.Trim() + "'";
+                                        strS4 = strS4 + "yuanfa = " + Canshu(canshuS4, double.Parse(this.textBox6.Text.ToString()) * 1000) + ",sunhao = " + Canshu(canshuS4, double.Parse(this.textBox2.Text.ToString()) * 1000) + ",fahuoyuan=" + Canshu(canshuS4, Form1denglu.main.zhibanliushuihao) + ",zhenghao=" + Canshu(canshuS4, textBox3.Text.Trim()) + ",jinedaxie=" + Canshu(canshuS4, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS4, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS4, this.comboBox3.Text.Trim()) + ",maozhong=" + Canshu(canshuS4, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",pizhong='0',jingzhong='0',maozhongsibang=" + Canshu(canshuS4, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=' ',maozhongshijian=" + Canshu(canshuS4, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS4, this.maozhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS4, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',feiyong=" + Canshu(canshuS4, double.Parse(this.textBox9.Text.Trim())) + ",zhongliang=" + Canshu(canshuS4, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS4, double.Parse(this.shijikouliang.Trim()) * 1000) + ",lingkoupinming=" + Canshu(canshuS4, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS4, this.textBox5.Text.Trim()) + ",shizhong='0',danjia=" + Canshu(canshuS4, this.textBox4.Text) + ",bei1=" + Canshu(canshuS4, comboBox5.Text) + ",feiyong2=" + Canshu(canshuS4, double.Parse(this.label39.Text.Trim())) + ",bei2=" + Canshu(canshuS4, textBox7.Text) + ",guige=" + Canshu(canshuS4, comboBox4.Text) + " where liushuihao=" + Canshu(canshuS4, this.liushuihaol.Text.Trim());
                                     }
                                     else if (Form1denglu.main.gongshikouzhong == "相乘")
                                     {
-                                        strS4 = strS4 + "yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "',pizhong='0',jingzhong='0',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang=' ',maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian='" + this.maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + double.Parse(this.shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='0',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + this.liushuihaol.Text.Trim() + "'";
+                                        strS4 = strS4 + "yuanfa = " + Canshu(canshuS4, double.Parse(this.textBox6.Text.ToString()) * 1000) + ",sunhao = " + Canshu(canshuS4, double.Parse(this.textBox2.Text.ToString()) * 1000) + ",fahuoyuan=" + Canshu(canshuS4, Form1denglu.main.zhibanliushuihao) + ",zhenghao=" + Canshu(canshuS4, textBox3.Text.Trim()) + ",jinedaxie=" + Canshu(canshuS4, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS4, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS4, this.comboBox3.Text.Trim()) + ",maozhong=" + Canshu(canshuS4, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",pizhong='0',jingzhong='0',maozhongsibang=" + Canshu(canshuS4, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=' ',maozhongshijian=" + Canshu(canshuS4, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS4, this.maozhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS4, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',feiyong=" + Canshu(canshuS4, double.Parse(this.textBox9.Text.Trim())) + ",zhongliang=" + Canshu(canshuS4, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS4, double.Parse(this.shijikouliang.Trim()) * 1000) + ",lingkoupinming=" + Canshu(canshuS4, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS4, this.textBox5.Text.Trim()) + ",shizhong='0',danjia=" + Canshu(canshuS4, this.textBox4.Text) + ",bei1=" + Canshu(canshuS4, comboBox5.Text) + ",feiyong2=" + Canshu(canshuS4, double.Parse(this.label39.Text.Trim())) + ",bei2=" + Canshu(canshuS4, textBox7.Text) + ",guige=" + Canshu(canshuS4, comboBox4.Text) + " where liushuihao=" + Canshu(canshuS4, this.liushuihaol.Text.Trim());
                                     }
                                     else
                                     {
-                                        strS4 = strS4 + "yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "',pizhong='0',jingzhong='0',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang=' ',maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian='" + this.maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + double.Parse(this.shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + double.Parse(this.textBox5.Text.Trim()) * 1000 + "',shizhong='0',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + this.liushuihaol.Text.Trim() + "'";
+                                        strS4 = strS4 + "yuanfa = " + Canshu(canshuS4, double.Parse(this.textBox6.Text.ToString()) * 1000) + ",sunhao = " + Canshu(canshuS4, double.Parse(this.textBox2.Text.ToString()) * 1000) + ",fahuoyuan=" + Canshu(canshuS4, Form1denglu.main.zhibanliushuihao) + ",zhenghao=" + Canshu(canshuS4, textBox3.Text.Trim()) + ",jinedaxie=" + Canshu(canshuS4, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS4, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS4, this.comboBox3.Text.Trim()) + ",maozhong=" + Canshu(canshuS4, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",pizhong='0',jingzhong='0',maozhongsibang=" + Canshu(canshuS4, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=' ',maozhongshijian=" + Canshu(canshuS4, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS4, this.maozhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS4, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',feiyong=" + Canshu(canshuS4, double.Parse(this.textBox9.Text.Trim())) + ",zhongliang=" + Canshu(canshuS4, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS4, double.Parse(this.shijikouliang.Trim()) * 1000) + ",lingkoupinming=" + Canshu(canshuS4, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS4, double.Parse(this.textBox5.Text.Trim()) * 1000) + ",shizhong='0',danjia=" + Canshu(canshuS4, this.textBox4.Text) + ",bei1=" + Canshu(canshuS4, comboBox5.Text) + ",feiyong2=" + Canshu(canshuS4, double.Parse(this.label39.Text.Trim())) + ",bei2=" + Canshu(canshuS4, textBox7.Text) + ",guige=" + Canshu(canshuS4, comboBox4.Text) + " where liushuihao=" + Canshu(canshuS4, this.liushuihaol.Text.Trim());
                                     }
                                 }
 
@@ -909,6 +937,7 @@ namespace JALBELIO
                                 try
                                 {
                                     OleDbCommand cmd3 = new OleDbCommand(strS4, cnn3);
+                                    foreach (object zhi in canshuS4) cmd3.Parameters.AddWithValue("?", zhi);
                                     cnn3.Open();
 
                                     cmd3.ExecuteNonQuery();
@@ -961,13 +990,15 @@ namespace JALBELIO
                             }
                             else if (Form1denglu.main.chongfu == "1")
                             {
-                                string strS31 = "DELETE FROM chengzhong where chehao= '" + this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() + "'" + "and wancheng='0'";
+                                List<object> canshuS31 = new List<object>();
+                                string strS31 = "DELETE FROM chengzhong where chehao= " + Canshu(canshuS31, this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim()) + "and wancheng='0'";
 
                                 OleDbConnection cnn31 = new OleDbConnection(Form1denglu.main.SQL);
 
                                 try
                                 {
                                     OleDbCommand cmd31 = new OleDbCommand(strS31, cnn31);
+                                    foreach (object zhi in canshuS31) cmd31.Parameters.AddWithValue("?", zhi);
                                     cnn31.Open();
 
                                     cmd31.ExecuteNonQuery();
@@ -1071,7 +1102,11 @@ namespace JALBELIO
                             #endregion
                         }
                         }
-                        catch { }
+                        catch
+                        {
+                            MessageBox.Show("保存失败！", "保存失败！");
+                            return;
+                        }
 
                         #endregion
                         #region  修改公司标签
@@ -1084,48 +1119,49 @@ namespace JALBELIO
 
                             dayincishulinshi = dayincishu + 1;
 
+                            List<object> canshuS9 = new List<object>();
                             string strS9 = "UPDATE  " + Form1denglu.main.emplianwang + " set zhefangxishu='0',"
-                                + "fangliang='0',dayincishu='" + dayincishulinshi + "',kgdun='" + Form1denglu.main.kgdun + "',";
+                                + "fangliang='0',dayincishu=" + Canshu(canshuS9, dayincishulinshi) + ",kgdun=" + Canshu(canshuS9, Form1denglu.main.kgdun) + ",";
 
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                             {
-                                strS9 = strS9 + "kouliangname = '" + this.comboBox1.Text + "'," + "zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',yichangxinxi = '" + this.ycxinxi + "',";
+                                strS9 = strS9 + "kouliangname = " + Canshu(canshuS9, this.comboBox1.Text) + "," + "zidingliushui =" + Canshu(canshuS9, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS9, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS9, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS9, Form1denglu.main.gongsi) + ",yichangxinxi = " + Canshu(canshuS9, this.ycxinxi) + ",";
                             }
                             else
                             {
-                                strS9 = strS9 + "kouliangname = '" + Form1denglu.main.kouliangname + "'," + "zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',yichangxinxi = '" + this.ycxinxi + "',";
+                                strS9 = strS9 + "kouliangname = " + Canshu(canshuS9, Form1denglu.main.kouliangname) + "," + "zidingliushui =" + Canshu(canshuS9, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS9, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS9, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS9, Form1denglu.main.gongsi) + ",yichangxinxi = " + Canshu(canshuS9, this.ycxinxi) + ",";
 
                             }
-                            strS9 = strS9 + "yuanfa = '" + this.textBox6.Text.ToString() + "',sunhao = '" + this.textBox2.Text.ToString() + "',";
+                            strS9 = strS9 + "yuanfa = " + Canshu(canshuS9, this.textBox6.Text.ToString()) + ",sunhao = " + Canshu(canshuS9, this.textBox2.Text.ToString()) + ",";
 
 
                             if (Form1denglu.main.liushuiyangshi != "1")
                             {
                                 if (Form1denglu.main.liushuiguize == "riqi")
                                 {
-                                    strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao='" + liushuihaol.Text.Substring(kongge(liushuihaol.Text)) + "',";
+                                    strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao=" + Canshu(canshuS9, liushuihaol.Text.Substring(kongge(liushuihaol.Text))) + ",";
                                 }
                                 else
                                 {
-                                    strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao='" + zidingliushui.Text.Substring(kongge(zidingliushui.Text)) + "',";
+                                    strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao=" + Canshu(canshuS9, zidingliushui.Text.Substring(kongge(zidingliushui.Text))) + ",";
                                 }
                             }
                             else
                             {
                                 if (Form1denglu.main.liushuiguize == "riqi")
                                 {
-                                    strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao='" + liushuihaol.Text + "',";
+                                    strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao=" + Canshu(canshuS9, liushuihaol.Text) + ",";
                                 }
                                 else
                                 {
-                                    strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao='" + zidingliushui.Text + "',";
+                                    strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao=" + Canshu(canshuS9, zidingliushui.Text) + ",";
                                 }
                             }
 
 
                             if (double.Parse(textBox4.Text) > 0)
                             {
-                                strS9 = strS9 + "danjia='" + textBox4.Text + "',";
+                                strS9 = strS9 + "danjia=" + Canshu(canshuS9, textBox4.Text) + ",";
                             }
                             else
                             {
@@ -1136,7 +1172,7 @@ namespace JALBELIO
 
                             if (double.Parse(this.textBox9.Text) > 0)
                             {
-                                strS9 = strS9 + "jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',";
+                                strS9 = strS9 + "jinedaxie=" + Canshu(canshuS9, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",feiyong=" + Canshu(canshuS9, double.Parse(this.textBox9.Text.Trim())) + ",";
                             }
                             else
                             {
@@ -1144,10 +1180,10 @@ namespace JALBELIO
                             }
 
 
-                            strS9 = strS9 + "chehao='" + chehao.Trim() + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhong='" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) + "',pizhong='0',jingzhong='0',maozhongsibang='" + this.maozhongsibangl.Text.Trim() + "',pizhongsibang=' ',";
-                            strS9 = strS9 + "maozhongshijian='" + this.maozhongshijianl.Text.Trim() + "',pizhongshijian=' ',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',gongsiname='" + this.gongsiname + "',";
-                            strS9 = strS9 + "dianhua='" + Form1denglu.main.dianhua + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + this.shijikouliang + "',";
-                            strS9 = strS9 + "lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='0' ";
+                            strS9 = strS9 + "chehao=" + Canshu(canshuS9, chehao.Trim()) + ",pinming=" + Canshu(canshuS9, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS9, this.comboBox3.Text.Trim()) + ",bilishoufei=" + Canshu(canshuS9, Form1denglu.main.bilishoufei.ToString()) + ",maozhong=" + Canshu(canshuS9, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", ""))) + ",pizhong='0',jingzhong='0',maozhongsibang=" + Canshu(canshuS9, this.maozhongsibangl.Text.Trim()) + ",pizhongsibang=' ',";
+                            strS9 = strS9 + "maozhongshijian=" + Canshu(canshuS9, this.maozhongshijianl.Text.Trim()) + ",pizhongshijian=' ',riqi=" + Canshu(canshuS9, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',gongsiname=" + Canshu(canshuS9, this.gongsiname) + ",";
+                            strS9 = strS9 + "dianhua=" + Canshu(canshuS9, Form1denglu.main.dianhua) + ",zhongliang=" + Canshu(canshuS9, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS9, this.shijikouliang) + ",";
+                            strS9 = strS9 + "lingkoupinming=" + Canshu(canshuS9, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS9, this.textBox5.Text.Trim()) + ",shizhong='0' ";
 
 
                             ///////////////////
@@ -1155,11 +1191,11 @@ namespace JALBELIO
                             {
                                 if (maozhongshijianl.Text.Trim().Length == 0)
                                 {
-                                    strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian='" + pizhongshijianl.Text.Trim() + "'";
+                                    strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian=" + Canshu(canshuS9, pizhongshijianl.Text.Trim());
                                 }
                                 else if (pizhongshijianl.Text.Trim().Length == 0)
                                 {
-                                    strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian='" + maozhongshijianl.Text.Trim() + "'";
+                                    strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian=" + Canshu(canshuS9, maozhongshijianl.Text.Trim());
                                 }
                                 else
                                 {
@@ -1168,11 +1204,11 @@ namespace JALBELIO
 
                                     if (maoshijian > pishijian)
                                     {
-                                        strS9 = strS9 + ",chuchangshijian='" + maozhongshijianl.Text.Trim() + "',ruchangshijian='" + pizhongshijianl.Text.Trim() + "'";
+                                        strS9 = strS9 + ",chuchangshijian=" + Canshu(canshuS9, maozhongshijianl.Text.Trim()) + ",ruchangshijian=" + Canshu(canshuS9, pizhongshijianl.Text.Trim());
                                     }
                                     else
                                     {
-                                        strS9 = strS9 + ",chuchangshijian='" + pizhongshijianl.Text.Trim() + "',ruchangshijian='" + maozhongshijianl.Text.Trim() + "'";
+                                        strS9 = strS9 + ",chuchangshijian=" + Canshu(canshuS9, pizhongshijianl.Text.Trim()) + ",ruchangshijian=" + Canshu(canshuS9, maozhongshijianl.Text.Trim());
                                     }
                                 }
                             }
@@ -1181,9 +1217,9 @@ namespace JALBELIO
 
 
                             //添加标签
-                            strS9 = strS9 + ",chehaoname='" + label5.Text + "',pinmingname='" + label6.Text + "',danweiname='" + label8.Text + "',maozhongsibangname='" + label3.Text + "',pizhongsibangname='" + label4.Text + "',maozhongname='" + label9.Text + "',pizhongname='" + label10.Text + "',jingzhongname='" + label11.Text + "',shizhongname='" + label37.Text + "',bangfeiname='" + label33.Text + "',mingchengname='" + Form1denglu.main.mingchengname + "'";
-                            strS9 = strS9 + ",danjianame='" + Form1denglu.main.danjianame + "',bei1name='" + label26.Text + "',bei1='" + comboBox5.Text + "'";
-                            strS9 = strS9 + ",feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + textBox7.Text + "',bei2name='" + Form1denglu.main.bei2name + "',guige='" + comboBox4.Text.Trim() + "',guigename='" + Form1denglu.main.guigename + "'";
+                            strS9 = strS9 + ",chehaoname=" + Canshu(canshuS9, label5.Text) + ",pinmingname=" + Canshu(canshuS9, label6.Text) + ",danweiname=" + Canshu(canshuS9, label8.Text) + ",maozhongsibangname=" + Canshu(canshuS9, label3.Text) + ",pizhongsibangname=" + Canshu(canshuS9, label4.Text) + ",maozhongname=" + Canshu(canshuS9, label9.Text) + ",pizhongname=" + Canshu(canshuS9, label10.Text) + ",jingzhongname=" + Canshu(canshuS9, label11.Text) + ",shizhongname=" + Canshu(canshuS9, label37.Text) + ",bangfeiname=" + Canshu(canshuS9, label33.Text) + ",mingchengname=" + Canshu(canshuS9, Form1denglu.main.mingchengname);
+                            strS9 = strS9 + ",danjianame=" + Canshu(canshuS9, Form1denglu.main.danjianame) + ",bei1name=" + Canshu(canshuS9, label26.Text) + ",bei1=" + Canshu(canshuS9, comboBox5.Text);
+                            strS9 = strS9 + ",feiyong2=" + Canshu(canshuS9, double.Parse(label39.Text.Trim())) + ",bei2=" + Canshu(canshuS9, textBox7.Text) + ",bei2name=" + Canshu(canshuS9, Form1denglu.main.bei2name) + ",guige=" + Canshu(canshuS9, comboBox4.Text.Trim()) + ",guigename=" + Canshu(canshuS9, Form1denglu.main.guigename);
 
                                 OleDbConnection cnn9 = new OleDbConnection(Form1denglu.main.SQL);
 
@@ -1194,6 +1230,7 @@ namespace JALBELIO
 
 
                                     OleDbCommand cmd9 = new OleDbCommand(strS9, cnn9);
+                                    foreach (object zhi in canshuS9) cmd9.Parameters.AddWithValue("?", zhi);
                                     cmd9.ExecuteNonQuery();
                                     cnn9.Close();
                                 }
@@ -1220,14 +1257,17 @@ namespace JALBELIO
                     {
                         #region 预置称重车辆
                         Form1denglu.main.taoda = "2";
-                        string strSql = "select count(*) from chengzhong where chehao= '" + this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() + "' and wancheng='2' ";
+                        List<object> canshuSql = new List<object>();
+                        string strSql = "select count(*) from chengzhong where chehao= " + Canshu(canshuSql, this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim()) + " and wancheng='2' ";
                         OleDbCommand cmq = new OleDbCommand(strSql, cnn1);
+                        foreach (object zhi in canshuSql) cmq.Parameters.AddWithValue("?", zhi);
                         cnn1.Open();
                         int strCount = (int)cmq.ExecuteScalar();
                         cnn1.Close();
                         #region 插入记录
                         if (strCount == 0)
                         {
+                            List<object> canshuS3 = new List<object>();
                             string strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,feiyong,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)";
 
                             OleDbConnection cnn2 = new OleDbConnection(Form1denglu.main.SQL);
@@ -1235,8 +1275,10 @@ namespace JALBELIO
 
                             try
                             {
-                                string strS01 = "select count(*) from chengzhong where chehao= '" + this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() + "' and wancheng='3' ";
+                                List<object> canshuS01 = new List<object>();
+                                string strS01 = "select count(*) from chengzhong where chehao= " + Canshu(canshuS01, this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim()) + " and wancheng='3' ";
                                 OleDbCommand cmq2 = new OleDbCommand(strS01, cnn2);
+                                foreach (object zhi in canshuS01) cmq2.Parameters.AddWithValue("?", zhi);
                                 cnn2.Open();
                                 int strCount2 = (int)cmq2.ExecuteScalar();
                                 cnn2.Close();
@@ -1247,7 +1289,7 @@ namespace JALBELIO
                                     if (textBox5.Text.Trim().Length == 0) textBox5.Text = "0";
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
-                                        strS3 = strS3 + "values('" + double.Parse(this.textBox6.Text.ToString()) + "','" + double.Parse(this.textBox2.Text.ToString()) + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + this.zhongliang + "','" + this.shijikouliang + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "'";
+                                        strS3 = strS3 + "values(" + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString())) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString())) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", ""))) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, this.shijikouliang) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",'0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao);
 
                                     }
                                     else if (Form1denglu.main.kgdun == "吨")
@@ -1255,18 +1297,18 @@ namespace JALBELIO
                                         //动态净重重
                                         if (Form1denglu.main.gongshikouzhong == "%")
                                         {
-                                            strS3 = strS3 + "values('" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "','" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "'";
+                                            strS3 = strS3 + "values(" + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",'0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao);
 
                                         }
                                         else if (Form1denglu.main.gongshikouzhong == "相乘")
                                         {
-                                            strS3 = strS3 + "values('" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "','" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "'";
+                                            strS3 = strS3 + "values(" + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",'0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao);
 
                                         }
                                         else
                                         {
 
-                                            strS3 = strS3 + "values('" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "','" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + double.Parse(this.textBox5.Text.Trim()) * 1000 + "','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "'";
+                                            strS3 = strS3 + "values(" + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox5.Text.Trim()) * 1000) + ",'0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao);
 
                                         }
                                     }
@@ -1276,18 +1318,18 @@ namespace JALBELIO
                                         {
                                             // 记录计量模式
                                             if (maopi == "pz") Form1denglu.main.shimaoshipi = "pishoufei";
-                                            strS3 = strS3 + ",'0','" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                            strS3 = strS3 + ",'0'," + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
 
                                         }
                                         else
                                         {
-                                            strS3 = strS3 + ",'" + double.Parse(this.textBox9.Text.Trim()) + "','" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                            strS3 = strS3 + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
                                         }
 
                                     }
                                     else
                                     {
-                                        strS3 = strS3 + ",'" + double.Parse(this.textBox9.Text.Trim()) + "','" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                        strS3 = strS3 + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
                                     }
 
                                     OleDbConnection cnn3 = new OleDbConnection(Form1denglu.main.SQL);
@@ -1295,6 +1337,7 @@ namespace JALBELIO
                                     try
                                     {
                                         OleDbCommand cmd3 = new OleDbCommand(strS3, cnn3);
+                                        foreach (object zhi in canshuS3) cmd3.Parameters.AddWithValue("?", zhi);
                                         cnn3.Open();
 
                                         cmd3.ExecuteNonQuery();
@@ -1303,6 +1346,8 @@ namespace JALBELIO
                                     }
                                     catch
                                     {
+                                        MessageBox.Show("保存失败！", "保存失败！");
+                                        return;
                                     }
 
                                     finally
@@ -1402,7 +1447,7 @@ namespace JALBELIO
 
                                         if (Form1denglu.main.kgdun == "kg")
                                         {
-                                            strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)values('" + double.Parse(this.textBox6.Text.ToString()) + "','" + double.Parse(this.textBox2.Text.ToString()) + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','" + this.zhongliang + "','" + this.shijikouliang + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                            strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)values(" + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString())) + "," + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString())) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", ""))) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, this.shijikouliang) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",'0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + "," + Canshu(canshuS3, zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
 
                                         }
                                         else if (Form1denglu.main.kgdun == "吨")
@@ -1410,15 +1455,15 @@ namespace JALBELIO
                                             //动态净重重
                                             if (Form1denglu.main.gongshikouzhong == "%")
                                             {
-                                                strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)values('" + (double.Parse(this.textBox6.Text.ToString()) * 1000) + "','" + (double.Parse(this.textBox2.Text.ToString()) * 1000) + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + (double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "','" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                                strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)values(" + Canshu(canshuS3, (double.Parse(this.textBox6.Text.ToString()) * 1000)) + "," + Canshu(canshuS3, (double.Parse(this.textBox2.Text.ToString()) * 1000)) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, (double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000)) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",'0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + "," + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
                                             }
                                             else if (Form1denglu.main.gongshikouzhong == "相乘")
                                             {
-                                                strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)values('" + (double.Parse(this.textBox6.Text.ToString()) * 1000) + "','" + (double.Parse(this.textBox2.Text.ToString()) * 1000) + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + (double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + this.textBox5.Text.Trim() + "','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "','" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                                strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)values(" + Canshu(canshuS3, (double.Parse(this.textBox6.Text.ToString()) * 1000)) + "," + Canshu(canshuS3, (double.Parse(this.textBox2.Text.ToString()) * 1000)) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, (double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000)) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",'0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + "," + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
                                             }
                                             else
                                             {
-                                                strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)values('" + (double.Parse(this.textBox6.Text.ToString()) * 1000) + "','" + (double.Parse(this.textBox2.Text.ToString()) * 1000) + "','" + this.liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + (double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','" + double.Parse(this.textBox9.Text.Trim()) + "','" + this.zhongliang + "','" + double.Parse(this.shijikouliang.Trim()) * 1000 + "','" + this.comboBox1.Text.Trim() + "','" + (double.Parse(this.textBox5.Text.Trim()) * 1000) + "','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(this.label39.Text.Trim()) + "','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "','" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "')";
+                                                strS3 = "INSERT INTO chengzhong(yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)values(" + Canshu(canshuS3, (double.Parse(this.textBox6.Text.ToString()) * 1000)) + "," + Canshu(canshuS3, (double.Parse(this.textBox2.Text.ToString()) * 1000)) + "," + Canshu(canshuS3, this.liushuihaol.Text.Trim()) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, (double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000)) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + "," + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, this.zhongliang) + "," + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + "," + Canshu(canshuS3, this.comboBox1.Text.Trim()) + "," + Canshu(canshuS3, (double.Parse(this.textBox5.Text.Trim()) * 1000)) + ",'0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + "," + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + "," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + "," + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + "," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + "," + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ")";
                                             }
                                         }
 
@@ -1427,6 +1472,7 @@ namespace JALBELIO
                                         try
                                         {
                                             OleDbCommand cmd3 = new OleDbCommand(strS3, cnn3);
+                                            foreach (object zhi in canshuS3) cmd3.Parameters.AddWithValue("?", zhi);
                                             cnn3.Open();
 
                                             cmd3.ExecuteNonQuery();
@@ -1543,12 +1589,14 @@ namespace JALBELIO
                         {
                             if (Form1denglu.main.chongfu == "2")
                             {
-                                string strS31 = "UPDATE  chengzhong set wancheng = '1' where chehao= '" + this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() + "'" + "and wancheng='2' ";
+                                List<object> canshuS31 = new List<object>();
+                                string strS31 = "UPDATE  chengzhong set wancheng = '1' where chehao= " + Canshu(canshuS31, this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim()) + "and wancheng='2' ";
                                 OleDbConnection cnn31 = new OleDbConnection(Form1denglu.main.SQL);
 
                                 try
                                 {
                                     OleDbCommand cmd31 = new OleDbCommand(strS31, cnn31);
+                                    foreach (object zhi in canshuS31) cmd31.Parameters.AddWithValue("?", zhi);
                                     cnn31.Open();
 
                                     cmd31.ExecuteNonQuery();
@@ -1619,9 +1667,11 @@ namespace JALBELIO
 
                                 try
                                 {
-                                    string strS81 = "select liushuihao,zidingliushui from chengzhong where chehao= '" + this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() + "'" + "and wancheng='2' ";
+                                    List<object> canshuS81 = new List<object>();
+                                    string strS81 = "select liushuihao,zidingliushui from chengzhong where chehao= " + Canshu(canshuS81, this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim()) + "and wancheng='2' ";
 
                                     OleDbCommand dcmd51 = new OleDbCommand(strS81, cnn21);
+                                    foreach (object zhi in canshuS81) dcmd51.Parameters.AddWithValue("?", zhi);
                                     cnn21.Open();
 
                                     OleDbDataReader dr31 = dcmd51.ExecuteReader();
@@ -1637,31 +1687,33 @@ namespace JALBELIO
                                     cnn21.Close();
 
 
+                                    List<object> canshuS3 = new List<object>();
                                     string strS3 = "";
 
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
-                                        strS3 = "UPDATE chengzhong set zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + this.pzyichang + "',yichangxinxi = '" + this.ycxinxi + "',yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',maozhongshijian='" + this.pizhongshijianl.Text.Trim() + "',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + this.shijikouliang + "'" + ",lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='0',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + this.liushuihaol.Text.Trim() + "'";
+                                        strS3 = "UPDATE chengzhong set zidingliushui =" + Canshu(canshuS3, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS3, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS3, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS3, Form1denglu.main.gongsi) + ",pizhongyichang = " + Canshu(canshuS3, this.pzyichang) + ",yichangxinxi = " + Canshu(canshuS3, this.ycxinxi) + ",yuanfa = " + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString())) + ",sunhao = " + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString())) + ",fahuoyuan=" + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ",zhenghao=" + Canshu(canshuS3, textBox3.Text.Trim()) + ",jinedaxie=" + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS3, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",maozhong='0',pizhong=" + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", ""))) + ",jingzhong='0',maozhongsibang=' ',pizhongsibang=" + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + ",maozhongshijian=" + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',feiyong2=" + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + ",zhongliang=" + Canshu(canshuS3, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS3, this.shijikouliang) + ",lingkoupinming=" + Canshu(canshuS3, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",shizhong='0',danjia=" + Canshu(canshuS3, this.textBox4.Text) + ",bei1=" + Canshu(canshuS3, comboBox5.Text) + ",feiyong=" + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",bei2=" + Canshu(canshuS3, textBox7.Text) + ",guige=" + Canshu(canshuS3, comboBox4.Text) + " where liushuihao=" + Canshu(canshuS3, this.liushuihaol.Text.Trim());
                                     }
                                     else if (Form1denglu.main.kgdun == "吨")
                                     {
                                         //动态净重重
                                         if (Form1denglu.main.gongshikouzhong == "%")
                                         {
-                                            strS3 = "UPDATE chengzhong set zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + this.pzyichang + "',yichangxinxi = '" + this.ycxinxi + "',yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',maozhongshijian='" + this.pizhongshijianl.Text.Trim() + "',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + double.Parse(this.shijikouliang.Trim()) * 1000 + "'" + ",lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='0',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + this.liushuihaol.Text.Trim() + "'";
+                                            strS3 = "UPDATE chengzhong set zidingliushui =" + Canshu(canshuS3, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS3, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS3, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS3, Form1denglu.main.gongsi) + ",pizhongyichang = " + Canshu(canshuS3, this.pzyichang) + ",yichangxinxi = " + Canshu(canshuS3, this.ycxinxi) + ",yuanfa = " + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + ",sunhao = " + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + ",fahuoyuan=" + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ",zhenghao=" + Canshu(canshuS3, textBox3.Text.Trim()) + ",jinedaxie=" + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS3, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",maozhong='0',pizhong=" + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",jingzhong='0',maozhongsibang=' ',pizhongsibang=" + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + ",maozhongshijian=" + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',feiyong2=" + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + ",zhongliang=" + Canshu(canshuS3, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + ",lingkoupinming=" + Canshu(canshuS3, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",shizhong='0',danjia=" + Canshu(canshuS3, this.textBox4.Text) + ",bei1=" + Canshu(canshuS3, comboBox5.Text) + ",feiyong=" + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",bei2=" + Canshu(canshuS3, textBox7.Text) + ",guige=" + Canshu(canshuS3, comboBox4.Text) + " where liushuihao=" + Canshu(canshuS3, this.liushuihaol.Text.Trim());
                                         }
                                         else if (Form1denglu.main.gongshikouzhong == "相乘")
                                         {
-                                            strS3 = "UPDATE chengzhong set zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + this.pzyichang + "',yichangxinxi = '" + this.ycxinxi + "',yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',maozhongshijian='" + this.pizhongshijianl.Text.Trim() + "',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + double.Parse(this.shijikouliang.Trim()) * 1000 + "'" + ",lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='0',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + this.liushuihaol.Text.Trim() + "'";
+                                            strS3 = "UPDATE chengzhong set zidingliushui =" + Canshu(canshuS3, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS3, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS3, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS3, Form1denglu.main.gongsi) + ",pizhongyichang = " + Canshu(canshuS3, this.pzyichang) + ",yichangxinxi = " + Canshu(canshuS3, this.ycxinxi) + ",yuanfa = " + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + ",sunhao = " + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + ",fahuoyuan=" + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ",zhenghao=" + Canshu(canshuS3, textBox3.Text.Trim()) + ",jinedaxie=" + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS3, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",maozhong='0',pizhong=" + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",jingzhong='0',maozhongsibang=' ',pizhongsibang=" + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + ",maozhongshijian=" + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',feiyong2=" + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + ",zhongliang=" + Canshu(canshuS3, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + ",lingkoupinming=" + Canshu(canshuS3, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS3, this.textBox5.Text.Trim()) + ",shizhong='0',danjia=" + Canshu(canshuS3, this.textBox4.Text) + ",bei1=" + Canshu(canshuS3, comboBox5.Text) + ",feiyong=" + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",bei2=" + Canshu(canshuS3, textBox7.Text) + ",guige=" + Canshu(canshuS3, comboBox4.Text) + " where liushuihao=" + Canshu(canshuS3, this.liushuihaol.Text.Trim());
                                         }
                                         else
                                         {
-                                            strS3 = "UPDATE chengzhong set zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + this.pzyichang + "',yichangxinxi = '" + this.ycxinxi + "',yuanfa = '" + double.Parse(this.textBox6.Text.ToString()) * 1000 + "',sunhao = '" + double.Parse(this.textBox2.Text.ToString()) * 1000 + "',fahuoyuan='" + Form1denglu.main.zhibanliushuihao + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',maozhongshijian='" + this.pizhongshijianl.Text.Trim() + "',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(this.label39.Text.Trim()) + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + double.Parse(this.shijikouliang.Trim()) * 1000 + "'" + ",lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + double.Parse(this.textBox5.Text.Trim()) * 1000 + "',shizhong='0',danjia='" + this.textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',bei2='" + textBox7.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + this.liushuihaol.Text.Trim() + "'";
+                                            strS3 = "UPDATE chengzhong set zidingliushui =" + Canshu(canshuS3, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS3, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS3, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS3, Form1denglu.main.gongsi) + ",pizhongyichang = " + Canshu(canshuS3, this.pzyichang) + ",yichangxinxi = " + Canshu(canshuS3, this.ycxinxi) + ",yuanfa = " + Canshu(canshuS3, double.Parse(this.textBox6.Text.ToString()) * 1000) + ",sunhao = " + Canshu(canshuS3, double.Parse(this.textBox2.Text.ToString()) * 1000) + ",fahuoyuan=" + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ",zhenghao=" + Canshu(canshuS3, textBox3.Text.Trim()) + ",jinedaxie=" + Canshu(canshuS3, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",pinming=" + Canshu(canshuS3, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",maozhong='0',pizhong=" + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",jingzhong='0',maozhongsibang=' ',pizhongsibang=" + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + ",maozhongshijian=" + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + ",pizhongshijian=" + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',feiyong2=" + Canshu(canshuS3, double.Parse(this.label39.Text.Trim())) + ",zhongliang=" + Canshu(canshuS3, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS3, double.Parse(this.shijikouliang.Trim()) * 1000) + ",lingkoupinming=" + Canshu(canshuS3, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS3, double.Parse(this.textBox5.Text.Trim()) * 1000) + ",shizhong='0',danjia=" + Canshu(canshuS3, this.textBox4.Text) + ",bei1=" + Canshu(canshuS3, comboBox5.Text) + ",feiyong=" + Canshu(canshuS3, double.Parse(this.textBox9.Text.Trim())) + ",bei2=" + Canshu(canshuS3, textBox7.Text) + ",guige=" + Canshu(canshuS3, comboBox4.Text) + " where liushuihao=" + Canshu(canshuS3, this.liushuihaol.Text.Trim());
                                         }
                                     }
 
 
                                     OleDbCommand cmd31 = new OleDbCommand(strS3, cnn31);
+                                    foreach (object zhi in canshuS3) cmd31.Parameters.AddWithValue("?", zhi);
                                     cnn31.Open();
 
                                     cmd31.ExecuteNonQuery();
@@ -1770,12 +1822,14 @@ namespace JALBELIO
                             }
                             else if (Form1denglu.main.chongfu == "1")
                             {
-                                string strS31 = "DELETE FROM chengzhong where chehao= '" + this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() + "'" + "and wancheng='2'";
+                                List<object> canshuS31 = new List<object>();
+                                string strS31 = "DELETE FROM chengzhong where chehao= " + Canshu(canshuS31, this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim()) + "and wancheng='2'";
                                 OleDbConnection cnn31 = new OleDbConnection(Form1denglu.main.SQL);
 
                                 try
                                 {
                                     OleDbCommand cmd31 = new OleDbCommand(strS31, cnn31);
+                                    foreach (object zhi in canshuS31) cmd31.Parameters.AddWithValue("?", zhi);
                                     cnn31.Open();
 
                                     cmd31.ExecuteNonQuery();
@@ -1851,49 +1905,50 @@ namespace JALBELIO
 
                             dayincishulinshi = dayincishu + 1;
 
+                            List<object> canshuS9 = new List<object>();
                             string strS9 = "UPDATE  " + Form1denglu.main.emplianwang + " set ";
 
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                             {
-                                strS9 = strS9 + "kouliangname = '" + this.comboBox1.Text + "',";
+                                strS9 = strS9 + "kouliangname = " + Canshu(canshuS9, this.comboBox1.Text) + ",";
                             }
                             else
                             {
-                                strS9 = strS9 + "kouliangname = '" + Form1denglu.main.kouliangname + "',";
+                                strS9 = strS9 + "kouliangname = " + Canshu(canshuS9, Form1denglu.main.kouliangname) + ",";
 
                             }
 
 
-                            strS9 = strS9 + "yuanfa = '" + this.textBox6.Text.ToString() + "',sunhao = '" + this.textBox2.Text.ToString() + "',";
-                            strS9 = strS9 + "zidingliushui ='" + this.zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',yichangxinxi = '" + this.ycxinxi + "',";
+                            strS9 = strS9 + "yuanfa = " + Canshu(canshuS9, this.textBox6.Text.ToString()) + ",sunhao = " + Canshu(canshuS9, this.textBox2.Text.ToString()) + ",";
+                            strS9 = strS9 + "zidingliushui =" + Canshu(canshuS9, this.zidingliushui.Text) + ",diqu = " + Canshu(canshuS9, Form1denglu.main.diqu) + ",quhao = " + Canshu(canshuS9, Form1denglu.main.quhao) + ",gongsi = " + Canshu(canshuS9, Form1denglu.main.gongsi) + ",yichangxinxi = " + Canshu(canshuS9, this.ycxinxi) + ",";
 
                             if (Form1denglu.main.liushuiyangshi != "1")
                             {
                                 if (Form1denglu.main.liushuiguize == "riqi")
                                 {
-                                    strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao='" + liushuihaol.Text.Substring(kongge(liushuihaol.Text)) + "',";
+                                    strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao=" + Canshu(canshuS9, liushuihaol.Text.Substring(kongge(liushuihaol.Text))) + ",";
                                 }
                                 else
                                 {
-                                    strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao='" + zidingliushui.Text.Substring(kongge(zidingliushui.Text)) + "',";
+                                    strS9 = strS9 + "noduan='No:',nochang = ' ',liushuihao=" + Canshu(canshuS9, zidingliushui.Text.Substring(kongge(zidingliushui.Text))) + ",";
                                 }
                             }
                             else
                             {
                                 if (Form1denglu.main.liushuiguize == "riqi")
                                 {
-                                    strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao='" + liushuihaol.Text + "',";
+                                    strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao=" + Canshu(canshuS9, liushuihaol.Text) + ",";
                                 }
                                 else
                                 {
-                                    strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao='" + zidingliushui.Text + "',";
+                                    strS9 = strS9 + "noduan=' ',nochang = 'No:',liushuihao=" + Canshu(canshuS9, zidingliushui.Text) + ",";
                                 }
                             }
 
 
                             if (double.Parse(textBox4.Text) > 0)
                             {
-                                strS9 = strS9 + "danjia='" + textBox4.Text + "',";
+                                strS9 = strS9 + "danjia=" + Canshu(canshuS9, textBox4.Text) + ",";
                             }
                             else
                             {
@@ -1904,20 +1959,20 @@ namespace JALBELIO
 
                             if (double.Parse(this.textBox9.Text) > 0)
                             {
-                                strS9 = strS9 + "jinedaxie='" + JinDaxie.ConvertSum(this.textBox9.Text.Trim()) + "',feiyong='" + double.Parse(this.textBox9.Text.Trim()) + "',";
+                                strS9 = strS9 + "jinedaxie=" + Canshu(canshuS9, JinDaxie.ConvertSum(this.textBox9.Text.Trim())) + ",feiyong=" + Canshu(canshuS9, double.Parse(this.textBox9.Text.Trim())) + ",";
                             }
                             else
                             {
                                 strS9 = strS9 + "jinedaxie=' ',feiyong=' ',";
                             }
 
-                            strS9 = strS9 + "zhefangxishu='0',fangliang='0',dayincishu='" + dayincishulinshi + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehao.Trim() + "',";
+                            strS9 = strS9 + "zhefangxishu='0',fangliang='0',dayincishu=" + Canshu(canshuS9, dayincishulinshi) + ",kgdun=" + Canshu(canshuS9, Form1denglu.main.kgdun) + ",chehao=" + Canshu(canshuS9, chehao.Trim()) + ",";
 
 
-                            strS9 = strS9 + "pinming='" + this.comboBox2.Text.Trim() + "',danwei='" + this.comboBox3.Text.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhong='0',pizhong='" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + this.pizhongsibangl.Text.Trim() + "',";
-                            strS9 = strS9 + "maozhongshijian=' ',pizhongshijian='" + this.pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',gongsiname='" + this.gongsiname + "',";
-                            strS9 = strS9 + "dianhua='" + Form1denglu.main.dianhua + "',zhongliang='" + this.zhongliang + "',shijikouliang='" + this.shijikouliang + "',";
-                            strS9 = strS9 + "lingkoupinming='" + this.comboBox1.Text.Trim() + "',lingkou='" + this.textBox5.Text.Trim() + "',shizhong='0' ";
+                            strS9 = strS9 + "pinming=" + Canshu(canshuS9, this.comboBox2.Text.Trim()) + ",danwei=" + Canshu(canshuS9, this.comboBox3.Text.Trim()) + ",bilishoufei=" + Canshu(canshuS9, Form1denglu.main.bilishoufei.ToString()) + ",maozhong='0',pizhong=" + Canshu(canshuS9, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", ""))) + ",jingzhong='0',maozhongsibang=' ',pizhongsibang=" + Canshu(canshuS9, this.pizhongsibangl.Text.Trim()) + ",";
+                            strS9 = strS9 + "maozhongshijian=' ',pizhongshijian=" + Canshu(canshuS9, this.pizhongshijianl.Text.Trim()) + ",riqi=" + Canshu(canshuS9, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',gongsiname=" + Canshu(canshuS9, this.gongsiname) + ",";
+                            strS9 = strS9 + "dianhua=" + Canshu(canshuS9, Form1denglu.main.dianhua) + ",zhongliang=" + Canshu(canshuS9, this.zhongliang) + ",shijikouliang=" + Canshu(canshuS9, this.shijikouliang) + ",";
+                            strS9 = strS9 + "lingkoupinming=" + Canshu(canshuS9, this.comboBox1.Text.Trim()) + ",lingkou=" + Canshu(canshuS9, this.textBox5.Text.Trim()) + ",shizhong='0' ";
 
 
                             ///////////////////
@@ -1925,11 +1980,11 @@ namespace JALBELIO
                             {
                                 if (maozhongshijianl.Text.Trim().Length == 0)
                                 {
-                                    strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian='" + pizhongshijianl.Text.Trim() + "'";
+                                    strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian=" + Canshu(canshuS9, pizhongshijianl.Text.Trim());
                                 }
                                 else if (pizhongshijianl.Text.Trim().Length == 0)
                                 {
-                                    strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian='" + maozhongshijianl.Text.Trim() + "'";
+                                    strS9 = strS9 + ",chuchangshijian=' ',ruchangshijian=" + Canshu(canshuS9, maozhongshijianl.Text.Trim());
                                 }
                                 else
                                 {
@@ -1938,11 +1993,11 @@ namespace JALBELIO
 
                                     if (maoshijian > pishijian)
                                     {
-                                        strS9 = strS9 + ",chuchangshijian='" + maozhongshijianl.Text.Trim() + "',ruchangshijian='" + pizhongshijianl.Text.Trim() + "'";
+                                        strS9 = strS9 + ",chuchangshijian=" + Canshu(canshuS9, maozhongshijianl.Text.Trim()) + ",ruchangshijian=" + Canshu(canshuS9, pizhongshijianl.Text.Trim());
                                     }
                                     else
                                     {
-                                        strS9 = strS9 + ",chuchangshijian='" + pizhongshijianl.Text.Trim() + "',ruchangshijian='" + maozhongshijianl.Text.Trim() + "'";
+                                        strS9 = strS9 + ",chuchangshijian=" + Canshu(canshuS9, pizhongshijianl.Text.Trim()) + ",ruchangshijian=" + Canshu(canshuS9, maozhongshijianl.Text.Trim());
                                     }
                                 }
                             }
@@ -1951,8 +2006,8 @@ namespace JALBELIO
 
 
                             //添加标签
-                            strS9 = strS9 + ",chehaoname='" + label5.Text + "',pinmingname='" + label6.Text + "',danweiname='" + label8.Text + "',maozhongsibangname='" + label3.Text + "',pizhongsibangname='" + label4.Text + "',maozhongname='" + label9.Text + "',pizhongname='" + label10.Text + "',jingzhongname='" + label11.Text + "',shizhongname='" + label37.Text + "',bangfeiname='" + label33.Text + "',mingchengname='" + Form1denglu.main.mingchengname + "'";
-                            strS9 = strS9 + ",danjianame='" + Form1denglu.main.danjianame + "',bei1name='" + label26.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + textBox7.Text + "',bei2name='" + Form1denglu.main.bei2name + "',guige='" + comboBox4.Text + "',guigename='" + Form1denglu.main.guigename + "'";
+                            strS9 = strS9 + ",chehaoname=" + Canshu(canshuS9, label5.Text) + ",pinmingname=" + Canshu(canshuS9, label6.Text) + ",danweiname=" + Canshu(canshuS9, label8.Text) + ",maozhongsibangname=" + Canshu(canshuS9, label3.Text) + ",pizhongsibangname=" + Canshu(canshuS9, label4.Text) + ",maozhongname=" + Canshu(canshuS9, label9.Text) + ",pizhongname=" + Canshu(canshuS9, label10.Text) + ",jingzhongname=" + Canshu(canshuS9, label11.Text) + ",shizhongname=" + Canshu(canshuS9, label37.Text) + ",bangfeiname=" + Canshu(canshuS9, label33.Text) + ",mingchengname=" + Canshu(canshuS9, Form1denglu.main.mingchengname);
+                            strS9 = strS9 + ",danjianame=" + Canshu(canshuS9, Form1denglu.main.danjianame) + ",bei1name=" + Canshu(canshuS9, label26.Text) + ",bei1=" + Canshu(canshuS9, comboBox5.Text) + ",feiyong2=" + Canshu(canshuS9, double.Parse(label39.Text.Trim())) + ",bei2=" + Canshu(canshuS9, textBox7.Text) + ",bei2name=" + Canshu(canshuS9, Form1denglu.main.bei2name) + ",guige=" + Canshu(canshuS9, comboBox4.Text) + ",guigename=" + Canshu(canshuS9, Form1denglu.main.guigename);
 
                                 OleDbConnection cnn9 = new OleDbConnection(Form1denglu.main.SQL);
 
@@ -1962,6 +2017,7 @@ namespace JALBELIO
 
 
                                     OleDbCommand cmd9 = new OleDbCommand(strS9, cnn9);
+                                    foreach (object zhi in canshuS9) cmd9.Parameters.AddWithValue("?", zhi);
                                     cmd9.ExecuteNonQuery();
                                     cnn9.Close();
                                 }
@@ -2076,6 +2132,7 @@ namespace JALBELIO
             //---------------------------同时打印净重的单子，为了方便小磅站------
             if (this.checkBox2.Checked)
             {
+                List<object> canshuS3 = new List<object>();
                 string strS3 = "";
 
 
@@ -2161,22 +2218,22 @@ namespace JALBELIO
 
                                 if (Form1denglu.main.kgdun == "kg")
                                 {
-                                    strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','0','0','" + dqliushuihao + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','0','0','0',' ','0','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','0','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                    strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(" + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ",'0','0'," + Canshu(canshuS3, dqliushuihao) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", ""))) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + ",'0','0','0',' ','0','0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + ",'0'," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + ",'零'," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                                 }
                                 else if (Form1denglu.main.kgdun == "吨")
                                 {
                                     //动态净重重
                                     if (Form1denglu.main.gongshikouzhong == "%")
                                     {
-                                        strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','0','0','" + dqliushuihao + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','0','0','0',' ','0','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','0','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                        strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(" + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ",'0','0'," + Canshu(canshuS3, dqliushuihao) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + ",'0','0','0',' ','0','0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + ",'0'," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + ",'零'," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                                     }
                                     else if (Form1denglu.main.gongshikouzhong == "相乘")
                                     {
-                                        strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','0','0','" + dqliushuihao + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','0','0','0',' ','0','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','0','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                        strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(" + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ",'0','0'," + Canshu(canshuS3, dqliushuihao) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + ",'0','0','0',' ','0','0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + ",'0'," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + ",'零'," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                                     }
                                     else
                                     {
-                                        strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','0','0','" + dqliushuihao + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','0','" + double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','','" + this.pizhongsibangl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + this.pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','0','0','0',' ','0','0','2','" + this.textBox4.Text + "','" + comboBox5.Text + "','0','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                        strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(" + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ",'0','0'," + Canshu(canshuS3, dqliushuihao) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + ",'0'," + Canshu(canshuS3, double.Parse(this.textBox8.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0',''," + Canshu(canshuS3, this.pizhongsibangl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.pizhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + ",'0','0','0',' ','0','0','2'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + ",'0'," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + ",'零'," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                                     }
                                 }
 
@@ -2184,6 +2241,7 @@ namespace JALBELIO
                                 try
                                 {
                                     OleDbCommand cmd5 = new OleDbCommand(strS3, cnn5);
+                                    foreach (object zhi in canshuS3) cmd5.Parameters.AddWithValue("?", zhi);
                                     cnn5.Open();
                                     cmd5.ExecuteNonQuery();
                                     cnn5.Close();
@@ -2270,22 +2328,22 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','0','0','" + dqliushuihao + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) + "','0','0','" + this.maozhongsibangl.Text.Trim() + "','','" + this.maozhongshijianl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','0','0','0',' ','0','0','0','" + this.textBox4.Text + "','" + comboBox5.Text + "','0','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(" + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ",'0','0'," + Canshu(canshuS3, dqliushuihao) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", ""))) + ",'0','0'," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + ",''," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + ",'0','0','0',' ','0','0','0'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + ",'0'," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + ",'零'," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                             }
                             else if (Form1denglu.main.kgdun == "吨")
                             {
                                 //动态净重重
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','0','0','" + dqliushuihao + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','0','" + this.maozhongsibangl.Text.Trim() + "','','" + this.maozhongshijianl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','0','0','0',' ','0','0','0','" + this.textBox4.Text + "','" + comboBox5.Text + "','0','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                    strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(" + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ",'0','0'," + Canshu(canshuS3, dqliushuihao) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0','0'," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + ",''," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + ",'0','0','0',' ','0','0','0'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + ",'0'," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + ",'零'," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','0','0','" + dqliushuihao + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','0','" + this.maozhongsibangl.Text.Trim() + "','','" + this.maozhongshijianl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','0','0','0',' ','0','0','0','" + this.textBox4.Text + "','" + comboBox5.Text + "','0','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                    strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(" + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ",'0','0'," + Canshu(canshuS3, dqliushuihao) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0','0'," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + ",''," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + ",'0','0','0',' ','0','0','0'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + ",'0'," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + ",'零'," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                                 }
                                 else
                                 {
-                                    strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + this.zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + this.pzyichang + "','" + this.ycxinxi + "','0','0','" + dqliushuihao + "','" + chehao.Trim() + "','" + this.comboBox2.Text.Trim() + "','" + this.comboBox3.Text.Trim() + "','" + double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000 + "','0','0','" + this.maozhongsibangl.Text.Trim() + "','','" + this.maozhongshijianl.Text.Trim() + "','" + this.maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + this.zhefangxishu + "','" + this.fangliang + "','0','0','0',' ','0','0','0','" + this.textBox4.Text + "','" + comboBox5.Text + "','0','" + textBox7.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.zhibanliushuihao + "')";
+                                    strS3 = "INSERT INTO chengzhong(zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(" + Canshu(canshuS3, this.zidingliushui.Text) + "," + Canshu(canshuS3, Form1denglu.main.diqu) + "," + Canshu(canshuS3, Form1denglu.main.quhao) + "," + Canshu(canshuS3, Form1denglu.main.gongsi) + "," + Canshu(canshuS3, this.pzyichang) + "," + Canshu(canshuS3, this.ycxinxi) + ",'0','0'," + Canshu(canshuS3, dqliushuihao) + "," + Canshu(canshuS3, chehao.Trim()) + "," + Canshu(canshuS3, this.comboBox2.Text.Trim()) + "," + Canshu(canshuS3, this.comboBox3.Text.Trim()) + "," + Canshu(canshuS3, double.Parse(this.textBox1.Text.ToString().Trim().Replace(",", "")) * 1000) + ",'0','0'," + Canshu(canshuS3, this.maozhongsibangl.Text.Trim()) + ",''," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, this.maozhongshijianl.Text.Trim()) + "," + Canshu(canshuS3, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + ",'零'," + Canshu(canshuS3, this.zhefangxishu) + "," + Canshu(canshuS3, this.fangliang) + ",'0','0','0',' ','0','0','0'," + Canshu(canshuS3, this.textBox4.Text) + "," + Canshu(canshuS3, comboBox5.Text) + ",'0'," + Canshu(canshuS3, textBox7.Text) + "," + Canshu(canshuS3, comboBox4.Text.Trim()) + ",'零'," + Canshu(canshuS3, textBox3.Text.Trim()) + "," + Canshu(canshuS3, Form1denglu.main.zhibanliushuihao) + ")";
                                 }
                             }
 
@@ -2293,6 +2351,7 @@ namespace JALBELIO
                             try
                             {
                                 OleDbCommand cmd5 = new OleDbCommand(strS3, cnn5);
+                                foreach (object zhi in canshuS3) cmd5.Parameters.AddWithValue("?", zhi);
                                 cnn5.Open();
                                 cmd5.ExecuteNonQuery();
                                 cnn5.Close();
@@ -2392,6 +2451,15 @@ namespace JALBELIO
             textBox7.Enabled = false;
 
             #endregion//禁用文本框
+        }
+
+        /// <summary>
+        /// 语句里的值作参数：值按先后记入 canshu（与直接拼进语句时同样的文字），语句里只写 ?
+        /// </summary>
+        private static string Canshu(List<object> canshu, object zhi)
+        {
+            canshu.Add(Convert.ToString(zhi));
+            return "?";
         }
 
 
