@@ -24,44 +24,54 @@ namespace JALBELIO
                     if (comboBox2.Text.Trim().Length == 0 && Form1denglu.main.pinmingbixu.Equals("1"))
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.pinmingname + "！");
+                        return;
                     }
                     else
                     {
                         if (Form1denglu.main.bixushoufei == "1" && (textBox9.Text.Trim().Length == 0 || double.Parse(textBox9.Text.Trim()) <= 0.0) && (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia != "0"))
                         {
                             MessageBox.Show("启用了强制收费！但" + Form1denglu.main.bangfeiname + " 为0 不允许保存", "保存失败！");
+                            return;
                         }
                         else if (comboBox3.Text.Trim().Length == 0 && Form1denglu.main.danweibixu == "1")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.danweiname + "！");
+                            return;
                         }
                         else if (Form1denglu.main.qiyongguige == "1" && comboBox4.Text.Trim().Length == 0 && Form1denglu.main.guigebixu == "1")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                            return;
                         }
                         else if (Form1denglu.main.qiyongbei1 == "1" && comboBox5.Text.Trim().Length == 0 && Form1denglu.main.bei1bixu == "1")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                            return;
                         }
                         else if (Form1denglu.main.qiyongbei2 == "1" && comboBox6.Text.Trim().Length == 0 && Form1denglu.main.bei2bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                            return;
                         }
                         else if (Form1denglu.main.qiyongbei3 == "1" && comboBox7.Text.Trim().Length == 0 && Form1denglu.main.bei3bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.bei3name + "！");
+                            return;
                         }
                         else if (Form1denglu.main.qiyongbei4 == "1" && comboBox8.Text.Trim().Length == 0 && Form1denglu.main.bei4bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.bei4name + "！");
+                            return;
                         }
                         else if (Form1denglu.main.qiyongbei5 == "1" && comboBox9.Text.Trim().Length == 0 && Form1denglu.main.bei5bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                         {
                             MessageBox.Show("请填写" + Form1denglu.main.bei5name + "！");
+                            return;
                         }
                         else if (double.Parse(label38.Text) <= 0.0)
                         {
                             MessageBox.Show(Form1denglu.main.shizhongname + ": 不能为负数 或 0，请仔细核实！！", "保存失败！！");
+                            return;
                         }
                         else
                         {
@@ -1518,34 +1528,42 @@ namespace JALBELIO
                             if (comboBox2.Text.Trim().Length == 0 && Form1denglu.main.pinmingbixu.Equals("1"))
                             {
                                 MessageBox.Show("请选择" + Form1denglu.main.pinmingname + "！");
+                                return;
                             }
                             else if (comboBox3.Text.Trim().Length == 0 && Form1denglu.main.danweibixu == "1")
                             {
                                 MessageBox.Show("请选择" + Form1denglu.main.danweiname + "！");
+                                return;
                             }
                             else if (Form1denglu.main.qiyongguige == "1" && comboBox4.Text.Trim().Length == 0 && Form1denglu.main.guigebixu == "1")
                             {
                                 MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                                return;
                             }
                             else if (Form1denglu.main.qiyongbei1 == "1" && comboBox5.Text.Trim().Length == 0 && Form1denglu.main.bei1bixu == "1")
                             {
                                 MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                                return;
                             }
                             else if (Form1denglu.main.qiyongbei2 == "1" && comboBox6.Text.Trim().Length == 0 && Form1denglu.main.bei2bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                             {
                                 MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                                return;
                             }
                             else if (Form1denglu.main.qiyongbei3 == "1" && comboBox7.Text.Trim().Length == 0 && Form1denglu.main.bei3bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                             {
                                 MessageBox.Show("请填写" + Form1denglu.main.bei3name + "！");
+                                return;
                             }
                             else if (Form1denglu.main.qiyongbei4 == "1" && comboBox8.Text.Trim().Length == 0 && Form1denglu.main.bei4bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                             {
                                 MessageBox.Show("请填写" + Form1denglu.main.bei4name + "！");
+                                return;
                             }
                             else if (Form1denglu.main.qiyongbei5 == "1" && comboBox9.Text.Trim().Length == 0 && Form1denglu.main.bei5bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                             {
                                 MessageBox.Show("请填写" + Form1denglu.main.bei5name + "！");
+                                return;
                             }
                             else
                             {

@@ -36,31 +36,38 @@ namespace JALBELIO
                     if (this.comboBox2.Text.Trim().Length == 0 && Form1denglu.main.pinmingbixu.Equals("1"))
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.pinmingname + "！");
+                        return;
                     }
                     else if (Form1denglu.main.bixushoufei == "1" && (this.textBox9.Text.Trim().Length == 0 || double.Parse(this.textBox9.Text.Trim()) <= 0.0) && (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia != "0"))
                     {
                         MessageBox.Show("启用了强制收费！但" + Form1denglu.main.bangfeiname + " 为0 不允许保存", "保存失败！");
+                        return;
                     }
                     else if (this.comboBox3.Text.Trim().Length == 0 && Form1denglu.main.danweibixu == "1")
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.danweiname + "！");
+                        return;
                     }
                     else if (Form1denglu.main.qiyongguige == "1" && this.comboBox4.Text.Trim().Length == 0 && Form1denglu.main.guigebixu == "1")
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                        return;
                     }
                     else if (Form1denglu.main.qiyongbei1 == "1" && this.comboBox5.Text.Trim().Length == 0 && Form1denglu.main.bei1bixu == "1")
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                        return;
                     }
                     else if (Form1denglu.main.qiyongbei2 == "1" && this.comboBox6.Text.Trim().Length == 0 && Form1denglu.main.bei2bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                        return;
                     }
                     else if (double.Parse(this.label38.Text) <= 0.0)
                     {
 
                         MessageBox.Show(Form1denglu.main.shizhongname + ": 不能为负数 或 0，请仔细核实！！", "保存失败！！");
+                        return;
                     }
                     else
                     {
@@ -1009,22 +1016,27 @@ namespace JALBELIO
                                 if (this.comboBox2.Text.Trim().Length == 0 && Form1denglu.main.pinmingbixu.Equals("1"))
                                 {
                                     MessageBox.Show("请选择" + Form1denglu.main.pinmingname + "！");
+                                    return;
                                 }
                                 else if (this.comboBox3.Text.Trim().Length == 0 && Form1denglu.main.danweibixu == "1")
                                 {
                                     MessageBox.Show("请选择" + Form1denglu.main.danweiname + "！");
+                                    return;
                                 }
                                 else if (Form1denglu.main.qiyongguige == "1" && this.comboBox4.Text.Trim().Length == 0 && Form1denglu.main.guigebixu == "1")
                                 {
                                     MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                                    return;
                                 }
                                 else if (Form1denglu.main.qiyongbei1 == "1" && this.comboBox5.Text.Trim().Length == 0 && Form1denglu.main.bei1bixu == "1")
                                 {
                                     MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                                    return;
                                 }
                                 else if (Form1denglu.main.qiyongbei2 == "1" && this.comboBox6.Text.Trim().Length == 0 && Form1denglu.main.bei2bixu == "1" && Form1denglu.main.qiyongzhuanyonghao == "0")
                                 {
                                     MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                                    return;
                                 }
                                 else
                                 {
