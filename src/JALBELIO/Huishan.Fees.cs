@@ -169,6 +169,7 @@ namespace JALBELIO
 
                     textBox9.Text = s.ToString(huihaweiwei);
                 }
+                label39.Text = (textBox9.Text.Trim());
                 // ApplyRounding is called here and the method returns, so the shared call at the
                 // end is not run a second time for this mode.
                 ApplyRounding(yyy);

@@ -167,8 +167,7 @@ namespace JALBELIO
                         double yxxx = gggg * Form1denglu.main.bilishoufei;
                         textBox9.Text =yxxx.ToString(renqing);
                     }
-                    // This path does not set label39, so the rounding step reads whatever amount
-                    // due label39 already holds.
+                    label39.Text = (textBox9.Text.Trim());
                     ApplyRoundingAndDiscount(yyy);
                 }
                 else

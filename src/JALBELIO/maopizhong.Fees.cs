@@ -494,6 +494,7 @@ namespace JALBELIO
                         double yxxx = gggg * Form1denglu.main.bilishoufei;
                         textBox9.Text =yxxx.ToString(renqing);
                     }
+                    label39.Text = (textBox9.Text.Trim());
                     lingtouzhekou(yyy);
                 }
                 else
