@@ -213,9 +213,9 @@ namespace JALBELIO
                     // string. With a textBox2 percentage of 1, a jingzhong of 500 and an earlier
                     // deduction of 10, num9 is 10 + 5 = 15 and the net shown is 485.
                     num9 = double.Parse(this.shijikouliang) + (jingzhong * double.Parse(this.textBox2.Text.Trim()) / 100.0);
-                    // Only label38 gets this second-percentage net; result and the returned string
-                    // keep the value from before the second percentage.
+                    // label38, result and the returned string all get this second-percentage net.
                     num8 = jingzhong - num9;
+                    result = num8;
                     // Always formats with zhongliangweishu, even in kg mode, unlike the net weight
                     // on the next lines.
                     this.shijikouliang = num9.ToString("F" + Form1denglu.main.zhongliangweishu);
