@@ -186,5 +186,34 @@ namespace JALBELIO.Tests
             Assert.Equal(new object[] { 4000.0, 8340.0, "1", "甲公司", "YC0001", "甲三", "甲四", "甲五", "1" }, hang.Take(9));
             Assert.Equal("本次皮重:4000 是调用的历史皮重 该次皮重过磅时间为:2026-01-02 07:00:00 流水号:2026-01-02 0000007", hang[9]);
         }
+
+        /// <summary>毛重 12340 已称，换成皮重方式、仪表 4560，输车号（填写）后取仪表数据。</summary>
+        static void Pizhong(Form f, Action tian)
+        {
+            Assert.Empty(Chengzhong(f, "A12345"));
+            Huanjing.Zhongliang("4560");
+            f.Kongjian<Button>("button8").PerformClick();
+            Shuru(f, "A12345");
+            tian();
+            Dian(f, "button4");
+        }
+
+        [Fact]
+        public void AgencyWeighingRoundsThisTicketsBandedFee()
+        {
+            // 代磅：7.78 吨落在 0–100 段，收 37；过了折扣起点，按四舍五入规则（renqing 4）实收 40
+            Form f = Dakai(c => c.Zhixing("update gongsi set kaiqishoufei='1', kgdunshoufei='吨', baodi11='0', baodi12='100', baodifei1='37', zhekouqidian=0, renqing='4', jinexiaoshuwei='0'"));
+            Pizhong(f, () => f.Kongjian<ComboBox>("comboBox4").Text = "代*磅*收*费");
+            Assert.Equal(new[] { "37", "40" }, new[] { f.Kongjian<Label>("label39").Text, f.Kongjian<TextBox>("textBox9").Text });
+        }
+
+        [Fact]
+        public void TheSecondPercentageIsInTheNetAndItsWords()
+        {
+            // 扣二 1%：净重 7780 扣 77.8，大写按扣后的 7702.2
+            Form f = Dakai(c => c.Zhixing("update gongsi set qiyonglingkou='1', gongshikouzhong='相加', qiyongkou2='1', baoliuweishu='1'"));
+            Pizhong(f, () => f.Kongjian<TextBox>("textBox2").Text = "1");
+            Assert.Equal(new[] { "7702.2", Belrero.Daxie.daxie(7702.2) }, new[] { f.Kongjian<Label>("label38").Text, f.Kongjian<Label>("label25").Text });
+        }
     }
 }

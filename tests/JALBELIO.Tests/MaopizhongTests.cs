@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -202,6 +203,57 @@ namespace JALBELIO.Tests
             // 记录时间晚于电脑时间：提示，不调出记录
             Assert.Contains("当前日期小于历史日期", Huanjing.Huida(() => Chehao(f, "冀A22222")).Single());
             Assert.Equal("", Wenzi(f, "liushuihaol"));
+            Jieshu(main, f);
+        }
+
+        [Fact]
+        public void AQuoteInThePlateOrGoodsIsSavedAsTyped()
+        {
+            // 另存毛重（chongfu 1）：只删这辆车旧的毛重；车号、品名照输入保存
+            Form2main main = Huanjing.DengluYibiao("12340", c =>
+            {
+                Jilu(c, "2026-01-01 0000001", "冀A'555", "0", 15000, Shijian(-60));
+                Jilu(c, "2026-01-01 0000002", "冀B11111", "0", 15000, Shijian(-60));
+            });
+            Form f = Chuangkou(main);
+            Huanjing.Huida(() => { Chehao(f, "冀A'555"); Dian(f, "button4"); f.Kongjian<ComboBox>("comboBox2").Text = "石'子"; Dian(f, "button5"); }, DialogResult.Yes);
+            Assert.Equal(new object[] { Wenzi(f, "liushuihaol"), 12340.0, "石'子" }, Huanjing.Cha("select liushuihao,maozhong,pinming from chengzhong where chehao=?", "冀A'555").Single());
+            Assert.Single(Huanjing.Cha("select * from chengzhong where chehao='冀B11111'"));
+            Jieshu(main, f);
+        }
+
+        [Fact]
+        public void ARefusedSaveTakesNoPrepaidMoney()
+        {
+            // 品名必填而未填：提示后不存、不扣单位“甲”的预存款，品名框仍可填
+            Form2main main = Huanjing.DengluYibiao("4560", c =>
+            {
+                c.Zhixing("update gongsi set pinmingbixu='1', qiyongyucunkuan='1', kaiqishoufei='1', bilishoufei=20, kgdunshoufei='吨', jingzhongshoufei='1'");
+                c.Zhixing("insert into danwei(danweiname,yukuan,liushui) values('甲',500,'YC001')");
+                c.Zhixing("insert into yucunkuan(danwei,yukuan,biaozhi,yucunliushui) values('甲',500,'正在执行','YC001')");
+                Jilu(c, "2026-01-01 0000001", "冀A11111", "0", 12340, Shijian(-60));
+            });
+            Form f = Chuangkou(main);
+            Huanjing.Huida(() => { Dian(f, "button8"); Chehao(f, "冀A11111"); Dian(f, "button4"); });
+            f.Kongjian<ComboBox>("comboBox3").Text = "甲";
+            List<string> xiaoxi = Huanjing.Huida(() => Dian(f, "button5"), DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(d.Close)));
+            Assert.StartsWith("请填写", xiaoxi.Single());
+            Assert.Equal(new object[] { "0", 500.0 }, new[] { Hang("2026-01-01 0000001")[0], Huanjing.Cha("select yukuan from yucunkuan")[0][0] });
+            Assert.True(f.Kongjian<ComboBox>("comboBox2").Enabled);
+            Jieshu(main, f);
+        }
+
+        [Fact]
+        public void AFirstWeighingThatCannotBeStoredSaysSo()
+        {
+            // 原发填了非数字：毛重存不进，提示保存失败，保存键仍可按
+            Form2main main = Huanjing.DengluYibiao("12340");
+            Form f = Chuangkou(main);
+            Huanjing.Huida(() => { Chehao(f, "冀A12345"); Dian(f, "button4"); });
+            f.Kongjian<TextBox>("textBox6").Text = "十吨";
+            Assert.Equal(new[] { "保存失败！" }, Huanjing.Huida(() => Dian(f, "button5")));
+            Assert.Empty(Huanjing.Cha("select * from chengzhong"));
+            Assert.True(f.Kongjian<Button>("button5").Enabled);
             Jieshu(main, f);
         }
     }
