@@ -1481,6 +1481,8 @@ namespace JALBELIO
                                         }
                                         catch
                                         {
+                                            MessageBox.Show("保存失败！", "保存失败！");
+                                            return;
                                         }
 
                                         finally
@@ -1576,6 +1578,8 @@ namespace JALBELIO
                             }
                             catch
                             {
+                                MessageBox.Show("保存失败！", "保存失败！");
+                                return;
                             }
                             finally
                             {

@@ -254,6 +254,12 @@ namespace JALBELIO.Tests
             Assert.Equal(new[] { "保存失败！" }, Huanjing.Huida(() => Dian(f, "button5")));
             Assert.Empty(Huanjing.Cha("select * from chengzhong"));
             Assert.True(f.Kongjian<Button>("button5").Enabled);
+            // 皮重方式先称皮重：同样
+            Huanjing.Huida(() => { Dian(f, "button7"); Dian(f, "button8"); Chehao(f, "冀A12345"); Dian(f, "button4"); });
+            f.Kongjian<ComboBox>("comboBox2").Text = "石子";
+            f.Kongjian<TextBox>("textBox6").Text = "十吨";
+            Assert.Equal(new[] { "保存失败！" }, Huanjing.Huida(() => Dian(f, "button5")));
+            Assert.Empty(Huanjing.Cha("select * from chengzhong"));
             Jieshu(main, f);
         }
     }
