@@ -215,5 +215,20 @@ namespace JALBELIO.Tests
             Pizhong(f, () => f.Kongjian<TextBox>("textBox2").Text = "1");
             Assert.Equal(new[] { "7702.2", Belrero.Daxie.daxie(7702.2) }, new[] { f.Kongjian<Label>("label38").Text, f.Kongjian<Label>("label25").Text });
         }
+
+        [Fact]
+        public void ARefusedSaveTakesNoPrepaidMoney()
+        {
+            // 品名必填而未填：提示后不存、不扣单位“甲”的预存款，品名框仍可填
+            Form f = Dakai(c =>
+            {
+                c.Zhixing("update gongsi set qiyongyucunkuan='1', kaiqishoufei='1', bilishoufei=20, kgdunshoufei='吨', jingzhongshoufei='1'");
+                c.Zhixing("insert into yucunkuan(danwei,yukuan,biaozhi,yucunliushui) values('甲',500,'正在执行','YC001')");
+            });
+            Pizhong(f, () => { Form1denglu.main.pinmingbixu = "1"; f.Kongjian<ComboBox>("comboBox3").Text = "甲"; });
+            Assert.StartsWith("请填写", Dian(f, "button5", d => d.BeginInvoke(new MethodInvoker(d.Close))).Single());
+            Assert.Equal(500.0, Huanjing.Cha("select yukuan from yucunkuan")[0][0]);
+            Assert.True(f.Kongjian<ComboBox>("comboBox2").Enabled);
+        }
     }
 }

@@ -457,5 +457,28 @@ namespace JALBELIO.Tests
             chaxun.Close();
             Guanbi(f);
         }
+
+        [Fact]
+        public void ARefusedSaveTakesNoPrepaidMoney()
+        {
+            // 品名必填而未填：提示后不存、不扣单位“甲”的预存款，品名框仍可填
+            Form f = Dakai("12340", c =>
+            {
+                c.Zhixing("update gongsi set qiyongyucunkuan='1', kaiqishoufei='1', bilishoufei=20, kgdunshoufei='吨', jingzhongshoufei='1'");
+                c.Zhixing("insert into yucunkuan(danwei,yukuan,biaozhi,yucunliushui) values('甲',500,'正在执行','YC001')");
+            });
+            Guobang(f);
+            f.Kongjian<Button>("button7").PerformClick();
+            Huanjing.Zhongliang("4560");
+            f.Kongjian<Button>("button8").PerformClick();
+            Shuru(f, Chehao);
+            Dian(f, "button4");
+            Form1denglu.main.pinmingbixu = "1";
+            f.Kongjian<ComboBox>("comboBox3").Text = "甲";
+            Assert.StartsWith("请填写", Dian(f, "button5", DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(d.Close))).Single());
+            Assert.Equal(500.0, Huanjing.Cha("select yukuan from yucunkuan")[0][0]);
+            Assert.True(f.Kongjian<ComboBox>("comboBox2").Enabled);
+            Guanbi(f);
+        }
     }
 }
