@@ -262,5 +262,20 @@ namespace JALBELIO.Tests
             Assert.Empty(Huanjing.Cha("select * from chengzhong"));
             Jieshu(main, f);
         }
+
+        [Fact]
+        public void AgencyWeighingStoresThisTicketsBandedFee()
+        {
+            // 代磅：7.78 吨落在 0–100 段，应收、实收都是 37
+            Form2main main = Huanjing.DengluYibiao("4560", c =>
+            {
+                c.Zhixing("update gongsi set kaiqishoufei='1', kgdunshoufei='吨', baodi11='0', baodi12='100', baodifei1='37'");
+                Jilu(c, "2026-01-01 0000001", "冀A11111", "0", 12340, Shijian(-60));
+            });
+            Form f = Chuangkou(main);
+            Huanjing.Huida(() => { Dian(f, "button8"); Chehao(f, "冀A11111"); f.Kongjian<ComboBox>("comboBox4").Text = "代*磅*收*费"; Dian(f, "button4"); Dian(f, "button5"); });
+            Assert.Equal(new object[] { 37.0, 37.0 }, Huanjing.Cha("select feiyong,feiyong2 from chengzhong").Single());
+            Jieshu(main, f);
+        }
     }
 }

@@ -480,5 +480,22 @@ namespace JALBELIO.Tests
             Assert.True(f.Kongjian<ComboBox>("comboBox2").Enabled);
             Guanbi(f);
         }
+
+        [Fact]
+        public void AgencyWeighingStoresThisTicketsBandedFee()
+        {
+            // 代磅：7.78 吨落在 0–100 段，应收、实收都是 37
+            Form f = Dakai("12340", c => c.Zhixing("update gongsi set kaiqishoufei='1', kgdunshoufei='吨', baodi11='0', baodi12='100', baodifei1='37'"));
+            Guobang(f);
+            f.Kongjian<Button>("button7").PerformClick();
+            Huanjing.Zhongliang("4560");
+            f.Kongjian<Button>("button8").PerformClick();
+            Shuru(f, Chehao);
+            f.Kongjian<ComboBox>("comboBox4").Text = "代*磅*收*费";
+            Dian(f, "button4");
+            Dian(f, "button5");
+            Assert.Equal(new object[] { 37.0, 37.0 }, Huanjing.Cha("select feiyong,feiyong2 from chengzhong").Single());
+            Guanbi(f);
+        }
     }
 }
