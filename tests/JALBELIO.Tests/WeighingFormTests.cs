@@ -61,6 +61,18 @@ namespace JALBELIO.Tests
             return xiaoxi;
         }
 
+        /// <summary>Weighs the gross (12340), goes on (继续), switches to tare at 4560, types the plate, fills in (tian) and takes the reading.</summary>
+        static void Pizhong(Form f, Action tian)
+        {
+            Guobang(f);
+            f.Kongjian<Button>("button7").PerformClick();
+            Huanjing.Zhongliang("4560");
+            f.Kongjian<Button>("button8").PerformClick();
+            Shuru(f, Chehao);
+            tian();
+            Dian(f, "button4");
+        }
+
         static string Wenzi(Form f, string name)
         {
             return f.Controls.Find(name, true).Single().Text;
@@ -467,14 +479,7 @@ namespace JALBELIO.Tests
                 c.Zhixing("update gongsi set qiyongyucunkuan='1', kaiqishoufei='1', bilishoufei=20, kgdunshoufei='吨', jingzhongshoufei='1'");
                 c.Zhixing("insert into yucunkuan(danwei,yukuan,biaozhi,yucunliushui) values('甲',500,'正在执行','YC001')");
             });
-            Guobang(f);
-            f.Kongjian<Button>("button7").PerformClick();
-            Huanjing.Zhongliang("4560");
-            f.Kongjian<Button>("button8").PerformClick();
-            Shuru(f, Chehao);
-            Dian(f, "button4");
-            Form1denglu.main.pinmingbixu = "1";
-            f.Kongjian<ComboBox>("comboBox3").Text = "甲";
+            Pizhong(f, () => { Form1denglu.main.pinmingbixu = "1"; f.Kongjian<ComboBox>("comboBox3").Text = "甲"; });
             Assert.StartsWith("请填写", Dian(f, "button5", DialogResult.OK, d => d.BeginInvoke(new MethodInvoker(d.Close))).Single());
             Assert.Equal(500.0, Huanjing.Cha("select yukuan from yucunkuan")[0][0]);
             Assert.True(f.Kongjian<ComboBox>("comboBox2").Enabled);
@@ -486,13 +491,7 @@ namespace JALBELIO.Tests
         {
             // 代磅：7.78 吨落在 0–100 段，应收、实收都是 37
             Form f = Dakai("12340", c => c.Zhixing("update gongsi set kaiqishoufei='1', kgdunshoufei='吨', baodi11='0', baodi12='100', baodifei1='37'"));
-            Guobang(f);
-            f.Kongjian<Button>("button7").PerformClick();
-            Huanjing.Zhongliang("4560");
-            f.Kongjian<Button>("button8").PerformClick();
-            Shuru(f, Chehao);
-            f.Kongjian<ComboBox>("comboBox4").Text = "代*磅*收*费";
-            Dian(f, "button4");
+            Pizhong(f, () => f.Kongjian<ComboBox>("comboBox4").Text = "代*磅*收*费");
             Dian(f, "button5");
             Assert.Equal(new object[] { 37.0, 37.0 }, Huanjing.Cha("select feiyong,feiyong2 from chengzhong").Single());
             Guanbi(f);
